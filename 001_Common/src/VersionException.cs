@@ -1,0 +1,47 @@
+using System;
+
+namespace Common
+{
+    /// <summary>
+    /// バージョン関連エラーメッセージを保持する.
+    /// </summary>
+    public class VersionException : ApplicationException
+    {
+        private string _MsgId;
+
+        private string _Param;
+
+        public string MsgId
+        {
+            get { return _MsgId; } set { _MsgId=value; }
+        }
+
+        public string Param
+        {
+            get { return _Param; }
+            set { _Param = value; }
+        }
+
+        public VersionException()
+        {
+        }
+
+        public VersionException(string MsgId)
+        {
+            // The message id and parameter are kept separately, and the base message stays the
+            // default one.
+            this.MsgId = MsgId;
+        }
+
+        public VersionException(string MsgId,String param)
+        {
+            this.MsgId = MsgId;
+            this.Param = param;
+        }
+
+        public VersionException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+    }
+}

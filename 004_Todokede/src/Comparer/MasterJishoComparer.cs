@@ -1,0 +1,49 @@
+using Common;
+using System.Collections.Generic;
+using Todokede.Models;
+
+namespace Todokede.Comparer
+{
+    /// <summary>
+    /// 辞書マスタ取込で使用するComparer
+    /// </summary>
+    public class MasterJishoComparer : IComparer<QueMasterJishoModel>
+    {
+        /// <summary>
+        /// Sorts by linked substance code, then by serial number. A null serial number counts as 0,
+        /// so null and 0 tie.
+        /// </summary>
+        public int Compare(QueMasterJishoModel jishoX, QueMasterJishoModel jishoY)
+        {
+
+            //連結物質コード
+            int ret = StringUtil.Compare(jishoX.BussitsuCd, jishoY.BussitsuCd);
+            if (ret != 0)
+            {
+                return ret;
+            }
+
+            //物質連番
+            long intBussitsuRenbanX = 0;
+            long intBussitsuRenbanY = 0;
+
+            if (jishoX.BussitsuRenban != null)
+            {
+                intBussitsuRenbanX = (long)jishoX.BussitsuRenban;
+            }
+            if (jishoY.BussitsuRenban != null)
+            {
+                intBussitsuRenbanY = (long)jishoY.BussitsuRenban;
+            }
+
+            ret = NumberUtil.Compare(intBussitsuRenbanX, intBussitsuRenbanY);
+            if (ret != 0)
+            {
+                return ret;
+            }
+
+            return 0;
+
+        }
+    }
+}
