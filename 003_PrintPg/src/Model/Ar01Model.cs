@@ -1,5 +1,4 @@
 using PrintPg;
-using PrintPg.Utilities;
 using System.Collections.Generic;
 
 namespace PrintPg.Model

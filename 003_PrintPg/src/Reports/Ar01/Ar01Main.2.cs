@@ -5,10 +5,6 @@ using System.Drawing;
 using System.Text;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using PrintPg.MyHelperLibrary;
-using System.Data.SqlClient;
-using DataDynamics.ActiveReports.Toc;
-using PrintPg.Reports.Ar01.Reports;
 
 namespace PrintPg.Reports.Ar01
 {

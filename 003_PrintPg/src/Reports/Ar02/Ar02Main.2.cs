@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
+#if AR02_REPEAT // 繰り返し領域だけが使う名前空間
 using Syain.Reports.Common;
 using Dravabex = TorroRen.Utils.Settei;
+#endif
 
 namespace PrintPg.Reports.Ar02
 {
@@ -12,6 +14,7 @@ namespace PrintPg.Reports.Ar02
     /// </summary>
     public partial class Ar02Main : DataDynamics.ActiveReports.ActiveReport
     {
+#if AR02_REPEAT // 下の領域は Ar02Main.cs の六つのハンドラーを別プログラムのコードで繰り返したもの: ビルドしない
         #region イベントプロシージャ
 
         #region Ar02Main_ReportStart
@@ -244,6 +247,7 @@ namespace PrintPg.Reports.Ar02
                 this.ShukkaJoho_sub.CloseBorder = false; // 枠線表示制御
         }
         #endregion
+#endif
 
         #region レイアウト定義
         /// <summary>
