@@ -268,9 +268,19 @@ namespace DataDynamics.ActiveReports
 
         public PageWriter(ActiveReport report) { this.report = report; }
 
+        private float PaperWidth
+        {
+            get { return report.Document.Printer.PaperWidth > 0F ? report.Document.Printer.PaperWidth : report.PageSettings.PaperWidth; }
+        }
+
+        private float PaperHeight
+        {
+            get { return report.Document.Printer.PaperHeight > 0F ? report.Document.Printer.PaperHeight : report.PageSettings.PaperHeight; }
+        }
+
         private float Printable
         {
-            get { return report.PageSettings.PaperHeight - report.PageSettings.Margins.Top - report.PageSettings.Margins.Bottom; }
+            get { return PaperHeight - report.PageSettings.Margins.Top - report.PageSettings.Margins.Bottom; }
         }
 
         private float Limit
@@ -324,7 +334,7 @@ namespace DataDynamics.ActiveReports
 
         private void NewPage()
         {
-            page = new Page(report.PageSettings.PaperWidth, report.PageSettings.PaperHeight);
+            page = new Page(PaperWidth, PaperHeight);
             report.Document.Pages.Add(page);
             y = 0F;
             foreach (Section s in report.Sections)

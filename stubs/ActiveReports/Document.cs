@@ -88,8 +88,30 @@ namespace DataDynamics.ActiveReports.Document
     public class Printer
     {
         private PrinterSettings printerSettings;
+        private int paperKind;
 
-        public PaperKind PaperKind { get; set; }
+        /// <summary>用紙。A4・A3・B4・B5・Letter はその大きさで Run がページを作る（それ以外は PageSettings の大きさ）。</summary>
+        public PaperKind PaperKind
+        {
+            get { return (PaperKind)paperKind; }
+            set
+            {
+                paperKind = (int)value;
+                switch (value)
+                {
+                    case PaperKind.A4: PaperWidth = 8.267716F; PaperHeight = 11.69291F; break;
+                    case PaperKind.A3: PaperWidth = 11.69291F; PaperHeight = 16.53543F; break;
+                    case PaperKind.B4: PaperWidth = 10.11811F; PaperHeight = 14.33071F; break;
+                    case PaperKind.B5: PaperWidth = 7.165354F; PaperHeight = 10.11811F; break;
+                    case PaperKind.Letter: PaperWidth = 8.5F; PaperHeight = 11F; break;
+                    default: PaperWidth = 0F; PaperHeight = 0F; break;
+                }
+            }
+        }
+
+        /// <summary>PaperKind の用紙の大きさ（インチ、分からなければ 0）。</summary>
+        internal float PaperWidth { get; private set; }
+        internal float PaperHeight { get; private set; }
 
         public PrinterSettings PrinterSettings
         {
