@@ -34,6 +34,7 @@ namespace DataDynamics.ActiveReports.Viewer
 
             pagePanel.Dock = DockStyle.Fill;
             pagePanel.AutoScroll = true;
+            pagePanel.AutoScrollMinSize = new Size(850, 1200);
             pagePanel.BackColor = Color.White;
             pagePanel.Paint += PagePanel_Paint;
             Controls.Add(pagePanel);
@@ -57,6 +58,7 @@ namespace DataDynamics.ActiveReports.Viewer
             int count = document.Pages.Count;
             pageLabel.Text = count == 0 ? "" : (pageIndex + 1) + " / " + count;
             if (pageIndex >= count) return;
+            e.Graphics.TranslateTransform(pagePanel.AutoScrollPosition.X, pagePanel.AutoScrollPosition.Y);
             DataDynamics.ActiveReports.Document.Document.DrawPage(e.Graphics, document.Pages[pageIndex]);
         }
     }
