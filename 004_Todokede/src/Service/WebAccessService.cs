@@ -35,8 +35,9 @@ namespace Todokede.Service {
                 }
 
                 // 認証エラーの場合も認証画面を出して再試行
+                // (https: the proxy's 407 to the tunnel request comes as the inner HttpRequestException, with no Response)
                 var response = exception.Response as HttpWebResponse;
-                if (response != null && (response.StatusCode == HttpStatusCode.ProxyAuthenticationRequired)) {
+                if ((response != null && (response.StatusCode == HttpStatusCode.ProxyAuthenticationRequired)) || (exception.InnerException as System.Net.Http.HttpRequestException)?.StatusCode == HttpStatusCode.ProxyAuthenticationRequired) {
                     isShowProxyAuthenticationWindow = true;
                 }
 
@@ -71,7 +72,7 @@ namespace Todokede.Service {
             catch (WebException exception) {
                 // 認証エラーの場合は認証画面を出して再試行
                 var response = exception.Response as HttpWebResponse;
-                if (response != null && (response.StatusCode == HttpStatusCode.ProxyAuthenticationRequired)) {
+                if ((response != null && (response.StatusCode == HttpStatusCode.ProxyAuthenticationRequired)) || (exception.InnerException as System.Net.Http.HttpRequestException)?.StatusCode == HttpStatusCode.ProxyAuthenticationRequired) {
                     var authenticationVm = new ProxyAuthenticationViewModel();
                     ViewModelManager.ShowModalView(ownerVm, authenticationVm);
                     if (!authenticationVm.IsCancel) {
