@@ -226,6 +226,8 @@ namespace Common
             }
         }
 
+        public IList<T> Select<T>(string sql) => Select<T>(sql, null);
+
         /// <summary>
         /// [OLEDB Database]検索する メソッド
         /// ジェネリック対応
@@ -292,6 +294,8 @@ namespace Common
         {
             return this.Update(sql, paramArray);
         }
+
+        public int Delete(string sql) => Delete(sql, null);
 
         /// <summary>
         /// [OLEDB Database]削除する メソッド
