@@ -1,0 +1,240 @@
+-- TodokedeDB.mdb as a SQLite database (read through the Jet stand-in, stubs/Jet).
+-- Tables and saved queries (views) with the columns the DAL writes and the models read.
+-- Text is COLLATE NOCASE: Jet compares text without regard to case.
+PRAGMA journal_mode = WAL;
+
+-- 届出実績
+CREATE TABLE TblTodokedeJisseki (
+  TorokuSeq INTEGER NOT NULL PRIMARY KEY,
+  TorokuNo INTEGER, TorokuNoEdaNo INTEGER, TorokuNoVerNo INTEGER, TorokuKbn TEXT COLLATE NOCASE,
+  ShinseiNo INTEGER, ShinseiNoEdaNo INTEGER, ShinseiNoVerNo INTEGER,
+  JigyoshaCd TEXT COLLATE NOCASE, TodokedeNendo TEXT COLLATE NOCASE, TeishutsuYmd DATETIME,
+  JishoKbn TEXT COLLATE NOCASE, BussitsuCd TEXT COLLATE NOCASE, BussitsuRenban INTEGER, BussitsuKbn TEXT COLLATE NOCASE,
+  CasNo TEXT COLLATE NOCASE, MitiNo TEXT COLLATE NOCASE, MitiNo2 TEXT COLLATE NOCASE, MitiNo3 TEXT COLLATE NOCASE,
+  BussitsuKanriNo TEXT COLLATE NOCASE, MotoBussitsuKanriNo TEXT COLLATE NOCASE,
+  BussitsuName TEXT COLLATE NOCASE, BussitsuName2 TEXT COLLATE NOCASE, BussitsuName3 TEXT COLLATE NOCASE,
+  BussitsuNameNew TEXT COLLATE NOCASE, KobunshiKagobutsuFlg TEXT COLLATE NOCASE,
+  NendokeiSeizoSuryoIn DOUBLE, NendokeiSeizoSuryoOut DOUBLE, NendokeiYunyuSuryoIn DOUBLE, NendokeiYunyuSuryoOut DOUBLE,
+  NendokeiGoukeiSuryoIn DOUBLE, NendokeiGoukeiSuryoOut DOUBLE, KeiShukkaSuryoIn DOUBLE, KeiShukkaSuryoOut DOUBLE,
+  RenrakutantoBusho TEXT COLLATE NOCASE, RenrakutantoYakushoku TEXT COLLATE NOCASE,
+  RenrakutantoNameKanji TEXT COLLATE NOCASE, RenrakutantoNameKana TEXT COLLATE NOCASE,
+  RenrakutantoYubinNo TEXT COLLATE NOCASE, RenrakutantoJusho TEXT COLLATE NOCASE, RenrakutantoTelNo TEXT COLLATE NOCASE,
+  RenrakutantoFaxNo TEXT COLLATE NOCASE, RenrakutantoMailAddress TEXT COLLATE NOCASE,
+  ChohyoZumiFlg TEXT COLLATE NOCASE, ShinseiKbn TEXT COLLATE NOCASE, ShinseiHoho TEXT COLLATE NOCASE,
+  Status TEXT COLLATE NOCASE, TodokedeErrFlg TEXT COLLATE NOCASE, TodokedeOutTime DATETIME,
+  IsRound TEXT COLLATE NOCASE, BussitsuShurui TEXT COLLATE NOCASE, KobetsuTodokede TEXT COLLATE NOCASE, UpdDate DATETIME,
+  BussitsuName1New TEXT COLLATE NOCASE, BussitsuName2New TEXT COLLATE NOCASE, BussitsuName3New TEXT COLLATE NOCASE,
+  CasNo1 TEXT COLLATE NOCASE, CasNo2 TEXT COLLATE NOCASE, CasNo3 TEXT COLLATE NOCASE,
+  NitokuGanyuritsu INTEGER, SeihinShuruiID INTEGER
+);
+CREATE INDEX IxTodokedeJissekiToroku ON TblTodokedeJisseki (TodokedeNendo, TorokuNo, TorokuNoEdaNo, TorokuNoVerNo);
+
+CREATE TABLE TblTodokedeJissekiJigyosho (
+  TorokuSeq INTEGER NOT NULL, Uchiwake INTEGER NOT NULL,
+  SeizojigyoshoName TEXT COLLATE NOCASE, TodofukenCd TEXT COLLATE NOCASE, SeizojigyoshoShozaichi TEXT COLLATE NOCASE,
+  UpdDate DATETIME,
+  PRIMARY KEY (TorokuSeq, Uchiwake)
+);
+CREATE TABLE TblTodokedeJissekiTodofuken (
+  TorokuSeq INTEGER NOT NULL, Uchiwake INTEGER NOT NULL,
+  TodofukenCd TEXT COLLATE NOCASE, TodofukenSeizoSuryoIn DOUBLE, TodofukenSeizoSuryoOut DOUBLE, UpdDate DATETIME,
+  PRIMARY KEY (TorokuSeq, Uchiwake)
+);
+CREATE TABLE TblTodokedeJissekiKuniChiiki (
+  TorokuSeq INTEGER NOT NULL, Uchiwake INTEGER NOT NULL,
+  KuniChiikiCd TEXT COLLATE NOCASE, KuniChiikiYunyuSuryoIn DOUBLE, KuniChiikiYunyuSuryoOut DOUBLE, UpdDate DATETIME,
+  PRIMARY KEY (TorokuSeq, Uchiwake)
+);
+CREATE TABLE TblTodokedeJissekiYoto (
+  TorokuSeq INTEGER NOT NULL, Uchiwake INTEGER NOT NULL,
+  YotoCd TEXT COLLATE NOCASE, YotoShosaiCd TEXT COLLATE NOCASE, GutaitekiYoto TEXT COLLATE NOCASE,
+  TodofukenKuniChiikiCd TEXT COLLATE NOCASE, YotoShukkaSuryoIn DOUBLE, YotoShukkaSuryoOut DOUBLE, UpdDate DATETIME,
+  PRIMARY KEY (TorokuSeq, Uchiwake)
+);
+CREATE TABLE TblTodokedeJissekiAttachFile (
+  TorokuSeq INTEGER NOT NULL, Uchiwake INTEGER NOT NULL,
+  AttachFileName TEXT COLLATE NOCASE, AttachFile BLOB, UpdDate DATETIME,
+  PRIMARY KEY (TorokuSeq, Uchiwake)
+);
+
+-- 辞書 (マスタ / 個別)
+CREATE TABLE TblMasterJisho (
+  BussitsuCd TEXT COLLATE NOCASE NOT NULL, BussitsuRenban INTEGER NOT NULL, BussitsuKbn TEXT COLLATE NOCASE,
+  CasNo TEXT COLLATE NOCASE, MitiNo TEXT COLLATE NOCASE, BussitsuKanriNo TEXT COLLATE NOCASE, BussitsuName TEXT COLLATE NOCASE,
+  GroupFlg TEXT COLLATE NOCASE, TodokedeFuyoFlg TEXT COLLATE NOCASE, ErrFlg TEXT COLLATE NOCASE,
+  KobetsuTodokede TEXT COLLATE NOCASE, Biko TEXT COLLATE NOCASE, UpdDate DATETIME,
+  PRIMARY KEY (BussitsuCd, BussitsuRenban)
+);
+CREATE TABLE TblKobetsuJisho (
+  BussitsuCd TEXT COLLATE NOCASE NOT NULL, BussitsuRenban INTEGER NOT NULL, BussitsuKbn TEXT COLLATE NOCASE,
+  CasNo TEXT COLLATE NOCASE, MitiNo TEXT COLLATE NOCASE, BussitsuKanriNo TEXT COLLATE NOCASE, BussitsuName TEXT COLLATE NOCASE,
+  GroupFlg TEXT COLLATE NOCASE, KokaiFlg TEXT COLLATE NOCASE, KobetsuJishoErrFlg TEXT COLLATE NOCASE,
+  KobetsuTodokede TEXT COLLATE NOCASE, Biko TEXT COLLATE NOCASE, UpdDate DATETIME,
+  PRIMARY KEY (BussitsuCd, BussitsuRenban)
+);
+CREATE TABLE TblMasterUpd (
+  ID INTEGER NOT NULL PRIMARY KEY, ShoriKbn TEXT COLLATE NOCASE,
+  BussitsuCdOld TEXT COLLATE NOCASE, BussitsuRenbanOld INTEGER, BussitsuKbnOld TEXT COLLATE NOCASE, CasNoOld TEXT COLLATE NOCASE,
+  MitiNoOld TEXT COLLATE NOCASE, BussitsuKanriNoOld TEXT COLLATE NOCASE, BussitsuNameOld TEXT COLLATE NOCASE,
+  TodokedeFuyoFlgOld TEXT COLLATE NOCASE, ErrFlgOld TEXT COLLATE NOCASE,
+  BussitsuCdNew TEXT COLLATE NOCASE, BussitsuRenbanNew INTEGER, BussitsuKbnNew TEXT COLLATE NOCASE, CasNoNew TEXT COLLATE NOCASE,
+  MitiNoNew TEXT COLLATE NOCASE, BussitsuKanriNoNew TEXT COLLATE NOCASE, BussitsuNameNew TEXT COLLATE NOCASE,
+  TodokedeFuyoFlgNew TEXT COLLATE NOCASE, ErrFlgNew TEXT COLLATE NOCASE, UpdDate DATETIME
+);
+
+-- 事業者 / メニュー管理 / バージョン管理
+CREATE TABLE TblJigyosha (
+  JigyoshaCd TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+  KaishaNameKanji TEXT COLLATE NOCASE, KaishaNameKana TEXT COLLATE NOCASE, TodokedeshaYakushoku TEXT COLLATE NOCASE,
+  DaihyoNameKanji TEXT COLLATE NOCASE, DaihyoNameKana TEXT COLLATE NOCASE, YubinNo TEXT COLLATE NOCASE,
+  Jusho TEXT COLLATE NOCASE, TelNo TEXT COLLATE NOCASE, RenrakutantoBusho TEXT COLLATE NOCASE,
+  RenrakutantoYakushoku TEXT COLLATE NOCASE, RenrakutantoNameKanji TEXT COLLATE NOCASE,
+  RenrakutantoNameKana TEXT COLLATE NOCASE, RenrakutantoYubinNo TEXT COLLATE NOCASE, RenrakutantoJusho TEXT COLLATE NOCASE,
+  RenrakutantoTelNo TEXT COLLATE NOCASE, RenrakutantoFaxNo TEXT COLLATE NOCASE, RenrakutantoMailAddress TEXT COLLATE NOCASE,
+  UpdDate DATETIME
+);
+CREATE TABLE TblMenuKanri (
+  ToolShiyoKahi TEXT COLLATE NOCASE, HelpShiyoKahi TEXT COLLATE NOCASE, IkkatsuShiyoKahi TEXT COLLATE NOCASE,
+  MultiShiyoKahi TEXT COLLATE NOCASE, IpShiyoKahi TEXT COLLATE NOCASE, YusenShiyoKahi TEXT COLLATE NOCASE,
+  KanshiShiyoKahi TEXT COLLATE NOCASE, DenshiShiyoKahi TEXT COLLATE NOCASE, TodokedeShiyoKahi TEXT COLLATE NOCASE,
+  JigyoshaShiyoKahi TEXT COLLATE NOCASE, JishoShiyoKahi TEXT COLLATE NOCASE, UpdDate DATETIME
+);
+CREATE TABLE TblVerKanri (
+  VerKanriSeq INTEGER NOT NULL PRIMARY KEY, KoshinTaishoKbn TEXT COLLATE NOCASE, KanriId INTEGER,
+  KoshinTaisho TEXT COLLATE NOCASE, KoshinTaishoVer TEXT COLLATE NOCASE, UpdDate DATETIME, ErrFlg TEXT COLLATE NOCASE
+);
+
+-- コード表
+CREATE TABLE TblShuCd (ShuCd TEXT COLLATE NOCASE NOT NULL PRIMARY KEY, Name TEXT COLLATE NOCASE, UpdDate DATETIME);
+CREATE TABLE TblKuniChiikiCd (
+  KuniChiikiCd TEXT COLLATE NOCASE NOT NULL PRIMARY KEY, Name TEXT COLLATE NOCASE, ShuCd TEXT COLLATE NOCASE, UpdDate DATETIME
+);
+CREATE TABLE TblYotoBunrui (YotoBunruiCd TEXT COLLATE NOCASE NOT NULL PRIMARY KEY, Name TEXT COLLATE NOCASE, UpdDate DATETIME);
+CREATE TABLE TblYoto (
+  YotoBunruiCd TEXT COLLATE NOCASE, YotoCd TEXT COLLATE NOCASE NOT NULL PRIMARY KEY, Name TEXT COLLATE NOCASE, UpdDate DATETIME
+);
+CREATE TABLE TblYotoShosai (
+  YotoCd TEXT COLLATE NOCASE NOT NULL, YotoShosaiCd TEXT COLLATE NOCASE NOT NULL, Name TEXT COLLATE NOCASE, UpdDate DATETIME,
+  PRIMARY KEY (YotoCd, YotoShosaiCd)
+);
+CREATE TABLE TblTodofukenChiikiCd (TodofukenChiikiCd TEXT COLLATE NOCASE NOT NULL PRIMARY KEY, Name TEXT COLLATE NOCASE);
+CREATE TABLE TblTodofukenCd (
+  TodofukenCd TEXT COLLATE NOCASE NOT NULL PRIMARY KEY, Name TEXT COLLATE NOCASE, TodofukenChiikiCd TEXT COLLATE NOCASE,
+  UpdDate DATETIME
+);
+
+-- 地方区分と都道府県 (JIS X 0401)
+INSERT INTO TblTodofukenChiikiCd VALUES
+  ('01','北海道'),('02','東北'),('03','関東'),('04','中部'),('05','近畿'),('06','中国'),('07','四国'),('08','九州・沖縄');
+INSERT INTO TblTodofukenCd (TodofukenCd, Name, TodofukenChiikiCd) VALUES
+  ('01','北海道','01'),('02','青森県','02'),('03','岩手県','02'),('04','宮城県','02'),('05','秋田県','02'),
+  ('06','山形県','02'),('07','福島県','02'),('08','茨城県','03'),('09','栃木県','03'),('10','群馬県','03'),
+  ('11','埼玉県','03'),('12','千葉県','03'),('13','東京都','03'),('14','神奈川県','03'),('15','新潟県','04'),
+  ('16','富山県','04'),('17','石川県','04'),('18','福井県','04'),('19','山梨県','04'),('20','長野県','04'),
+  ('21','岐阜県','04'),('22','静岡県','04'),('23','愛知県','04'),('24','三重県','05'),('25','滋賀県','05'),
+  ('26','京都府','05'),('27','大阪府','05'),('28','兵庫県','05'),('29','奈良県','05'),('30','和歌山県','05'),
+  ('31','鳥取県','06'),('32','島根県','06'),('33','岡山県','06'),('34','広島県','06'),('35','山口県','06'),
+  ('36','徳島県','07'),('37','香川県','07'),('38','愛媛県','07'),('39','高知県','07'),('40','福岡県','08'),
+  ('41','佐賀県','08'),('42','長崎県','08'),('43','熊本県','08'),('44','大分県','08'),('45','宮崎県','08'),
+  ('46','鹿児島県','08'),('47','沖縄県','08');
+
+-- 保存クエリ
+-- 届出実績: 物質区分の各フラグ、辞書 (JishoKbn '1' マスタ / '2' 個別) の GroupFlg と届出対象 (届出不要でない)
+CREATE VIEW QueTodokedeJisseki AS
+SELECT t.*,
+  CASE WHEN t.BussitsuKbn = '1' THEN '1' ELSE '0' END AS BussitsuKbnIpFlg,
+  CASE WHEN t.BussitsuKbn = '2' THEN '1' ELSE '0' END AS BussitsuKbnYusenFlg,
+  CASE WHEN t.BussitsuKbn = '3' THEN '1' ELSE '0' END AS BussitsuKbnKanshiFlg,
+  CASE WHEN d.TodokedeFuyoFlg = '1' THEN '0' ELSE '1' END AS TodokedeTaishoFlg,
+  d.GroupFlg AS GroupFlg
+FROM TblTodokedeJisseki t
+LEFT JOIN (SELECT '1' AS JishoKbn, BussitsuCd, BussitsuRenban, GroupFlg, TodokedeFuyoFlg FROM TblMasterJisho
+           UNION ALL
+           SELECT '2', BussitsuCd, BussitsuRenban, GroupFlg, NULL FROM TblKobetsuJisho) d
+  ON d.JishoKbn = t.JishoKbn AND d.BussitsuCd = t.BussitsuCd AND d.BussitsuRenban = t.BussitsuRenban;
+-- 届出ごと (年度・登録番号・枝番) の最新版
+CREATE VIEW QueTodokedeJissekiMax AS
+SELECT q.* FROM QueTodokedeJisseki q
+WHERE q.TorokuNoVerNo = (SELECT max(x.TorokuNoVerNo) FROM TblTodokedeJisseki x
+                         WHERE x.TodokedeNendo = q.TodokedeNendo AND x.TorokuNo = q.TorokuNo
+                           AND x.TorokuNoEdaNo = q.TorokuNoEdaNo);
+CREATE VIEW QueTodokedeJissekiTorokuNoMax AS
+SELECT TodokedeNendo, max(TorokuNo) AS TorokuNo_Max FROM TblTodokedeJisseki GROUP BY TodokedeNendo;
+CREATE VIEW QueTodokedeJissekiTorokuEdaNoMax AS
+SELECT TodokedeNendo, max(TorokuNoEdaNo) AS TorokuEdaNo_Max FROM TblTodokedeJisseki GROUP BY TodokedeNendo;
+CREATE VIEW QueTodokedeJissekiShinseiNoMax AS
+SELECT TodokedeNendo, max(ShinseiNo) AS ShinseiNo_Max FROM TblTodokedeJisseki GROUP BY TodokedeNendo;
+CREATE VIEW QueTodokedeJissekiShinseiEdaNoMax AS
+SELECT TodokedeNendo, max(ShinseiNoEdaNo) AS ShinseiNoEdaNo_Max FROM TblTodokedeJisseki GROUP BY TodokedeNendo;
+CREATE VIEW QueTodokedeJissekiJigyosho AS
+SELECT TorokuSeq, Uchiwake, SeizojigyoshoName, TodofukenCd, SeizojigyoshoShozaichi, UpdDate FROM TblTodokedeJissekiJigyosho;
+CREATE VIEW QueTodokedeJissekiTodofuken AS
+SELECT TorokuSeq, Uchiwake, TodofukenCd, TodofukenSeizoSuryoIn, TodofukenSeizoSuryoOut, UpdDate FROM TblTodokedeJissekiTodofuken;
+CREATE VIEW QueTodokedeJissekiKuniChiiki AS
+SELECT TorokuSeq, Uchiwake, KuniChiikiCd, KuniChiikiYunyuSuryoIn, KuniChiikiYunyuSuryoOut, UpdDate FROM TblTodokedeJissekiKuniChiiki;
+CREATE VIEW QueTodokedeJissekiYoto AS
+SELECT TorokuSeq, Uchiwake, YotoCd, YotoShosaiCd, GutaitekiYoto, TodofukenKuniChiikiCd, YotoShukkaSuryoIn, YotoShukkaSuryoOut, UpdDate
+FROM TblTodokedeJissekiYoto;
+CREATE VIEW QueTodokedeJissekiAttachFile AS
+SELECT TorokuSeq, Uchiwake, AttachFileName, UpdDate FROM TblTodokedeJissekiAttachFile;
+
+CREATE VIEW QueMasterJisho AS
+SELECT '1' AS JishoKbn, BussitsuCd, BussitsuRenban, BussitsuKbn, CasNo, MitiNo, BussitsuKanriNo, BussitsuName, GroupFlg,
+  TodokedeFuyoFlg, ErrFlg, NULL AS KokaiFlg, NULL AS KobetsuJishoErrFlg, NULL AS ShoriKekka, NULL AS ErrNaiyo,
+  KobetsuTodokede, Biko, UpdDate
+FROM TblMasterJisho;
+CREATE VIEW QueKobetsuJisho AS
+SELECT '2' AS JishoKbn, BussitsuCd, BussitsuRenban, BussitsuKbn, CasNo, MitiNo, BussitsuKanriNo, BussitsuName, GroupFlg,
+  NULL AS TodokedeFuyoFlg, KokaiFlg, KobetsuJishoErrFlg, NULL AS ShoriKekka, NULL AS ErrNaiyo,
+  KobetsuTodokede, Biko, UpdDate
+FROM TblKobetsuJisho;
+CREATE VIEW QueMasterJishoGroup AS
+SELECT BussitsuCd, count(*) AS CNT FROM TblMasterJisho GROUP BY BussitsuCd;
+CREATE VIEW QueKobetsuJishoGroup AS
+SELECT BussitsuCd, count(*) AS CNT FROM TblKobetsuJisho GROUP BY BussitsuCd;
+-- 個別辞書の最大物質コード
+CREATE VIEW QueBussitsuCdMax AS
+SELECT max(BussitsuCd) AS BussitsuCd_Max FROM TblKobetsuJisho;
+
+CREATE VIEW QueJigyosha AS
+SELECT JigyoshaCd, KaishaNameKanji, KaishaNameKana, TodokedeshaYakushoku, DaihyoNameKanji, DaihyoNameKana, YubinNo, Jusho,
+  TelNo, RenrakutantoBusho, RenrakutantoYakushoku, RenrakutantoNameKanji, RenrakutantoNameKana, RenrakutantoYubinNo,
+  RenrakutantoJusho, RenrakutantoTelNo, RenrakutantoFaxNo, RenrakutantoMailAddress, UpdDate
+FROM TblJigyosha;
+CREATE VIEW QueMenuKanri AS
+SELECT ToolShiyoKahi, HelpShiyoKahi, IkkatsuShiyoKahi, MultiShiyoKahi, IpShiyoKahi, YusenShiyoKahi, KanshiShiyoKahi,
+  DenshiShiyoKahi, TodokedeShiyoKahi, JigyoshaShiyoKahi, JishoShiyoKahi, UpdDate
+FROM TblMenuKanri;
+-- バージョン管理 (KoshinTaishoKbn '1' プログラム, '2' 辞書, '3' ヘルプ, '4' 設定; ErrFlg '1' は未完了の更新)
+CREATE VIEW QueVerKanri AS
+SELECT VerKanriSeq, KoshinTaishoKbn, KanriId, KoshinTaisho, KoshinTaishoVer, UpdDate, ErrFlg FROM TblVerKanri;
+-- 辞書 ('2') とそれ以外 ('1') の最新バージョンと管理ID
+CREATE VIEW QueVerKanriMax AS
+SELECT CASE WHEN KoshinTaishoKbn = '2' THEN '2' ELSE '1' END AS KoshinTaishoKbn,
+  max(KoshinTaishoVer) AS KoshinTaishoVerMax, max(KanriId) AS KanriIDMax
+FROM TblVerKanri WHERE ErrFlg IS NULL OR ErrFlg <> '1'
+GROUP BY CASE WHEN KoshinTaishoKbn = '2' THEN '2' ELSE '1' END;
+-- 更新対象ごとの最新バージョン
+CREATE VIEW QueVerKanriNewest AS
+SELECT KoshinTaishoKbn, KoshinTaisho, max(KoshinTaishoVer) AS KoshinTaishoVerMax
+FROM TblVerKanri WHERE ErrFlg IS NULL OR ErrFlg <> '1'
+GROUP BY KoshinTaishoKbn, KoshinTaisho;
+
+CREATE VIEW QueKuniChiikiCd AS SELECT KuniChiikiCd, Name, ShuCd, UpdDate FROM TblKuniChiikiCd;
+CREATE VIEW QueShuKuniChiikiSelect AS
+SELECT s.ShuCd, s.Name AS ShuName, k.KuniChiikiCd, k.Name AS KuniChiikiName, k.UpdDate
+FROM TblShuCd s INNER JOIN TblKuniChiikiCd k ON s.ShuCd = k.ShuCd;
+CREATE VIEW QueTodofukenCd AS SELECT TodofukenCd, Name, TodofukenChiikiCd, UpdDate FROM TblTodofukenCd;
+CREATE VIEW QueTodofukenChiikiSelect AS
+SELECT c.TodofukenChiikiCd, c.Name AS TodofukenChiikiName, t.TodofukenCd, t.Name AS TodofukenName, t.UpdDate
+FROM TblTodofukenChiikiCd c INNER JOIN TblTodofukenCd t ON c.TodofukenChiikiCd = t.TodofukenChiikiCd;
+CREATE VIEW QueYoto AS SELECT YotoBunruiCd, YotoCd, Name, UpdDate FROM TblYoto;
+CREATE VIEW QueYotoShosai AS SELECT YotoCd, YotoShosaiCd, Name, UpdDate FROM TblYotoShosai;
+CREATE VIEW QueYotoSelect AS
+SELECT b.YotoBunruiCd, b.Name AS YotoBunruiName, y.YotoCd, y.Name AS YotoName, y.UpdDate
+FROM TblYotoBunrui b INNER JOIN TblYoto y ON b.YotoBunruiCd = y.YotoBunruiCd;
+CREATE VIEW QueYotoShosaiSelect AS
+SELECT b.YotoBunruiCd, b.Name AS YotoBunruiName, y.YotoCd, y.Name AS YotoName, s.YotoShosaiCd, s.Name AS YotoShosaiName,
+  s.UpdDate
+FROM TblYotoBunrui b INNER JOIN TblYoto y ON b.YotoBunruiCd = y.YotoBunruiCd
+INNER JOIN TblYotoShosai s ON y.YotoCd = s.YotoCd;
