@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using Common;
+using Microsoft.Data.Sqlite;
+using Todokede.Const;
+using Xunit;
+
+namespace Todokede.Tests
+{
+    /// <summary>
+    /// A program folder in a temp folder: the shipped config.xml loaded as the program loads it, and the two
+    /// databases made from the shipped schema where the config puts them.
+    /// </summary>
+    public static class TestDb
+    {
+        /// <summary>The repository root (holds Todokede.sln).</summary>
+        public static readonly string Repo = FindRepo();
+
+        /// <summary>Makes the folder and databases, loads the config; returns ConnectStringHelp.GetConnectString().</summary>
+        public static string Create()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "todokede-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "config"));
+            string config = Path.Combine(root, "config", "config.xml");
+            File.Copy(Path.Combine(Repo, "004_Todokede", "config", "config.xml"), config);
+            ConfigUtil.SysConfig.config = FileUtil.GetXml<Config>(config);
+            ConfigUtil.SetRootPath(root);
+
+            string dbDir = ConfigUtil.GetConfigItem(ConfigUtil.DATABASE_PATH);
+            Make("TodokedeDB.sql", Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_TODOKEDE));
+            Make("seihinShuruiDB.sql", Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_SEIHIN_SHURUI));
+            return ConnectStringHelp.GetConnectString();
+        }
+
+        private static void Make(string script, string file)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (var conn = new SqliteConnection("Data Source=" + file + ";Pooling=False"))
+            using (SqliteCommand command = conn.CreateCommand())
+            {
+                conn.Open();
+                command.CommandText = File.ReadAllText(Path.Combine(Repo, "004_Todokede", "database", script));
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static string FindRepo()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Todokede.sln")))
+                dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+    }
+
+    /// <summary>
+    /// Tests on a TestDb database join this collection: the config and DataAccessBase's select caches are
+    /// static, so these tests must not run alongside each other.
+    /// </summary>
+    [CollectionDefinition("Database", DisableParallelization = true)]
+    public class DatabaseCollection { }
+}
