@@ -1,6 +1,6 @@
-// Stand-in for the Jet 4.0 SQL dialect: turns the Jet constructs that the program's SQL uses into SQLite
-// and registers the VBA functions it calls (IIF, IsNull, StrConv, Left, Mid). Text columns of the shipped
-// schema are COLLATE NOCASE, giving Jet's case-insensitive comparison.
+// Stand-in for the Jet 4.0 SQL dialect: turns the Jet constructs that the program's SQL uses into SQLite and
+// registers the VBA functions it calls (IsNull, StrConv, Left, Mid; IIF is SQLite's own iif). Text columns of
+// the shipped schema are COLLATE NOCASE, giving Jet's case-insensitive comparison.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -16,11 +16,13 @@ namespace System.Data.OleDb
         private static readonly Regex Marker = new Regex(@"@\w+");
         private static readonly Regex DeleteStar = new Regex(@"\bdelete\s+\*\s+from\b", RegexOptions.IgnoreCase);
         private static readonly Regex Bang = new Regex(@"\]\s*!\s*\[");
+        // IsNull is a keyword of SQLite: Jet's IsNull(x) calls the registered JetIsNull.
+        private static readonly Regex IsNullCall = new Regex(@"\bIsNull\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex DateLiteral = new Regex("#([^#]*)#");
         // Jet's + joins text: here the results of the text functions.
         private static readonly Regex TextPlus = new Regex(@"\)\s*\+\s*(?=(StrConv|Left|Mid)\s*\()", RegexOptions.IgnoreCase);
 
-        /// <summary>Jet SQL to SQLite SQL: delete * from, [Q]![F], #date#, text +.</summary>
+        /// <summary>Jet SQL to SQLite SQL: delete * from, [Q]![F], IsNull(), #date#, text +. (IIF is SQLite's iif.)</summary>
         public static string Translate(string sql)
         {
             var sb = new StringBuilder();
@@ -37,6 +39,7 @@ namespace System.Data.OleDb
         {
             part = DeleteStar.Replace(part, "delete from");
             part = Bang.Replace(part, "].[");
+            part = IsNullCall.Replace(part, "JetIsNull(");
             part = DateLiteral.Replace(part, m => "'" + FormatDate(ParseDate(m.Groups[1].Value)) + "'");
             return TextPlus.Replace(part, ") || ");
         }
@@ -63,19 +66,11 @@ namespace System.Data.OleDb
 
         public static void RegisterFunctions(SqliteConnection conn)
         {
-            conn.CreateFunction("IsNull", (object v) => v == null || v is DBNull, isDeterministic: true);
-            conn.CreateFunction("IIF", (object c, object a, object b) => IsTrue(c) ? a : b, isDeterministic: true);
+            conn.CreateFunction("JetIsNull", (object v) => v == null || v is DBNull, isDeterministic: true);
             conn.CreateFunction("Left", (string s, long n) => s == null ? null : s.Substring(0, (int)Math.Min(n, s.Length)), isDeterministic: true);
             conn.CreateFunction("Mid", (string s, long start) => Mid(s, start, int.MaxValue), isDeterministic: true);
             conn.CreateFunction("Mid", (string s, long start, long length) => Mid(s, start, length), isDeterministic: true);
             conn.CreateFunction("StrConv", (string s, long conversion) => StrConv(s, conversion), isDeterministic: true);
-        }
-
-        private static bool IsTrue(object c)
-        {
-            if (c == null || c is DBNull) return false;
-            if (c is string s) return s.Length > 0 && s != "0";
-            return Convert.ToDouble(c, CultureInfo.InvariantCulture) != 0;
         }
 
         private static string Mid(string s, long start, long length)
