@@ -233,7 +233,7 @@ namespace Common
         /// <param name="sql"></param>
         /// <param name="paramArray"></param>
         /// <returns></returns>
-        public IList<T> Select<T>(string sql, System.Data.OleDb.OleDbParameter[] paramArray)
+        public IList<T> Select<T>(string sql, params System.Data.OleDb.OleDbParameter[] paramArray)
         {
             Type model = typeof(T);
             string sqlKey = SqlAndModel(sql, model);
@@ -299,7 +299,7 @@ namespace Common
         /// <param name="sql"></param>
         /// <param name="paramArray"></param>
         /// <returns></returns>
-        public int Delete(string sql, System.Data.OleDb.OleDbParameter[] paramArray)
+        public int Delete(string sql, params System.Data.OleDb.OleDbParameter[] paramArray)
         {
             return this.Update(sql, paramArray);
         }

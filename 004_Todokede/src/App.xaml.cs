@@ -17,6 +17,7 @@ namespace Todokede
         /// <remarks>初期処理としてプログラム多重起動チェック、メニュー画面起動処理を行う。</remarks>
         private void Application_Startup(object sender, StartupEventArgs e)
         {
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
             // Any startup failure shuts the application down with no message.
             try
             {

@@ -1,4 +1,3 @@
-using Todokede.Common;
 using System.Collections.Generic;
 using static Todokede.Const.Kubun;
 

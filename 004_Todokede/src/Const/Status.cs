@@ -1,6 +1,5 @@
 using Todokede.Const;
 using System.Collections.Generic;
-using Todokede.Common;
 
 namespace Todokede.Const
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Todokede.Common;
 
 namespace Todokede.Const
 {

@@ -5,9 +5,7 @@
 using System;
 using System.Data.OleDb;
 
-using Todokede.Account;
 using Todokede.Models;
-using Todokede.Commons;
 
 namespace Todokede.DAL
 {

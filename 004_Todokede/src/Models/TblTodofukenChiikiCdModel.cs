@@ -1,4 +1,3 @@
-using Todokede.Utils;
 
 namespace Todokede.Models
 {

@@ -1,5 +1,4 @@
 using System;
-using Todokede.Utils;
 
 namespace Todokede.Models
 {

@@ -4,10 +4,8 @@ using System.Windows;
 using Todokede.Const;
 using Todokede.ViewModels;
 using Todokede.Models;
-using Todokede.Util;
 using Todokede.DAL;
 using Todokede.CSVXML;
-using Todokede.ViewModels.Common;
 using System.Data.OleDb;
 
 namespace Todokede.Service {

@@ -7,8 +7,6 @@ using System.Windows;
 using System.Linq;
 using System.Windows.Controls;
 using Todokede.Models;
-using Todokede.Service.Access;
-using Todokede.ServiceWorker;
 using Todokede.ViewModels;
 using Todokede.Const;
 using System.Windows.Interop;
@@ -1127,7 +1125,7 @@ namespace Todokede.Service
                     }
 
                     // 辞書区分：「マスタ辞書」を表す辞書区分番号「１」、「個別辞書」を表す辞書区分番号「２」以外の
-                    if (!StringUtil.IsEmpty(model.TodokedeJissekiModel.JishoKbn) && !JishoKbn.MASTER.Value.Equals(model.TodokedeJissekiModel.JishoKbn) && !JishoKbn.KOBETSU.Value.Equals(model.TodokedeJissekiModel.JishoKbn))
+                    if (!StringUtil.IsEmpty(model.TodokedeJissekiModel.JishoKbn) && !JishoKbn.MASTER.Equals(model.TodokedeJissekiModel.JishoKbn) && !JishoKbn.KOBETSU.Equals(model.TodokedeJissekiModel.JishoKbn))
                     {
                         SetStatus(model, "2", "7");
                         SetMessage(rtnMessageList, model, "(エラー)辞書区分にマスタ辞書も個別辞書も設定されていません");
@@ -1319,7 +1317,7 @@ namespace Todokede.Service
                         }
 
                         // マスタ辞書を参照しているかどうか
-                        if (JishoKbn.MASTER.Value.Equals(model.TodokedeJissekiModel.JishoKbn))
+                        if (JishoKbn.MASTER.Equals(model.TodokedeJissekiModel.JishoKbn))
                         {
                             // A master dictionary hit must be exactly one row. Two or more rows
                             // lead to neither a match nor an error here.
@@ -1433,7 +1431,7 @@ namespace Todokede.Service
                             }
                         }
                         // 個別辞書を参照している場合
-                        else if (JishoKbn.KOBETSU.Value.Equals(model.TodokedeJissekiModel.JishoKbn))
+                        else if (JishoKbn.KOBETSU.Equals(model.TodokedeJissekiModel.JishoKbn))
                         {
                             // Individual dictionary hits are matched on the same five items
                             // whatever the category. Two or more rows give neither a match nor an
@@ -1639,7 +1637,7 @@ namespace Todokede.Service
                         }
                         // Only the "new" application category is accepted. An empty value is
                         // allowed and is not checked.
-                        if (ShinseiKbn.ShinkiName.Value != model.TodokedeJissekiModel.ShinseiKbn)
+                        if (ShinseiKbn.SHINKI != model.TodokedeJissekiModel.ShinseiKbn)
                         {
                             SetStatus(model, "2", "7");
                             SetMessage(rtnMessageList, model, "(エラー)申請区分に「1:新規」以外が設定されています");
@@ -1856,7 +1854,7 @@ namespace Todokede.Service
                     // 年度計製造数量 : 半角整数以外
                     if (!StringUtil.IsEmpty(model.TodokedeJissekiModel.StrNendokeiSeizoSuryoIn))
                     {
-                        if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrNendokeiSeizoSuryoIn, ref surocheck))
+                        if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrNendokeiSeizoSuryoIn, out surocheck))
                         {
                             SetStatus(model, "4", "7");
                             SetMessage(rtnMessageList, model, "エラー：年度計製造数量が整数で入力されていません");
@@ -1866,7 +1864,7 @@ namespace Todokede.Service
                     // 年度計輸入数量 : 半角整数以外
                     if (!StringUtil.IsEmpty(model.TodokedeJissekiModel.StrNendokeiYunyuSuryoIn))
                     {
-                        if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrNendokeiYunyuSuryoIn, ref surocheck))
+                        if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrNendokeiYunyuSuryoIn, out surocheck))
                         {
                             SetStatus(model, "4", "7");
                             SetMessage(rtnMessageList, model, "エラー：年度計輸入数量が整数で入力されていません");
@@ -1876,7 +1874,7 @@ namespace Todokede.Service
                     // 年度計製造・輸入数量 : 半角整数以外
                     if (!StringUtil.IsEmpty(model.TodokedeJissekiModel.StrNendokeiGoukeiSuryoIn))
                     {
-                        if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrNendokeiGoukeiSuryoIn, ref surocheck))
+                        if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrNendokeiGoukeiSuryoIn, out surocheck))
                         {
                             SetStatus(model, "5", "7");
                             SetMessage(rtnMessageList, model, "エラー：年度計製造・輸入合計数量入力が整数になっていません");
@@ -1922,7 +1920,7 @@ namespace Todokede.Service
                             // 都道府県製造数量 : 半角整数以外
                             if (!StringUtil.IsEmpty(model.TodokedeJissekiTodofukenModelList[j].StrTodofukenSeizoSuryoIn))
                             {
-                                if (!StringUtil.IsNumber(model.TodokedeJissekiTodofukenModelList[j].StrTodofukenSeizoSuryoIn, ref surocheck))
+                                if (!StringUtil.IsNumber(model.TodokedeJissekiTodofukenModelList[j].StrTodofukenSeizoSuryoIn, out surocheck))
                                 {
                                     SetStatus(model, "4", "7");
                                     SetMessage(rtnMessageList, model, "エラー：都道府県別製造数量データで都道府県製造数量が整数で入力されていません (" + (j + 1) + ")");
@@ -1946,7 +1944,7 @@ namespace Todokede.Service
                             // 国地域輸入数量 : 半角整数以外
                             if (!StringUtil.IsEmpty(model.TodokedeJissekiKuniChiikiModelList[j].StrKuniChiikiYunyuSuryoIn))
                             {
-                                if (!StringUtil.IsNumber(model.TodokedeJissekiKuniChiikiModelList[j].StrKuniChiikiYunyuSuryoIn, ref surocheck))
+                                if (!StringUtil.IsNumber(model.TodokedeJissekiKuniChiikiModelList[j].StrKuniChiikiYunyuSuryoIn, out surocheck))
                                 {
                                     SetStatus(model, "4", "7");
                                     SetMessage(rtnMessageList, model, "エラー：国地域別輸入数量データで国地域輸入数量が整数で入力されていません (" + (j + 1) + ")");
@@ -2183,7 +2181,7 @@ namespace Todokede.Service
                             // 用途別（用途詳細）情報 用途出荷数量
                             if (!StringUtil.IsEmpty(model.TodokedeJissekiYotoModelList[j].StrYotoShukkaSuryoIn))
                             {
-                                if (!StringUtil.IsNumber(model.TodokedeJissekiYotoModelList[j].StrYotoShukkaSuryoIn, ref surocheck))
+                                if (!StringUtil.IsNumber(model.TodokedeJissekiYotoModelList[j].StrYotoShukkaSuryoIn, out surocheck))
                                 {
                                     SetStatus(model, "5", "7");
                                     SetMessage(rtnMessageList, model, "エラー：用途出荷数量の入力が整数になっていません (" + (j + 1) + ")");
@@ -2198,7 +2196,7 @@ namespace Todokede.Service
                         // 計出荷数量 : 半角整数以外
                         if (!StringUtil.IsEmpty(model.TodokedeJissekiModel.StrKeiShukkaSuryoIn))
                         {
-                            if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrKeiShukkaSuryoIn, ref surocheck))
+                            if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrKeiShukkaSuryoIn, out surocheck))
                             {
                                 SetStatus(model, "5", "7");
                                 SetMessage(rtnMessageList, model, "エラー：計出荷数量の入力が整数になっていません");
@@ -2238,7 +2236,7 @@ namespace Todokede.Service
                             // 用途別（用途詳細）情報 用途出荷数量
                             if (!StringUtil.IsEmpty(model.TodokedeJissekiYotoModelList[j].StrYotoShukkaSuryoIn))
                             {
-                                if (!StringUtil.IsNumber(model.TodokedeJissekiYotoModelList[j].StrYotoShukkaSuryoIn, ref surocheck))
+                                if (!StringUtil.IsNumber(model.TodokedeJissekiYotoModelList[j].StrYotoShukkaSuryoIn, out surocheck))
                                 {
                                     SetStatus(model, "5", "7");
                                     SetMessage(rtnMessageList, model, "エラー：用途出荷数量の入力が整数になっていません (" + (j + 1) + ")");
@@ -2253,7 +2251,7 @@ namespace Todokede.Service
                         // 計出荷数量 : 半角整数以外
                         if (!StringUtil.IsEmpty(model.TodokedeJissekiModel.StrKeiShukkaSuryoIn))
                         {
-                            if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrKeiShukkaSuryoIn, ref surocheck))
+                            if (!StringUtil.IsNumber(model.TodokedeJissekiModel.StrKeiShukkaSuryoIn, out surocheck))
                             {
                                 SetStatus(model, "5", "7");
                                 SetMessage(rtnMessageList, model, "エラー：計出荷数量の入力が整数になっていません");

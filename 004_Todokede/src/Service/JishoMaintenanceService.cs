@@ -133,7 +133,7 @@ namespace Todokede.Service
             }
             // STEP0-2　辞書の世代番号チェック
             string strOldJishoVer = versionInfoService.GetNewestJishoVersion();
-            int intOldJishoId = versionInfoService.GetNewestJishoKanriId();
+            int intOldJishoId = (int)versionInfoService.GetNewestJishoKanriId();
 
             //DBの辞書バージョンより古ければ処理中断
             var newJishoVer = dBversionInfoGet.History[0].Version;

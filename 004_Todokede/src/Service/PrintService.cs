@@ -31,7 +31,7 @@ namespace Todokede.Service {
             if (pm.TestPrintFlg == "1") {
                 if (suryoIn.HasValue) {
                     // bussitsuKbn is passed only here, so it changes test prints only.
-                    double suryo = todokedeshoTorokuService.GetEditSuryo(bussitsuKbn, suryoIn);
+                    double suryo = (double)todokedeshoTorokuService.GetEditSuryo(bussitsuKbn, suryoIn);
                     suryoStr = Convert.ToString(suryo);
                 }
             } else {

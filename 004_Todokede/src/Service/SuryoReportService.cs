@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Todokede.DAL;
 using Todokede.Models;
-using Todokede.Common;
+using Common;
 using System.Data.OleDb;
 
 namespace Todokede.Service

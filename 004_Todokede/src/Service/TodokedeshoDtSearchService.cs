@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Common;
-using Common.ExceptionPg;
 using Todokede.CSVXML;
 using Todokede.DAL;
 using Todokede.Models;

@@ -2,11 +2,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using Common;
-using Common.DataAccess;
 using Todokede.DAL;
 using Todokede.Models;
 using System;
-using Todokede.Common;
 using Todokede.Comparer;
 
 namespace Todokede.Service
@@ -14,7 +12,7 @@ namespace Todokede.Service
     /// <summary>
     /// 届出作成の届出書登録画面
     /// </summary>
-    public class TodokedeshoTorokuService : ServiceBase
+    public partial class TodokedeshoTorokuService : ServiceBase
     {
         #region チェック関連
         /// <summary>

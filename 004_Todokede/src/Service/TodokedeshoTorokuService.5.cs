@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using System.Text;
 using Common;
-using Todokede.Dao;
 using Todokede.Models;
 using Todokede.Const;
 using Todokede.Properties;
@@ -309,7 +308,7 @@ namespace Todokede.Service
             if ("1".Equals(result))
             {
                 // This warning is only added to the message list and never changes IsOK.
-                base.SetMessageItemById(msg, "W0200021");
+                this.SetMessageItemById(msg, "W0200021");
 
                 
             }
@@ -320,7 +319,7 @@ namespace Todokede.Service
             // only warns and does not block registration.
             if ("1".Equals(result))
             {
-                base.SetMessageItemById(msg, "W0200001");
+                this.SetMessageItemById(msg, "W0200001");
             }
 
             // Runs last and its result is always combined, so it can only turn the result false.

@@ -1217,7 +1217,7 @@ namespace Todokede.Service
             if (myNewJishoVersion != null
                 && int.Parse(myNewJishoVersion.Substring(3).Replace(".", "")) >= int.Parse(svrVersion.Substring(3).Replace(".", "")))
             {
-                this.ShowMessage(new MessageBoxViewModel("I0000008"));
+                vm.ShowMessage(new MessageBoxViewModel("I0000008"));
                 return false;
             }
             newVersion = svrVersion;

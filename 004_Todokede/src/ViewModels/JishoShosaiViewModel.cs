@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Input;
 using Todokede.Commands;
 using Todokede.Const;
-using Todokede.Extensions;
 using Todokede.Models;
 using Todokede.Service;
 

@@ -931,7 +931,7 @@ namespace Todokede.ViewModels
                 // to the second, so each export suggests a new file.
                 string dir = ConfigUtil.GetConfigItem("16");
                 string fileName = "エクスポート_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
-                string fName = FileUtil.SelectSaveFileName(dir, fileName, new[] { FileUtil.FileType.TYPE_CSV });
+                string fName = FileUtil.SelectSaveFileName(dir, fileName, new[] { FileUtil.FileType.Csv });
 
                 // A null name means the user cancelled the dialog, and nothing is written.
                 if (fName == null)
@@ -1004,7 +1004,7 @@ namespace Todokede.ViewModels
 
                 string dir = ConfigUtil.GetConfigItem("16");
                 string fileName = "テンプレート_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
-                string fName = FileUtil.SelectSaveFileName(dir, fileName, new[] { FileUtil.FileType.TYPE_CSV });
+                string fName = FileUtil.SelectSaveFileName(dir, fileName, new[] { FileUtil.FileType.Csv });
 
                 // A template is the CSV header alone, written only when a file name was chosen.
                 CreateCr01 CreateCr01 = new CreateCr01();

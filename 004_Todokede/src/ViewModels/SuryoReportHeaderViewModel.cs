@@ -5,7 +5,7 @@ using System.Linq;
 using Common;
 using Todokede.Const;
 using Todokede.Commands;
-using Todokede.Const.Kubun;
+using static Todokede.Const.Kubun;
 using Todokede.Models;
 using Todokede.Service;
 

@@ -336,7 +336,7 @@ namespace Todokede.ViewModels
                 // dialog returns null and ends the action without changes.
                 string path = ConfigUtil.GetConfigItem("12");
                 string filter = "*.zip";
-                string fileName = FileUtil.SelectOpenFileName(path, filter, FileUtil.FileType.accdb__Zip);
+                string fileName = FileUtil.SelectOpenFileName(path, filter, FileUtil.FileType.Zip);
                 if (null == fileName)
                     return;
                 var progressVm = new ProgressViewModel();

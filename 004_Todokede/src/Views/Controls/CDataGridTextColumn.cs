@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using Todokede.Common;
+using Common;
 
 namespace Todokede.Views.Controls
 {
