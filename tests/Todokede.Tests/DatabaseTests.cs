@@ -166,6 +166,19 @@ namespace Todokede.Tests
         }
 
         [Fact]
+        public void Numbering_GivesZeroOnAnEmptyTable_ThenTheHighestSeq()
+        {
+            // SuryoReportService.cs:371: GetSequence("TblTodokedeJisseki", "TorokuSeq") + 1 numbers a new filing.
+            using (OleDbConnection conn = Open(TestDb.Create()))
+            {
+                var dal = new TblTodokedeJissekiDataAccess(conn);
+                Assert.Equal(0, dal.GetSequence("TblTodokedeJisseki", "TorokuSeq"));
+                dal.Update("insert into TblTodokedeJisseki (TorokuSeq) values (41);", null);
+                Assert.Equal(41, dal.GetSequence("TblTodokedeJisseki", "TorokuSeq"));
+            }
+        }
+
+        [Fact]
         public void Optimize_CompactsTheDatabaseIntoANewFile()
         {
             string connectString = TestDb.Create();
