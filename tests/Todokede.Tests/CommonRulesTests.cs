@@ -49,3 +49,23 @@ namespace Todokede.Tests
         }
     }
 }
+
+namespace Todokede.Tests
+{
+    /// <summary>The start's config: config.xml read as the program reads it, folders under the root path.</summary>
+    [Collection("Database")]
+    public class ConfigTests
+    {
+        [Fact]
+        public void Config_LoadedFromXml_FoldersHangOffTheRootPath_UnknownCodeIsNull()
+        {
+            string root = System.IO.Path.GetTempPath();
+            ConfigUtil.SysConfig.config = FileUtil.GetXml<Config>(
+                System.IO.Path.Combine(TestDb.Repo, "004_Todokede", "config", "config.xml"));
+            ConfigUtil.SetRootPath(root);
+            Assert.Equal(root + "/database", ConfigUtil.GetConfigItem(ConfigUtil.DATABASE_PATH));
+            Assert.StartsWith("http://127.0.0.1:", ConfigUtil.GetConfigItem(ConfigUtil.METI_URL));
+            Assert.Null(ConfigUtil.GetConfigItem("99"));
+        }
+    }
+}
