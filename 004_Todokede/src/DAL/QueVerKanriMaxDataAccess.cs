@@ -33,17 +33,13 @@ namespace Todokede.DAL
             return DataGridParts.ConvertToList<QueVerKanriMaxModel>(Select(MakeSelectJishoSql(), parms, typeof(QueVerKanriMaxModel)));
         }
 
-        /// <summary>
-        /// 辞書以外（EXE本体・ヘルプ・config）は一回の更新で同じ版・管理IDを記録するので、一行にまとめる
-        /// </summary>
         public string MakeSelectNotJishoSql()
         {
-            return "select min(KoshinTaishoKbn) as KoshinTaishoKbn, max(KoshinTaishoVerMax) as KoshinTaishoVerMax, max(KanriIDMax) as KanriIDMax"
-                + " from QueVerKanriMax where KoshinTaishoKbn <> @KoshinTaishoKbn;";
+            return "select * from QueVerKanriMax where KoshinTaishoKbn <> @KoshinTaishoKbn;";
         }
 
         /// <summary>
-        /// 辞書以外の最新バージョン（一行）
+        /// 辞書以外（EXE本体・ヘルプ・config）の最新バージョン（該当なしは空のリスト）
         /// </summary>
         public List<QueVerKanriMaxModel> SelectNotJisho()
         {
