@@ -1,0 +1,104 @@
+using System.Collections;
+using System.Data.OleDb;
+using Common;
+using Todokede.DAL;
+using Todokede.Models;
+using Todokede.Service;
+using Xunit;
+
+namespace Todokede.Tests
+{
+    /// <summary>The business settings, the numbering and version look-ups and the query step of the optimisation.</summary>
+    [Collection("Database")]
+    public class CorebServiceTests
+    {
+        private const string Filing =
+            "insert into TblTodokedeJisseki (TorokuSeq, TorokuNo, TorokuNoEdaNo, TorokuNoVerNo, TodokedeNendo, JishoKbn, BussitsuCd, BussitsuRenban, BussitsuKbn, Status) values ";
+
+        private static OleDbConnection Open(string connectString)
+        {
+            var conn = new OleDbConnection(connectString);
+            conn.Open();
+            return conn;
+        }
+
+        [Fact]
+        public void BusinessSettings_EntryAddsTheRow_ThenUpdatesIt()
+        {
+            string connectString = TestDb.Create();
+            using (var service = new JigyoshaService(connectString))
+            {
+                Assert.Null(service.GetCurrent());
+                service.Entry(new QueJigyoshaModel { JigyoshaCd = "1234567890", KaishaNameKanji = "化学工業" });
+                Assert.Equal("化学工業", service.GetCurrent().KaishaNameKanji);
+
+                service.Entry(new QueJigyoshaModel { JigyoshaCd = "1234567890", KaishaNameKanji = "化学工業（新）" });
+                Assert.Equal("化学工業（新）", service.GetCurrent().KaishaNameKanji);
+            }
+            using (OleDbConnection conn = Open(connectString))
+            {
+                Assert.Single(new DataAccessBase(conn).Select("select * from QueJigyosha", null, typeof(QueJigyoshaModel)));
+            }
+        }
+
+        [Fact]
+        public void NextNumbers_AreTheYearsHighestRegistrationNumbers()
+        {
+            using (OleDbConnection conn = Open(TestDb.Create()))
+            {
+                new DataAccessBase(conn).Update(Filing + "(1, 7, 3, 1, '2024', '1', '100', 1, '1', '2');"
+                    + Filing + "(2, 9, 4, 1, '2024', '1', '101', 1, '1', '2');"
+                    + Filing + "(3, 20, 30, 1, '2023', '1', '102', 1, '1', '2');", null);
+
+                ArrayList toroku = new QueTodokedeJissekiTorokuNoMaxDataAccess(conn).SelectByTodokedeNendo("2024");
+                ArrayList eda = new QueTodokedeJissekiTorokuEdaNoMaxDataAccess(conn).SelectByTodokedeNendo("2024");
+                Assert.Equal(9L, ((QueTodokedeJissekiTorokuNoMaxModel)toroku[0]).TorokuNo_Max);
+                Assert.Equal(4, ((QueTodokedeJissekiTorokuEdaNoMaxModel)eda[0]).TorokuEdaNo_Max);
+                // A year without filings has no row: the caller starts at 1.
+                Assert.Empty(new QueTodokedeJissekiTorokuNoMaxDataAccess(conn).SelectByTodokedeNendo("2025"));
+            }
+        }
+
+        [Fact]
+        public void ExistingFiling_IsFoundBySubstanceInTheYear_AtItsLatestVersion()
+        {
+            using (OleDbConnection conn = Open(TestDb.Create()))
+            {
+                new DataAccessBase(conn).Update(Filing + "(1, 7, 3, 1, '2024', '1', '100', 1, '1', '3');"
+                    + Filing + "(2, 7, 3, 2, '2024', '1', '100', 1, '1', '2');", null);
+                var dal = new QueTodokedeJissekiMaxDataAccess(conn);
+                var cond = new QueTodokedeJissekiModel { TodokedeNendo = "2024", BussitsuKbn = "1", JishoKbn = "1", BussitsuCd = "100", BussitsuRenban = 1 };
+
+                Assert.Equal(2L, dal.SelectByQueTodokedeJissekiModel(cond).TorokuSeq);
+                cond.BussitsuRenban = 2;
+                Assert.Null(dal.SelectByQueTodokedeJissekiModel(cond));
+                // The older version is not in the latest-version query.
+                Assert.Null(dal.SelectQueTodokedeJissekiMaxListByHenkomaeSeq(new QueTodokedeJissekiModel { HenkomaeTorokuSeq = 1 }));
+            }
+        }
+
+        [Fact]
+        public void Versions_OfTheDictionaryAndOfTheProgram_AreReadApart()
+        {
+            using (OleDbConnection conn = Open(TestDb.Create()))
+            {
+                new DataAccessBase(conn).Update("insert into TblVerKanri values (1, '2', 5, 'JISHO', 'Ver.01.00.00.02', #2024/06/01#, '0');"
+                    + "insert into TblVerKanri values (2, '1', 6, 'TODOKEDE.EXE', 'Ver.01.00.00.01', #2024/06/01#, '0');"
+                    + "insert into TblVerKanri values (3, '4', 6, 'CONFIG.XML', 'Ver.01.00.00.01', #2024/06/01#, '0');"
+                    + "insert into TblVerKanri values (4, '2', 7, 'JISHO', 'Ver.01.00.00.03', #2024/06/01#, '1');", null);
+                var dal = new QueVerKanriMaxDataAccess(conn);
+
+                Assert.Equal("Ver.01.00.00.02", Assert.Single(dal.SelectJisho()).KoshinTaishoVerMax);
+                Assert.Equal(6, Assert.Single(dal.SelectNotJisho()).KanriIDMax);
+                // The failed dictionary update is what JishoMaintenanceService removes.
+                Assert.Equal(4L, ((QueVerKanriModel)Assert.Single(new QueVerKanriDataAccess(conn).SelectByKoshinTaishoKbnAndErrFlg("2", "1"))).VerKanriSeq);
+            }
+        }
+
+        [Fact]
+        public void DbOptimization_RunsEachSavedQueryOfTheSchema()
+        {
+            new QueryOptimizationService(TestDb.Create()).QueryOptimizate();
+        }
+    }
+}
