@@ -287,7 +287,7 @@ namespace Todokede.Service
         /// </summary>
         private QueJigyoshaModel GetJigyosha()
         {
-            using (JigyoshaService service = new JigyoshaService(this.Conn.ConnectionString))
+            using (JigyoshaService service = new JigyoshaService(ConnectStringHelp.GetConnectString()))
             {
                 return service.GetCurrent();
             }
@@ -404,7 +404,7 @@ namespace Todokede.Service
         {
             QueJigyoshaModel jigyosha = GetJigyosha();
             Report report = new Report { KAGAMI_JOHO = Sinseihoho.GetSinseihoho(shinseiHoho).Trim() };
-            using (VersionInfoService service = new VersionInfoService(this.Conn.ConnectionString))
+            using (VersionInfoService service = new VersionInfoService(ConnectStringHelp.GetConnectString()))
             {
                 report.SOFT_JOHO = service.GetNewestNotJishoVersion();
                 report.JISHO_JOHO = service.GetNewestJishoVersion();

@@ -115,7 +115,7 @@ namespace Todokede.Service
         /// </summary>
         public IList<QueMasterJishoModel> GetMasterJisho(QueMasterJishoModel SearchCond)
         {
-            using (TodokedeshoTorokuService service = new TodokedeshoTorokuService(Conn.ConnectionString))
+            using (TodokedeshoTorokuService service = new TodokedeshoTorokuService(ConnectStringHelp.GetConnectString()))
             {
                 return service.GetMasterJisho(SearchCond);
             }
