@@ -12,6 +12,7 @@ namespace System.Data.OleDb
 
         public OleDbConnection(string connectionString)
         {
+            ConnectionString = connectionString;
             // Jet opens only an existing file; "OLE DB Services=0" means no pooling, so Close releases the file.
             Inner = new SqliteConnection(new SqliteConnectionStringBuilder
             {
@@ -20,6 +21,8 @@ namespace System.Data.OleDb
                 Pooling = false,
             }.ToString());
         }
+
+        public string ConnectionString { get; }
 
         public ConnectionState State => Inner.State;
 
