@@ -29,6 +29,13 @@ namespace Todokede.Tests
             string dbDir = ConfigUtil.GetConfigItem(ConfigUtil.DATABASE_PATH);
             Make("TodokedeDB.sql", Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_TODOKEDE));
             Make("seihinShuruiDB.sql", Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_SEIHIN_SHURUI));
+            // DataAccessBase's select caches are static and would still hold the last database's rows: any write
+            // through it empties them.
+            using (var conn = new System.Data.OleDb.OleDbConnection(ConnectStringHelp.GetConnectString()))
+            {
+                conn.Open();
+                new DataAccessBase(conn).Delete("delete * from TblJigyosha");
+            }
             return ConnectStringHelp.GetConnectString();
         }
 
