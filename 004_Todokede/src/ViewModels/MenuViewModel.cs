@@ -52,7 +52,7 @@ namespace Todokede.ViewModels
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public bool VersionCheckFlg { get; set; }
+        public bool VersionCheckFlg { get; set; } = Environment.GetCommandLineArgs().Length <= 1;
 
         /// <summary>
         /// 事業者判定処理
@@ -473,8 +473,8 @@ namespace Todokede.ViewModels
 
                     //画面初期化
                     SelectedNendo = CalendarUtil.GetNendo(DateTime.Now);
-                    // VersionCheckFlg is read here, during construction, so only a value set
-                    // inside the constructor chain can take effect.
+                    // VersionCheckFlg is read here, during construction: its initial value already
+                    // follows the command line as App sets it.
                     svc.InitMenuForm(this, VersionCheckFlg);
                 }
 
@@ -1714,7 +1714,7 @@ namespace Todokede.ViewModels
 
                 // The page opens with the shell default handler for the joined base address and
                 // path.
-                Process.Start(FileUtil.ConcatUrl(maker, url));
+                Process.Start(new ProcessStartInfo(FileUtil.ConcatUrl(maker, url)) { UseShellExecute = true });
             }
             catch (System.ComponentModel.Win32Exception)
             {
@@ -1734,7 +1734,7 @@ namespace Todokede.ViewModels
             try
             {
                 string url = StringUtil.TrimFileName(ConfigUtil.GetConfigItem("03"));
-                Process.Start(url);
+                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
 
             }
             catch (System.ComponentModel.Win32Exception)
