@@ -30,6 +30,30 @@ namespace Todokede.Service
         /// <returns>登録した場合true</returns>
         public bool InsertKobetsuJisho(IViewModel vm, QueKobetsuJishoModel kobetsuJisho, QueKobetsuJishoModel checkKobetsuJisho)
         {
+            string errMsg = InsertKobetsuJisho(kobetsuJisho, checkKobetsuJisho);
+            if (errMsg != null)
+            {
+                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0000000", errMsg));
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 個別辞書に1件登録する（チェック・登録の本体）。
+        /// </summary>
+        /// <returns>登録した場合null、チェックエラーの場合そのメッセージ</returns>
+        public string InsertKobetsuJisho(QueKobetsuJishoModel kobetsuJisho, QueKobetsuJishoModel checkKobetsuJisho)
+        {
+            // 登録パターンチェック（定型ファイル取込 Cr03 と同じ組合せ）
+            bool pattern = "1".Equals(kobetsuJisho.BussitsuKbn)
+                ? CheckInput(kobetsuJisho, null, true, null, true) || CheckInput(kobetsuJisho, true, false, null, true) || CheckInput(kobetsuJisho, false, false, null, true)
+                : CheckInput(kobetsuJisho, null, true, true, true);
+            if (!pattern)
+            {
+                return Message.Msg.Instance().GetMsg("E0400011");
+            }
+
             OleDbTransaction trans = null;
             try
             {
@@ -48,6 +72,16 @@ namespace Todokede.Service
                             tblKobetsuJishoDA.Delete(checkKobetsuJisho);
                         }
 
+                        // 物質コード、物質連番が未入力の場合は自動付番する（組合せチェックは物質コードを持つ明細で行う）
+                        if (StringUtil.IsEmpty(kobetsuJisho.BussitsuCd))
+                        {
+                            kobetsuJisho.BussitsuCd = (Convert.ToInt64(queKobetsuJishoDA.GetKobetsuJishoMaxBussitsuCd()[0]) + 1).ToString();
+                        }
+                        if (kobetsuJisho.BussitsuRenban == null)
+                        {
+                            kobetsuJisho.BussitsuRenban = 1;
+                        }
+
                         // マスタ辞書・個別辞書共通の入力チェック、物質コード単位での組合せチェック
                         kobetsuJisho.KobetsuShorikekka = null;
                         kobetsuJisho.KobetsuErr = CheckBussitsu(kobetsuJisho, Conn, trans);
@@ -62,18 +96,7 @@ namespace Todokede.Service
                         if (!StringUtil.IsEmpty(kobetsuJisho.KobetsuShorikekka))
                         {
                             trans.Rollback();
-                            ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0000000", kobetsuJisho.KobetsuErr));
-                            return false;
-                        }
-
-                        // 物質コード、物質連番が未入力の場合は自動付番する
-                        if (StringUtil.IsEmpty(kobetsuJisho.BussitsuCd))
-                        {
-                            kobetsuJisho.BussitsuCd = (Convert.ToInt64(queKobetsuJishoDA.GetKobetsuJishoMaxBussitsuCd()[0]) + 1).ToString();
-                        }
-                        if (kobetsuJisho.BussitsuRenban == null)
-                        {
-                            kobetsuJisho.BussitsuRenban = 1;
+                            return kobetsuJisho.KobetsuErr;
                         }
 
                         // 個別化物質情報に登録し、届出実績テーブルを更新
@@ -95,7 +118,7 @@ namespace Todokede.Service
                         }
 
                         trans.Commit();
-                        return true;
+                        return null;
                     }
                     catch (Exception)
                     {
