@@ -115,8 +115,18 @@ namespace Todokede.Tests
                 // An unpublished-new substance with a gazette number is not a registration pattern.
                 QueKobetsuJishoModel wrong = Entry(null, null, "1", null, "2-482", null, "（未公示新規　処理番号ＸＸＸ５６７８）別物質");
                 Assert.Equal(Message.Msg.Instance().GetMsg("E0400011"), shosai.InsertKobetsuJisho(wrong, null));
+
+                // The gazette name with the firm's CAS number, once: the same single entry again is refused.
+                using (var conn = new OleDbConnection(connectString))
+                {
+                    conn.Open();
+                    new DataAccessBase(conn).Update(Master + "('3003', 1, '1', NULL, '2-482', NULL, 'ホルムアルデヒド', '0', '0', '0', '1', NULL, #2024/06/01#);", null);
+                }
+                Assert.Null(shosai.InsertKobetsuJisho(Entry(null, null, "1", "50-00-0", "2-482", null, "ホルムアルデヒド"), null));
+                Assert.Equal(Message.Msg.Instance().GetMsg("E0400016", "個別"),
+                    shosai.InsertKobetsuJisho(Entry(null, null, "1", "50-00-0", "2-482", null, "ホルムアルデヒド"), null));
             }
-            Assert.Equal(3, Kobetsu(connectString).Count);
+            Assert.Equal(4, Kobetsu(connectString).Count);
         }
 
         [Fact]

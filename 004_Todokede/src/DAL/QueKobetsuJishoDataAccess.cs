@@ -784,14 +784,14 @@ namespace Todokede.DAL
                 sbSql += " BussitsuName IS NULL AND";
             }
 
-            // The code must match as well, and an empty code matches only rows with a null code.
-            if (!Common.StringUtil.IsEmpty(SearchCond.BussitsuCd))
+            // The group flag must match as well (the callers pass "0": entries standing alone).
+            if (!Common.StringUtil.IsEmpty(SearchCond.GroupFlg))
             {
-                sbSql += " BussitsuCd='" + EscapeSQL(SearchCond.BussitsuCd) + "' AND";
+                sbSql += " GroupFlg='" + EscapeSQL(SearchCond.GroupFlg) + "' AND";
             }
             else
             {
-                sbSql += " BussitsuCd IS NULL AND";
+                sbSql += " GroupFlg IS NULL AND";
             }
 
             sbSql = sbSql.TrimEnd('A', 'N', 'D') + ";";
