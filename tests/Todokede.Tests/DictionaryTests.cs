@@ -122,6 +122,8 @@ namespace Todokede.Tests
                     conn.Open();
                     new DataAccessBase(conn).Update(Master + "('3003', 1, '1', NULL, '2-482', NULL, 'ホルムアルデヒド', '0', '0', '0', '1', NULL, #2024/06/01#);", null);
                 }
+                // ChangeMitiNo: the gazette name of the number typed in the dialog.
+                Assert.Equal("ホルムアルデヒド", shosai.GetMasterJisho(new QueMasterJishoModel { MitiNo = "2-482", BussitsuKbn = "1" })[0].BussitsuName);
                 Assert.Null(shosai.InsertKobetsuJisho(Entry(null, null, "1", "50-00-0", "2-482", null, "ホルムアルデヒド"), null));
                 Assert.Equal(Message.Msg.Instance().GetMsg("E0400016", "個別"),
                     shosai.InsertKobetsuJisho(Entry(null, null, "1", "50-00-0", "2-482", null, "ホルムアルデヒド"), null));

@@ -534,7 +534,7 @@ namespace Todokede.ViewModels
                 KobetsuJisho.BussitsuName = $"{KobetsuJishoBusitsuName}{Common.StringUtil.TrimCRLF(BussitsuName.Trim())}";
 
                 // 新規モードで、グループ化していないで、物質コードと物質連番が空白
-                if (this.IsNew == true && this.IsMulti == false && Common.StringUtil.IsEmpty(this.BussitsuCd) && this.BussitsuRenban == null)
+                if (this.IsNew == true && this.IsMulti == false && Common.StringUtil.IsEmpty(this.BussitsuCd) && Common.StringUtil.IsEmpty(this.BussitsuRenban))
                 {
                     if (ViewModelManager.ShowMessage(this, new MessageBoxViewModel("W0410002")) != MessageBoxResult.Yes)
                     {
