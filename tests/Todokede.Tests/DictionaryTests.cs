@@ -190,6 +190,14 @@ namespace Todokede.Tests
             Assert.Equal(new[] { "", "*", "*" }, rows.Select(r => r[7]));   // エラーCAS番号 (a pattern error marks the four)
             Assert.Equal(new[] { "", "", "*" }, rows.Select(r => r[13]));  // エラー官報公示名称
             Assert.Equal("50-0-0", rows[1][8]);
+
+            // The row without errors registers; a blank code is numbered.
+            string connectString = TestDb.Create();
+            using (var service = new JishohoshuService(connectString))
+            {
+                Assert.Empty(service.InsertKobetsuJishoList(new List<QueKobetsuJishoModel> { read[0] }));
+            }
+            Assert.Equal(new[] { "1|1|1|50-00-0|||（薬局方）ホルマリン|0|1|1" }, Kobetsu(connectString));
         }
 
         [Fact]

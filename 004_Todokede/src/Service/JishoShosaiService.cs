@@ -66,10 +66,11 @@ namespace Todokede.Service
                         QueKobetsuJishoDataAccess queKobetsuJishoDA = new QueKobetsuJishoDataAccess(Conn, trans);
                         string kobetsuTodokede = kobetsuJisho.KobetsuTodokede;
 
-                        // 更新の場合、元の明細を外してからチェック・登録する
+                        // 更新の場合、元の明細を外してからチェック・登録する（届出実績は削除と同じく更新）
                         if (checkKobetsuJisho != null)
                         {
                             tblKobetsuJishoDA.Delete(checkKobetsuJisho);
+                            new TblTodokedeJissekiDataAccess(Conn, trans).UpdateStatus(checkKobetsuJisho);
                         }
 
                         // 物質コード、物質連番が未入力の場合は自動付番する（組合せチェックは物質コードを持つ明細で行う）
