@@ -4,6 +4,7 @@ using Common;
 using Todokede.DAL;
 using Todokede.Models;
 using Todokede.Service;
+using Todokede.ViewModels;
 using Xunit;
 
 namespace Todokede.Tests
@@ -92,6 +93,46 @@ namespace Todokede.Tests
                 Assert.Equal(6, Assert.Single(dal.SelectNotJisho()).KanriIDMax);
                 // The failed dictionary update is what JishoMaintenanceService removes.
                 Assert.Equal(4L, ((QueVerKanriModel)Assert.Single(new QueVerKanriDataAccess(conn).SelectByKoshinTaishoKbnAndErrFlg("2", "1"))).VerKanriSeq);
+            }
+        }
+
+        [Fact]
+        public void FilingList_IsTheSelectedYearsFilings()
+        {
+            string connectString = TestDb.Create();
+            using (OleDbConnection conn = Open(connectString))
+            {
+                new DataAccessBase(conn).Update(Filing + "(1, 7, 3, 1, '2024', '1', '100', 1, '1', '2');"
+                    + Filing + "(2, 8, 4, 1, '2023', '1', '101', 1, '1', '2');", null);
+            }
+            using (var service = new ChohyoOutPutService(connectString))
+            {
+                Assert.Equal(1L, Assert.Single(service.Select(new CF05SearchCondModel { TodokedeNendo = "2024" })).TorokuSeq);
+            }
+        }
+
+        private class OwnerVm : IViewModel { }
+
+        [Fact]
+        public void KobetsuJishoShosai_NewEntryIsNumbered_AndAnEditReplacesTheRow()
+        {
+            string connectString = TestDb.Create();
+            var entry = new QueKobetsuJishoModel { BussitsuKbn = "1", BussitsuName = "（薬局方）自社物質", KokaiFlg = "1", GroupFlg = "0", KobetsuTodokede = "1" };
+            using (var service = new JishoShosaiService(connectString))
+            {
+                Assert.True(service.InsertKobetsuJisho(new OwnerVm(), entry, null));
+                Assert.Equal("1", entry.BussitsuCd);
+                Assert.Equal(1L, entry.BussitsuRenban);
+
+                // The detail screen edits a clone and passes the row as it was; the same name no longer clashes.
+                var before = (QueKobetsuJishoModel)entry.Clone();
+                entry.CasNo = "50-00-0";
+                Assert.True(service.InsertKobetsuJisho(new OwnerVm(), entry, before));
+            }
+            using (OleDbConnection conn = Open(connectString))
+            {
+                var row = (QueKobetsuJishoModel)Assert.Single(new QueKobetsuJishoDataAccess(conn).CheckKobetsuJishoBussitsuCd("1"));
+                Assert.Equal("50-00-0", row.CasNo);
             }
         }
 

@@ -48,6 +48,16 @@ namespace Todokede.Service
                             tblKobetsuJishoDA.Delete(checkKobetsuJisho);
                         }
 
+                        // 物質コード、物質連番が未入力の場合は自動付番する
+                        if (StringUtil.IsEmpty(kobetsuJisho.BussitsuCd))
+                        {
+                            kobetsuJisho.BussitsuCd = (Convert.ToInt64(queKobetsuJishoDA.GetKobetsuJishoMaxBussitsuCd()[0]) + 1).ToString();
+                        }
+                        if (kobetsuJisho.BussitsuRenban == null)
+                        {
+                            kobetsuJisho.BussitsuRenban = 1;
+                        }
+
                         // マスタ辞書・個別辞書共通の入力チェック、物質コード単位での組合せチェック
                         kobetsuJisho.KobetsuShorikekka = null;
                         kobetsuJisho.KobetsuErr = CheckBussitsu(kobetsuJisho, Conn, trans);
@@ -62,18 +72,8 @@ namespace Todokede.Service
                         if (!StringUtil.IsEmpty(kobetsuJisho.KobetsuShorikekka))
                         {
                             trans.Rollback();
-                            ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0000000", kobetsuJisho.KobetsuErr));
+                            ShowError(vm, kobetsuJisho.KobetsuErr);
                             return false;
-                        }
-
-                        // 物質コード、物質連番が未入力の場合は自動付番する
-                        if (StringUtil.IsEmpty(kobetsuJisho.BussitsuCd))
-                        {
-                            kobetsuJisho.BussitsuCd = (Convert.ToInt64(queKobetsuJishoDA.GetKobetsuJishoMaxBussitsuCd()[0]) + 1).ToString();
-                        }
-                        if (kobetsuJisho.BussitsuRenban == null)
-                        {
-                            kobetsuJisho.BussitsuRenban = 1;
                         }
 
                         // 個別化物質情報に登録し、届出実績テーブルを更新
@@ -108,6 +108,14 @@ namespace Todokede.Service
             {
                 Conn.Close();
             }
+        }
+
+        /// <summary>
+        /// チェックエラーのメッセージを表示する
+        /// </summary>
+        private static void ShowError(IViewModel vm, string message)
+        {
+            ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0000000", message));
         }
 
         /// <summary>
