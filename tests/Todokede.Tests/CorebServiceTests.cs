@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Data.OleDb;
 using Common;
 using Todokede.DAL;
@@ -108,6 +109,26 @@ namespace Todokede.Tests
             using (var service = new ChohyoOutPutService(connectString))
             {
                 Assert.Equal(1L, Assert.Single(service.Select(new CF05SearchCondModel { TodokedeNendo = "2024" })).TorokuSeq);
+            }
+        }
+
+        [Fact]
+        public void Output_OfFilingsWithoutDefects_ReadsEachFilingWhole()
+        {
+            string connectString = TestDb.Create();
+            using (OleDbConnection conn = Open(connectString))
+            {
+                new DataAccessBase(conn).Update(Filing + "(1, 7, 3, 1, '2024', '1', '100', 1, '1', '2');"
+                    + Filing + "(2, 8, 4, 1, '2024', '1', '101', 1, '1', '2');"
+                    + "insert into TblTodokedeJissekiJigyosho values (2, 1, 'Plant', '13', 'Tokyo', #2024/06/01#);", null);
+            }
+            using (var service = new ChohyoOutPutService(connectString))
+            using (var toroku = new TodokedeshoTorokuService(connectString))
+            {
+                IList<QueTodokedeJissekiModel> selected = service.Select(new CF05SearchCondModel { TodokedeNendo = "2024" });
+                Assert.True(service.CheckTodokedeshoSakuseiKaFuka(new OwnerVm(), "1", selected, toroku, out IList<TodokedeModel> todokedeList));
+                Assert.Equal(2, todokedeList.Count);
+                Assert.Equal("Plant", Assert.Single(todokedeList[1].TodokedeJissekiJigyoshoModelList).SeizojigyoshoName);
             }
         }
 

@@ -68,21 +68,21 @@ namespace Todokede.Service
             // 物質区分が異なる届出書は同時に作成しない
             if (selectedList.Any(m => m.BussitsuKbn != selectedList[0].BussitsuKbn))
             {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0300020"));
+                ShowMessage(vm, "E0300020");
                 return false;
             }
 
             // 不備有り
             if (selectedList.Any(m => "1".Equals(m.Status)))
             {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E030002B"));
+                ShowMessage(vm, "E030002B");
                 return false;
             }
 
             // 出力できるのは不備無し、届出済、届出不要のみ
             if (selectedList.Any(m => !"2".Equals(m.Status) && !"3".Equals(m.Status) && !"8".Equals(m.Status) && !"9".Equals(m.Status)))
             {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0300026"));
+                ShowMessage(vm, "E0300026");
                 return false;
             }
 
@@ -90,18 +90,18 @@ namespace Todokede.Service
             List<QueTodokedeJissekiModel> outputList = selectedList.Where(m => "2".Equals(m.Status) || "3".Equals(m.Status)).ToList();
             if (outputList.Count == 0)
             {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E030002A"));
+                ShowMessage(vm, "E030002A");
                 return false;
             }
             if (outputList.Count != selectedList.Count)
             {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("W0500004"));
+                ShowMessage(vm, "W0500004");
             }
 
             // 届出済とこれから届出するものは混在させない
             if (outputList.Any(m => m.Status != outputList[0].Status))
             {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0300022"));
+                ShowMessage(vm, "E0300022");
                 return false;
             }
 
@@ -110,6 +110,14 @@ namespace Todokede.Service
                 todokedeList.Add(svcTodokedeSho.CreateTodokedeModelByTorokuSeq(model.TorokuSeq));
             }
             return true;
+        }
+
+        /// <summary>
+        /// メッセージを表示する
+        /// </summary>
+        private static void ShowMessage(IViewModel vm, string messageId)
+        {
+            ViewModelManager.ShowMessage(vm, new MessageBoxViewModel(messageId));
         }
         #endregion
 
