@@ -1,9 +1,11 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Data.OleDb;
 using Common;
 using Todokede.DAL;
 using Todokede.Models;
 using Todokede.Service;
+using Todokede.ViewModels;
 using Xunit;
 
 namespace Todokede.Tests
@@ -92,6 +94,66 @@ namespace Todokede.Tests
                 Assert.Equal(6, Assert.Single(dal.SelectNotJisho()).KanriIDMax);
                 // The failed dictionary update is what JishoMaintenanceService removes.
                 Assert.Equal(4L, ((QueVerKanriModel)Assert.Single(new QueVerKanriDataAccess(conn).SelectByKoshinTaishoKbnAndErrFlg("2", "1"))).VerKanriSeq);
+            }
+        }
+
+        [Fact]
+        public void FilingList_IsTheSelectedYearsFilings()
+        {
+            string connectString = TestDb.Create();
+            using (OleDbConnection conn = Open(connectString))
+            {
+                new DataAccessBase(conn).Update(Filing + "(1, 7, 3, 1, '2024', '1', '100', 1, '1', '2');"
+                    + Filing + "(2, 8, 4, 1, '2023', '1', '101', 1, '1', '2');", null);
+            }
+            using (var service = new ChohyoOutPutService(connectString))
+            {
+                Assert.Equal(1L, Assert.Single(service.Select(new CF05SearchCondModel { TodokedeNendo = "2024" })).TorokuSeq);
+            }
+        }
+
+        [Fact]
+        public void Output_OfFilingsWithoutDefects_ReadsEachFilingWhole()
+        {
+            string connectString = TestDb.Create();
+            using (OleDbConnection conn = Open(connectString))
+            {
+                new DataAccessBase(conn).Update(Filing + "(1, 7, 3, 1, '2024', '1', '100', 1, '1', '2');"
+                    + Filing + "(2, 8, 4, 1, '2024', '1', '101', 1, '1', '2');"
+                    + "insert into TblTodokedeJissekiJigyosho values (2, 1, 'Plant', '13', 'Tokyo', #2024/06/01#);", null);
+            }
+            using (var service = new ChohyoOutPutService(connectString))
+            using (var toroku = new TodokedeshoTorokuService(connectString))
+            {
+                IList<QueTodokedeJissekiModel> selected = service.Select(new CF05SearchCondModel { TodokedeNendo = "2024" });
+                Assert.True(service.CheckTodokedeshoSakuseiKaFuka(new OwnerVm(), "1", selected, toroku, out IList<TodokedeModel> todokedeList));
+                Assert.Equal(2, todokedeList.Count);
+                Assert.Equal("Plant", Assert.Single(todokedeList[1].TodokedeJissekiJigyoshoModelList).SeizojigyoshoName);
+            }
+        }
+
+        private class OwnerVm : IViewModel { }
+
+        [Fact]
+        public void KobetsuJishoShosai_NewEntryIsNumbered_AndAnEditReplacesTheRow()
+        {
+            string connectString = TestDb.Create();
+            var entry = new QueKobetsuJishoModel { BussitsuKbn = "1", BussitsuName = "（薬局方）自社物質", KokaiFlg = "1", GroupFlg = "0", KobetsuTodokede = "1" };
+            using (var service = new JishoShosaiService(connectString))
+            {
+                Assert.True(service.InsertKobetsuJisho(new OwnerVm(), entry, null));
+                Assert.Equal("1", entry.BussitsuCd);
+                Assert.Equal(1L, entry.BussitsuRenban);
+
+                // The detail screen edits a clone and passes the row as it was; the same name no longer clashes.
+                var before = (QueKobetsuJishoModel)entry.Clone();
+                entry.CasNo = "50-00-0";
+                Assert.True(service.InsertKobetsuJisho(new OwnerVm(), entry, before));
+            }
+            using (OleDbConnection conn = Open(connectString))
+            {
+                var row = (QueKobetsuJishoModel)Assert.Single(new QueKobetsuJishoDataAccess(conn).CheckKobetsuJishoBussitsuCd("1"));
+                Assert.Equal("50-00-0", row.CasNo);
             }
         }
 
