@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Linq;
 using Common;
 using Todokede.DAL;
 using Todokede.Models;
@@ -129,6 +130,26 @@ namespace Todokede.Tests
                 Assert.True(service.CheckTodokedeshoSakuseiKaFuka(new OwnerVm(), "1", selected, toroku, out IList<TodokedeModel> todokedeList));
                 Assert.Equal(2, todokedeList.Count);
                 Assert.Equal("Plant", Assert.Single(todokedeList[1].TodokedeJissekiJigyoshoModelList).SeizojigyoshoName);
+            }
+        }
+
+        [Fact]
+        public void EarlierFilingSearch_GivesAGroupsFilingsOnce_WithinTheYear()
+        {
+            string connectString = TestDb.Create();
+            using (OleDbConnection conn = Open(connectString))
+            {
+                new DataAccessBase(conn).Update("insert into TblMasterJisho (BussitsuCd, BussitsuRenban, BussitsuKbn, GroupFlg) values ('100', 1, '1', '1');"
+                    + "insert into TblMasterJisho (BussitsuCd, BussitsuRenban, BussitsuKbn, GroupFlg) values ('100', 2, '1', '1');"
+                    + Filing + "(1, 7, 3, 1, '2024', '1', '101', 1, '1', '2');"
+                    + Filing + "(2, 8, 4, 1, '2024', '1', '100', 2, '1', '2');"
+                    + Filing + "(3, 9, 5, 1, '2024', '1', '100', 1, '1', '2');"
+                    + Filing + "(4, 2, 1, 1, '2023', '1', '100', 1, '1', '3');", null);
+            }
+            using (var service = new TodokedeshoDtSearchService(connectString))
+            {
+                IList<QueTodokedeJissekiModel> list = service.GetTodokedeJissekiMaxList(new EF02SearchCondModel { TodokedeNendo = "2024" });
+                Assert.Equal(new long?[] { 3, 2, 1 }, list.Select(m => m.TorokuSeq));
             }
         }
 
