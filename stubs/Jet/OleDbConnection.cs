@@ -12,7 +12,6 @@ namespace System.Data.OleDb
 
         public OleDbConnection(string connectionString)
         {
-            ConnectionString = connectionString;
             // Jet opens only an existing file; "OLE DB Services=0" means no pooling, so Close releases the file.
             Inner = new SqliteConnection(new SqliteConnectionStringBuilder
             {
@@ -21,8 +20,6 @@ namespace System.Data.OleDb
                 Pooling = false,
             }.ToString());
         }
-
-        public string ConnectionString { get; }
 
         public ConnectionState State => Inner.State;
 
