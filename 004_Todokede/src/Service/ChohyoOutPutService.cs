@@ -65,32 +65,10 @@ namespace Todokede.Service
         {
             todokedeList = new List<TodokedeModel>();
 
-            // 物質区分が異なる届出書は同時に作成しない
-            if (selectedList.Any(m => m.BussitsuKbn != selectedList[0].BussitsuKbn))
+            string messageId = CheckOutputStatus(selectedList, out List<QueTodokedeJissekiModel> outputList);
+            if (messageId != null)
             {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0300020"));
-                return false;
-            }
-
-            // 不備有り
-            if (selectedList.Any(m => "1".Equals(m.Status)))
-            {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E030002B"));
-                return false;
-            }
-
-            // 出力できるのは不備無し、届出済、届出不要のみ
-            if (selectedList.Any(m => !"2".Equals(m.Status) && !"3".Equals(m.Status) && !"8".Equals(m.Status) && !"9".Equals(m.Status)))
-            {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0300026"));
-                return false;
-            }
-
-            // 届出不要は出力対象外
-            List<QueTodokedeJissekiModel> outputList = selectedList.Where(m => "2".Equals(m.Status) || "3".Equals(m.Status)).ToList();
-            if (outputList.Count == 0)
-            {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E030002A"));
+                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel(messageId));
                 return false;
             }
             if (outputList.Count != selectedList.Count)
@@ -98,18 +76,46 @@ namespace Todokede.Service
                 ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("W0500004"));
             }
 
-            // 届出済とこれから届出するものは混在させない
-            if (outputList.Any(m => m.Status != outputList[0].Status))
-            {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0300022"));
-                return false;
-            }
-
             foreach (QueTodokedeJissekiModel model in outputList)
             {
                 todokedeList.Add(svcTodokedeSho.CreateTodokedeModelByTorokuSeq(model.TorokuSeq));
             }
             return true;
+        }
+
+        /// <summary>
+        /// ステータスから出力できるか確認する（物質区分は混在可：光ディスク提出票は様式ごとに件数を記載する）
+        /// </summary>
+        /// <param name="selectedList">選択した届出</param>
+        /// <param name="outputList">出力する届出（届出不要を除く）</param>
+        /// <returns>出力できない場合はメッセージID、出力できる場合null</returns>
+        internal static string CheckOutputStatus(IList<QueTodokedeJissekiModel> selectedList, out List<QueTodokedeJissekiModel> outputList)
+        {
+            outputList = selectedList.Where(m => Status.SHINSEI_KA.Equals(m.Status) || Status.SHINSEI_ZUMI.Equals(m.Status)).ToList();
+
+            // 不備有り
+            if (selectedList.Any(m => Status.TOROKU_CHU.Equals(m.Status)))
+            {
+                return "E030002B";
+            }
+            // 出力できるのは不備無し、届出済、届出不要のみ
+            if (selectedList.Any(m => !Status.SHINSEI_KA.Equals(m.Status) && !Status.SHINSEI_ZUMI.Equals(m.Status)
+                                      && !Status.TOROKU_ZUMI.Equals(m.Status) && !Status.TODOKEDE_NONEED.Equals(m.Status)))
+            {
+                return "E0300026";
+            }
+            // 届出不要は出力対象外
+            if (outputList.Count == 0)
+            {
+                return "E030002A";
+            }
+            // 届出済とこれから届出するものは混在させない
+            string status = outputList[0].Status;
+            if (outputList.Any(m => m.Status != status))
+            {
+                return "E0300022";
+            }
+            return null;
         }
         #endregion
 
@@ -124,21 +130,14 @@ namespace Todokede.Service
                 return;
             }
 
-            QueJigyoshaModel jigyosha = GetJigyosha();
-            PrintCommon printCommon = new PrintCommon { TestPrintFlg = "0" };
-            printCommon.PrintBase.Add(CreateKagami(todokedeList, jigyosha, svcPrint));
-            foreach (TodokedeModel todokedeModel in todokedeList)
-            {
-                printCommon.PrintBase.Add(CreateArModel(todokedeModel, jigyosha, svcPrint, printCommon));
-            }
-            ShowPrintView(vm, printCommon);
+            ShowPrintView(vm, CreatePrintCommon(todokedeList, svcPrint, false));
 
             UpdateOutput(todokedeList);
             ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("I0000009"));
         }
 
         /// <summary>
-        /// 光ディスク提出用の届出ファイルを作成し、鑑を印刷する
+        /// 光ディスク提出用の届出ファイルを作成し、光ディスク提出票（AR10）を印刷する
         /// </summary>
         public void CdromShinsei(IViewModel vm, IList<TodokedeModel> todokedeList, string shinseiKbn, PrintService svcPrint, int nendo)
         {
@@ -151,9 +150,7 @@ namespace Todokede.Service
                 return;
             }
 
-            PrintCommon printCommon = new PrintCommon { TestPrintFlg = "0" };
-            printCommon.PrintBase.Add(CreateKagami(todokedeList, GetJigyosha(), svcPrint));
-            ShowPrintView(vm, printCommon);
+            ShowPrintView(vm, CreatePrintCommon(todokedeList, svcPrint, true));
 
             UpdateOutput(todokedeList);
             ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("I0000006"));
@@ -224,16 +221,23 @@ namespace Todokede.Service
                 return false;
             }
             isMarginalSeal = confirmVm.IsMarginalSeal;
+            SetOutput(todokedeList, confirmVm.TeishutsuYmd, shinseiHoho);
+            return true;
+        }
 
+        /// <summary>
+        /// 提出年月日、申請方法、帳票出力済、届出書発行時刻を各届出に設定する
+        /// </summary>
+        internal static void SetOutput(IList<TodokedeModel> todokedeList, DateTime teishutsuYmd, string shinseiHoho)
+        {
             DateTime outTime = DateTime.Now;
             foreach (TodokedeModel todokedeModel in todokedeList)
             {
-                todokedeModel.TodokedeJissekiModel.TeishutsuYmd = confirmVm.TeishutsuYmd.Date;
+                todokedeModel.TodokedeJissekiModel.TeishutsuYmd = teishutsuYmd.Date;
                 todokedeModel.TodokedeJissekiModel.ShinseiHoho = shinseiHoho;
                 todokedeModel.TodokedeJissekiModel.ChohyoZumiFlg = ReportOutputZumiFlg.OUTPUT_ZUMI;
                 todokedeModel.TodokedeJissekiModel.TodokedeOutTime = outTime;
             }
-            return true;
         }
 
         /// <summary>
@@ -247,7 +251,7 @@ namespace Todokede.Service
         /// <summary>
         /// 出力した内容（提出年月日、申請方法、帳票出力済、届出書発行時刻、連絡先担当者）を届出実績に登録する
         /// </summary>
-        private void UpdateOutput(IList<TodokedeModel> todokedeList)
+        internal void UpdateOutput(IList<TodokedeModel> todokedeList)
         {
             if (IsTodokedeZumi(todokedeList))
             {
@@ -307,6 +311,25 @@ namespace Todokede.Service
         }
 
         /// <summary>
+        /// 印刷する帳票：書面印刷は届出ごとの様式、光ディスク届出は光ディスク提出票（AR10）
+        /// </summary>
+        internal PrintCommon CreatePrintCommon(IList<TodokedeModel> todokedeList, PrintService svcPrint, bool isKagami)
+        {
+            QueJigyoshaModel jigyosha = GetJigyosha();
+            PrintCommon printCommon = new PrintCommon { TestPrintFlg = "0" };
+            if (isKagami)
+            {
+                printCommon.PrintBase.Add(CreateKagami(todokedeList, jigyosha, svcPrint));
+                return printCommon;
+            }
+            foreach (TodokedeModel todokedeModel in todokedeList)
+            {
+                printCommon.PrintBase.Add(CreateArModel(todokedeModel, jigyosha, svcPrint, printCommon));
+            }
+            return printCommon;
+        }
+
+        /// <summary>
         /// 物質区分の様式の帳票モデル（一般：AR01、優先評価：AR02、監視・二特実績：AR03、二特予定：AR04）
         /// </summary>
         private static PrintBase CreateArModel(TodokedeModel todokedeModel, QueJigyoshaModel jigyosha, PrintService svcPrint, PrintCommon printCommon)
@@ -326,7 +349,7 @@ namespace Todokede.Service
         }
 
         /// <summary>
-        /// 鑑（AR10）：提出者と様式ごとの届出書の件数
+        /// 光ディスク提出票（AR10）：提出者と様式ごとの届出書の件数
         /// </summary>
         private static Ar10Model CreateKagami(IList<TodokedeModel> todokedeList, QueJigyoshaModel jigyosha, PrintService svcPrint)
         {
@@ -360,15 +383,16 @@ namespace Todokede.Service
             {
                 return false;
             }
-            WriteReportFile(xmlPath, CreateReport(todokedeList, shinseiHoho, isMarginalSeal, Path.GetFileNameWithoutExtension(xmlPath) + ".zip"), todokedeList);
+            WriteReportFile(xmlPath, todokedeList, shinseiHoho, isMarginalSeal);
             return true;
         }
 
         /// <summary>
         /// Report XMLを保存する（UTF-8）。添付ファイルがあれば同じフォルダにATTACH_ZIPFILEのZIPを作成する。
         /// </summary>
-        private static void WriteReportFile(string xmlPath, Report report, IList<TodokedeModel> todokedeList)
+        internal void WriteReportFile(string xmlPath, IList<TodokedeModel> todokedeList, string shinseiHoho, bool isMarginalSeal)
         {
+            Report report = CreateReport(todokedeList, shinseiHoho, isMarginalSeal, Path.GetFileNameWithoutExtension(xmlPath) + ".zip");
             string dir = Path.GetDirectoryName(Path.GetFullPath(xmlPath));
             if (report.ATTACH_ZIPFILE != null)
             {
@@ -376,11 +400,15 @@ namespace Todokede.Service
                 Directory.CreateDirectory(work);
                 try
                 {
-                    foreach (TodokedeModel todokedeModel in todokedeList.Where(m => m.AttachFileList != null))
+                    // 届出の添付ファイル一覧は内容を持たないため、内容は登録先から読む
+                    using (SuryoReportService service = new SuryoReportService(this.Conn.ConnectionString))
                     {
-                        foreach (QueTodokedeJissekiAttachFileModel attach in todokedeModel.AttachFileList)
+                        foreach (TodokedeModel todokedeModel in todokedeList.Where(m => m.AttachFileList != null))
                         {
-                            File.WriteAllBytes(Path.Combine(work, attach.AttachFileName), attach.AttachFile);
+                            foreach (QueTodokedeJissekiAttachFileModel attach in todokedeModel.AttachFileList)
+                            {
+                                File.WriteAllBytes(Path.Combine(work, attach.AttachFileName), attach.AttachFile ?? service.GetTodokedeAttachFile(attach.TorokuSeq, attach.Uchiwake));
+                            }
                         }
                     }
                     FileUtil.CreateZipFile(Path.Combine(dir, report.ATTACH_ZIPFILE), work, false);
@@ -444,7 +472,7 @@ namespace Todokede.Service
             {
                 YOSHIKI_NAME = YoshikiName.YoshikiNameDic.ContainsKey(yoshikiId) ? YoshikiName.GetYoshikiName(yoshikiId) : null,
                 SHORUI_NAME = ShoruiName.ShoruiNameDic.ContainsKey(yoshikiId) ? ShoruiName.GetShoruiName(yoshikiId) : null,
-                TEISHUTSU_YMD = t.TeishutsuYmd?.ToString("yyyy/MM/dd"),
+                TEISHUTSU_YMD = CalendarUtil.StringDateTime(t.TeishutsuYmd),
                 MARGINAL_SEAL = isMarginalSeal ? "1" : "0",
                 ISROUND = t.IsRound,
                 KAISHA_NAME = jigyosha.KaishaNameKanji,
