@@ -226,6 +226,8 @@ namespace Common
             }
         }
 
+        public IList<T> Select<T>(string sql) => Select<T>(sql, null);
+
         /// <summary>
         /// [OLEDB Database]検索する メソッド
         /// ジェネリック対応
@@ -233,7 +235,7 @@ namespace Common
         /// <param name="sql"></param>
         /// <param name="paramArray"></param>
         /// <returns></returns>
-        public IList<T> Select<T>(string sql, params System.Data.OleDb.OleDbParameter[] paramArray)
+        public IList<T> Select<T>(string sql, System.Data.OleDb.OleDbParameter[] paramArray)
         {
             Type model = typeof(T);
             string sqlKey = SqlAndModel(sql, model);
@@ -293,13 +295,15 @@ namespace Common
             return this.Update(sql, paramArray);
         }
 
+        public int Delete(string sql) => Delete(sql, null);
+
         /// <summary>
         /// [OLEDB Database]削除する メソッド
         /// </summary>
         /// <param name="sql"></param>
         /// <param name="paramArray"></param>
         /// <returns></returns>
-        public int Delete(string sql, params System.Data.OleDb.OleDbParameter[] paramArray)
+        public int Delete(string sql, System.Data.OleDb.OleDbParameter[] paramArray)
         {
             return this.Update(sql, paramArray);
         }
