@@ -59,20 +59,22 @@ namespace Todokede.Tests
                 {
                     string url = service.GetGarvolixProgramHistoryUrl();
                     Assert.Equal($"http://127.0.0.1:{port}/meti/VersionInfo.xml", url);
-                    VersionInfo served = WebAccessService.GetXml<VersionInfo>(url, new Owner());
-                    Assert.Equal(new[] { "Ver.01.00.00.00", "Ver.01.01.00.00" }, served.History.Select(h => h.Version));
-                    Assert.Equal("OLD.DLL", served.History[1].Program.Delete.Single());
 
-                    // Nothing recorded yet: no local version, so the check reports the server's as newer.
-                    Assert.Null(service.GetNewestNotJishoVersion());
+                    // The first version recorded, the server offers a newer one: the check reports an update
+                    // (false, no message) with the server's file and the local version.
+                    VersionInfo served = WebAccessService.GetXml<VersionInfo>(url, new Owner());
                     service.InsertVerKanri(new VersionInfo { History = new[] { served.History[0] } });
-                    Assert.Equal("Ver.01.00.00.00", service.GetNewestNotJishoVersion());
+                    Assert.False(service.CheckProgramVersioninfo4Update(new Owner(), url, "プログラム履歴",
+                        out string localVer, out VersionInfo svrVersionInfo, out long localKanriId));
+                    Assert.Equal("Ver.01.00.00.00", localVer);
+                    Assert.Equal("OLD.DLL", svrVersionInfo.History[1].Program.Delete.Single());
                     Assert.Null(service.GetNewestJishoVersion());
+
+                    // A missing version file is a 404 from the server, which the check reports as E0000013.
+                    var missing = Assert.Throws<VersionException>(() => service.CheckProgramVersioninfo4Update(new Owner(),
+                        $"http://127.0.0.1:{port}/meti/none.xml", "プログラム履歴", out _, out _, out _));
+                    Assert.Equal("E0000013", missing.MsgId);
                 }
-                // A missing version file is a 404 from the server, which the check turns into E0000013.
-                var missing = Assert.Throws<WebException>(() =>
-                    WebAccessService.GetXml<VersionInfo>($"http://127.0.0.1:{port}/meti/none.xml", new Owner()));
-                Assert.Equal(HttpStatusCode.NotFound, ((HttpWebResponse)missing.Response).StatusCode);
             }
             finally
             {
