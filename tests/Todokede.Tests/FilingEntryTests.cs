@@ -1,0 +1,121 @@
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Linq;
+using System.Text;
+using Common;
+using Todokede.Models;
+using Todokede.Service;
+using Xunit;
+
+namespace Todokede.Tests
+{
+    /// <summary>
+    /// Jobs 8–12: new filing, new filing from an earlier one, edit, status change, delete — through the services
+    /// as MenuViewModel, JishoSearchViewModel, CodeSelectViewModel and SuryoReportViewModel call them.
+    /// </summary>
+    [Collection("Database")]
+    public class FilingEntryTests
+    {
+        private const string Cas = "50-00-0";
+
+        /// <summary>A database with business settings, one priority-assessment substance and the code rows the dialogs list.</summary>
+        private static string Setup()
+        {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+            string cs = TestDb.Create();
+            using (var conn = new OleDbConnection(cs))
+            {
+                conn.Open();
+                new DataAccessBase(conn).Update(
+                    "insert into TblJigyosha (JigyoshaCd, KaishaNameKanji) values ('1234567890', '化学工業');"
+                    + "insert into TblMasterJisho (BussitsuCd, BussitsuRenban, BussitsuKbn, CasNo, MitiNo, BussitsuKanriNo, BussitsuName, GroupFlg, TodokedeFuyoFlg, ErrFlg, KobetsuTodokede, UpdDate)"
+                    + " values ('200', 1, '2', '" + Cas + "', '2-482', '101', 'ホルムアルデヒド', '0', '0', '0', '0', #2024/06/01#);"
+                    + "insert into TblShuCd (ShuCd, Name) values ('1', 'アジア');"
+                    + "insert into TblKuniChiikiCd (KuniChiikiCd, Name, ShuCd) values ('101', '中国', '1');"
+                    + "insert into TblYotoBunrui (YotoBunruiCd, Name) values ('2', '溶剤');"
+                    + "insert into TblYoto (YotoBunruiCd, YotoCd, Name) values ('2', '201', '塗料用溶剤');"
+                    + "insert into TblYotoShosai (YotoCd, YotoShosaiCd, Name) values ('201', 'a', '希釈');", null);
+            }
+            return cs;
+        }
+
+        /// <summary>JishoSearchViewModel.SetMaster's search, then the new filing SuryoReportViewModel makes of the row, filled in as the screen does (codes picked from CodeSelectService's lists).</summary>
+        private static TodokedeModel NewFiling(string cs, string nendo)
+        {
+            QueMasterJishoModel jisho;
+            using (var service = new JishoSearchService(cs))
+            {
+                jisho = Assert.Single(service.GetMasterJishoList(new QueMasterJishoModel
+                {
+                    CasNo = Cas, BussitsuKbnIpFlg = "1", BussitsuKbnYusenFlg = "1", BussitsuKbnKanshiFlg = "1", BussitsuKbnNitokuFlg = "1"
+                }));
+            }
+            string todofuken, kuni, yoto, shosai;
+            using (var service = new CodeSelectService(cs))
+            {
+                todofuken = service.GetTodofukenChiikiList().First(m => m.TodofukenName == "東京都").TodofukenCd;
+                kuni = Assert.Single(service.GetShuKuniChiikiList()).KuniChiikiCd;
+                yoto = Assert.Single(service.GetYotoList()).YotoCd;
+                shosai = Assert.Single(service.GetYotoShosaiList()).YotoShosaiCd;
+            }
+            var model = new TodokedeModel();
+            model.TodokedeJissekiModel = new QueTodokedeJissekiModel
+            {
+                TodokedeNendo = nendo, JigyoshaCd = "1234567890", JishoKbn = jisho.JishoKbn, BussitsuCd = jisho.BussitsuCd,
+                BussitsuRenban = jisho.BussitsuRenban, BussitsuKbn = jisho.BussitsuKbn, BussitsuName = jisho.BussitsuName,
+                BussitsuKanriNo = jisho.BussitsuKanriNo, MotoBussitsuKanriNo = "", ShinseiKbn = "1", GroupFlg = jisho.GroupFlg,
+                KobetsuTodokede = jisho.KobetsuTodokede, CasNo = jisho.CasNo, MitiNo = jisho.MitiNo,
+                KobunshiKagobutsuFlg = "0", NendokeiSeizoSuryoIn = 120, NendokeiYunyuSuryoIn = 30, NendokeiGoukeiSuryoIn = 150, KeiShukkaSuryoIn = 150
+            };
+            model.TodokedeJissekiJigyoshoModelList.Add(new QueTodokedeJissekiJigyoshoModel { SeizojigyoshoName = "川崎工場", TodofukenCd = todofuken, SeizojigyoshoShozaichi = "川崎市" });
+            model.TodokedeJissekiTodofukenModelList.Add(new QueTodokedeJissekiTodofukenModel { TodofukenCd = todofuken, TodofukenSeizoSuryoIn = 120 });
+            model.TodokedeJissekiKuniChiikiModelList.Add(new QueTodokedeJissekiKuniChiikiModel { KuniChiikiCd = kuni, KuniChiikiYunyuSuryoIn = 30 });
+            model.TodokedeJissekiYotoModelList.Add(new QueTodokedeJissekiYotoModel { TodofukenKuniChiikiCd = todofuken, YotoCd = yoto, YotoShosaiCd = shosai, YotoShukkaSuryoIn = 150 });
+            // SuryoReportAttachFileViewModel adds the file's name and bytes.
+            model.AttachFileList.Add(new QueTodokedeJissekiAttachFileModel { AttachFileName = "sds.pdf", AttachFile = Encoding.ASCII.GetBytes("%PDF-1.4 sds") });
+            return model;
+        }
+
+        /// <summary>SuryoReportViewModel.KobetuToroku: each filing checked, then all entered in one go.</summary>
+        private static IList<TodokedeModel> Entry(string cs, string nendo, params TodokedeModel[] models)
+        {
+            using (var repository = new TodokedeshoTorokuService(cs))
+            {
+                foreach (TodokedeModel model in models)
+                {
+                    var errMsg = new StringBuilder();
+                    Assert.True(repository.ValidateTodokedeshoKobetsuToroku(model, errMsg), errMsg.ToString());
+                }
+                using (var service = new SuryoReportService(cs))
+                    return service.GetEditTodokedeModelByQueTodokedeJissekiMaxModelKobetsu(repository, models, nendo);
+            }
+        }
+
+        private static TodokedeModel Read(string cs, long? torokuSeq)
+        {
+            using (var service = new TodokedeshoTorokuService(cs))
+                return service.CreateTodokedeModelByTorokuSeq(torokuSeq);
+        }
+
+        [Fact]
+        public void NewFiling_EnteredWithUsesSitesPrefecturesCountriesAndAttachment_ReadsBackWhole()
+        {
+            string cs = Setup();
+            TodokedeModel entered = Assert.Single(Entry(cs, "2024", NewFiling(cs, "2024")));
+
+            TodokedeModel read = Read(cs, entered.TodokedeJissekiModel.TorokuSeq);
+            QueTodokedeJissekiModel j = read.TodokedeJissekiModel;
+            Assert.Equal(new object[] { 1L, 1L, 1L, "2024", "200", Cas, 150.0, "2" },
+                new object[] { j.TorokuNo, j.TorokuNoEdaNo, j.TorokuNoVerNo, j.TodokedeNendo, j.BussitsuCd, j.CasNo, j.NendokeiGoukeiSuryoIn, j.Status });
+            Assert.Equal("川崎工場", Assert.Single(read.TodokedeJissekiJigyoshoModelList).SeizojigyoshoName);
+            Assert.Equal("013", Assert.Single(read.TodokedeJissekiTodofukenModelList).TodofukenCd);
+            Assert.Equal("101", Assert.Single(read.TodokedeJissekiKuniChiikiModelList).KuniChiikiCd);
+            QueTodokedeJissekiYotoModel yoto = Assert.Single(read.TodokedeJissekiYotoModelList);
+            Assert.Equal(new[] { "013", "201", "a" }, new[] { yoto.TodofukenKuniChiikiCd, yoto.YotoCd, yoto.YotoShosaiCd });
+            QueTodokedeJissekiAttachFileModel file = Assert.Single(read.AttachFileList);
+            Assert.Equal("sds.pdf", file.AttachFileName);
+            using (var service = new SuryoReportService(cs))
+                Assert.Equal("%PDF-1.4 sds", Encoding.ASCII.GetString(service.GetTodokedeAttachFile(file.TorokuSeq, file.Uchiwake)));
+        }
+    }
+}
