@@ -117,5 +117,114 @@ namespace Todokede.Tests
             using (var service = new SuryoReportService(cs))
                 Assert.Equal("%PDF-1.4 sds", Encoding.ASCII.GetString(service.GetTodokedeAttachFile(file.TorokuSeq, file.Uchiwake)));
         }
+    
+
+        /// <summary>MenuViewModel.GetTodokedeList: the year's filings.</summary>
+        private static IList<QueTodokedeJissekiModel> List(string cs, string nendo)
+        {
+            using (var service = new ChohyoOutPutService(cs))
+                return service.Select(new CF05SearchCondModel { TodokedeNendo = nendo });
+        }
+
+        [Fact]
+        public void EditFiling_EntryReplacesTheStoredFiling_KeepingItsNumbersVersionAndAttachment()
+        {
+            string cs = Setup();
+            long? first = Assert.Single(Entry(cs, "2024", NewFiling(cs, "2024"))).TodokedeJissekiModel.TorokuSeq;
+
+            // MenuViewModel.EditTodokede hands a clone of the stored filing to SuryoReport.
+            var edit = (TodokedeModel)Read(cs, first).Clone();
+            edit.TodokedeJissekiJigyoshoModelList[0].SeizojigyoshoName = "鹿島工場";
+            long? second = Assert.Single(Entry(cs, "2024", edit)).TodokedeJissekiModel.TorokuSeq;
+
+            // The old rows are deleted before the next sequence is taken, so the number comes back.
+            Assert.Equal(first, second);
+            QueTodokedeJissekiModel listed = Assert.Single(List(cs, "2024"));
+            Assert.Equal(new object[] { second, 1L, 1L, 1L }, new object[] { listed.TorokuSeq, listed.TorokuNo, listed.TorokuNoEdaNo, listed.TorokuNoVerNo });
+            TodokedeModel read = Read(cs, second);
+            Assert.Equal("鹿島工場", Assert.Single(read.TodokedeJissekiJigyoshoModelList).SeizojigyoshoName);
+            Assert.Single(read.TodokedeJissekiYotoModelList);
+            Assert.Equal("sds.pdf", Assert.Single(read.AttachFileList).AttachFileName);
+        }
+
+        [Fact]
+        public void NewFilingFromEarlier_FoundByCasNumber_IsEnteredInTheYearWithItsValues()
+        {
+            string cs = Setup();
+            Entry(cs, "2023", NewFiling(cs, "2023"));
+
+            // TodokedeshoSearchViewModel.SearchTodokedeList
+            QueTodokedeJissekiModel found;
+            using (var service = new TodokedeshoDtSearchService(cs))
+                found = Assert.Single(service.GetTodokedeJissekiMaxList(new EF02SearchCondModel { TodokedeNendo = "2023", CasNo = Cas }));
+
+            // MenuViewModel.CreateTodokedeOld: the stored filing without its keys, in the selected year.
+            TodokedeModel old = Read(cs, found.TorokuSeq);
+            old.TodokedeJissekiModel.TorokuSeq = null;
+            old.TodokedeJissekiModel.TodokedeNendo = "2024";
+            foreach (var m in old.TodokedeJissekiJigyoshoModelList) m.TorokuSeq = null;
+            foreach (var m in old.TodokedeJissekiTodofukenModelList) m.TorokuSeq = null;
+            foreach (var m in old.TodokedeJissekiKuniChiikiModelList) m.TorokuSeq = null;
+            foreach (var m in old.TodokedeJissekiYotoModelList) m.TorokuSeq = null;
+            using (var service = new SuryoReportService(cs))
+            {
+                foreach (var tenpu in old.AttachFileList)
+                {
+                    tenpu.AttachFile = service.GetTodokedeAttachFile(tenpu.TorokuSeq, tenpu.Uchiwake);
+                    tenpu.TorokuSeq = null;
+                    tenpu.Uchiwake = null;
+                }
+                // SuryoReportViewModel.SetTodokedeList shows the names of the use codes.
+                QueTodokedeJissekiYotoModel yoto = old.TodokedeJissekiYotoModelList[0];
+                Assert.Equal("塗料用溶剤", service.GetYotoList(yoto.YotoCd).YotoName);
+                Assert.Equal("希釈", service.GetYotoShosai(yoto.YotoCd, yoto.YotoShosaiCd).Name);
+            }
+            using (var service = new TodokedeshoTorokuService(cs))
+                Assert.Equal("中国", service.GetQueShuKuniChiikiSelectModel(old.TodokedeJissekiKuniChiikiModelList[0].KuniChiikiCd).KuniChiikiName);
+
+            TodokedeModel copy = Read(cs, Assert.Single(Entry(cs, "2024", old)).TodokedeJissekiModel.TorokuSeq);
+            Assert.Equal(new object[] { "2024", 1L, Cas }, new object[] { copy.TodokedeJissekiModel.TodokedeNendo, copy.TodokedeJissekiModel.TorokuNo, copy.TodokedeJissekiModel.CasNo });
+            Assert.Equal("川崎工場", Assert.Single(copy.TodokedeJissekiJigyoshoModelList).SeizojigyoshoName);
+            using (var service = new SuryoReportService(cs))
+                Assert.Equal("%PDF-1.4 sds", Encoding.ASCII.GetString(service.GetTodokedeAttachFile(copy.TodokedeJissekiModel.TorokuSeq, Assert.Single(copy.AttachFileList).Uchiwake)));
+            Assert.Single(List(cs, "2023"));
+        }
+
+        [Fact]
+        public void StatusChange_WritesOnlyTheStatus_AndDelete_RemovesTheFilingWithItsRows_ButEntryLeavesASubmittedOne()
+        {
+            string cs = Setup();
+            IList<TodokedeModel> entered = Entry(cs, "2024", NewFiling(cs, "2024"));
+            long? seq = entered[0].TodokedeJissekiModel.TorokuSeq;
+
+            // MenuViewModel.ChangeTodokedeStatus: 2 → 3 (submitted), read again and written back.
+            using (var service = new TodokedeshoTorokuService(cs))
+            {
+                TodokedeModel model = service.CreateTodokedeModelByTorokuSeq(seq);
+                model.TodokedeJissekiModel.Status = "3";
+                service.UpdateTodokedeJisseiki(model.TodokedeJissekiModel);
+            }
+            TodokedeModel submitted = Read(cs, seq);
+            Assert.Equal("3", submitted.TodokedeJissekiModel.Status);
+            Assert.Single(submitted.TodokedeJissekiYotoModelList);
+
+            // A submitted filing opened in SuryoReport (a clone, as EditTodokede makes) is not written again by an entry.
+            var again = (TodokedeModel)submitted.Clone();
+            again.TodokedeJissekiJigyoshoModelList[0].SeizojigyoshoName = "鹿島工場";
+            Entry(cs, "2024", again);
+            Assert.Equal(seq, Assert.Single(List(cs, "2024")).TorokuSeq);
+            Assert.Equal("川崎工場", Read(cs, seq).TodokedeJissekiJigyoshoModelList[0].SeizojigyoshoName);
+
+            // MenuViewModel.DeleteTodokede (after the 3/6 check): the filing and every child row go.
+            using (var service = new TodokedeshoTorokuService(cs))
+                service.DeleteTodokedeJisseikiList(new List<long?> { seq });
+            Assert.Empty(List(cs, "2024"));
+            using (var conn = new OleDbConnection(cs))
+            {
+                conn.Open();
+                foreach (string table in new[] { "Jigyosho", "Todofuken", "KuniChiiki", "Yoto", "AttachFile" })
+                    Assert.Empty(new DataAccessBase(conn).Select("select TorokuSeq from TblTodokedeJisseki" + table, null, typeof(long)));
+            }
+        }
     }
 }
