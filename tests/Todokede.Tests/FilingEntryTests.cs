@@ -58,6 +58,15 @@ namespace Todokede.Tests
                 yoto = Assert.Single(service.GetYotoList()).YotoCd;
                 shosai = Assert.Single(service.GetYotoShosaiList()).YotoShosaiCd;
             }
+            // SelectBussitsu's checks on the ticked row: nothing left out of its group, no error, filing needed.
+            var ticked = new TodokedeModel();
+            ticked.TodokedeJissekiModel = new QueTodokedeJissekiModel { JishoKbn = jisho.JishoKbn, BussitsuCd = jisho.BussitsuCd, BussitsuRenban = jisho.BussitsuRenban, BussitsuKbn = jisho.BussitsuKbn, CasNo = jisho.CasNo, IsSelected = true };
+            using (var service = new TodokedeshoTorokuService(cs))
+            {
+                Assert.Equal("0", service.TorokuTaishoBussitsuCdCheck(new List<TodokedeModel> { ticked })[0]);
+                Assert.NotEqual("1", service.masterJishoTodokedeshoTorokuErrTaishoCheck(ticked));
+                Assert.Equal("0", service.masterJishoTodokedeshoTorokuTodokedeFuyoTaishoCheck(null, null, ticked));
+            }
             var model = new TodokedeModel();
             model.TodokedeJissekiModel = new QueTodokedeJissekiModel
             {
