@@ -155,15 +155,14 @@ namespace Todokede.DAL
         /// <returns>update文字列</returns>
         public string MakeUpdateSeqSql()
         {
-            // Uchiwake is not in the set list. It is left unchanged, and the where clause uses
-            // TorokuSeq alone, so every row with that number gets the same code, quantities and
-            // date.
+            // Uchiwake is not in the set list. It is left unchanged, and the where clause picks
+            // the row by TorokuSeq and Uchiwake.
             return "update TblTodokedeJissekiKuniChiiki set " +
                    "KuniChiikiCd = @KuniChiikiCd," +
                    "KuniChiikiYunyuSuryoIn = @KuniChiikiYunyuSuryoIn," +
                    "KuniChiikiYunyuSuryoOut = @KuniChiikiYunyuSuryoOut," +
                    "UpdDate = @UpdDate " +
-                   "where TorokuSeq = @TorokuSeq;";
+                   "where TorokuSeq = @TorokuSeq and Uchiwake = @Uchiwake;";
         }
 
         /// <summary>
@@ -173,8 +172,8 @@ namespace Todokede.DAL
         /// <returns>OleDbPerameterの配列</returns>
         public OleDbParameter[] SetUpdateSeqParam(QueTodokedeJissekiKuniChiikiModel queTodokedeJissekiKuniChiikiModel)
         {
-            // Five slots: the four set values in SQL order, then TorokuSeq for the where clause.
-            OleDbParameter[] p = new OleDbParameter[5];
+            // Six slots: the four set values in SQL order, then TorokuSeq and Uchiwake for the where clause.
+            OleDbParameter[] p = new OleDbParameter[6];
             int i = 0;
 
             // KuniChiikiCd
@@ -210,6 +209,12 @@ namespace Todokede.DAL
             // set list.
             p[i].OleDbType = OleDbType.BigInt;
             p[i].Value = queTodokedeJissekiKuniChiikiModel.TorokuSeq;
+            i++;
+
+            // Uchiwake（where句）
+            p[i] = new OleDbParameter();
+            p[i].OleDbType = OleDbType.BigInt;
+            p[i].Value = queTodokedeJissekiKuniChiikiModel.Uchiwake;
 
             return p;
 
@@ -222,7 +227,7 @@ namespace Todokede.DAL
         /// <returns>作用行数</returns>    
         public new int Update( QueTodokedeJissekiKuniChiikiModel queTodokedeJissekiKuniChiikiModel)
         {
-            // The return value counts every row that shares the registration number, not just one.
+            // The return value counts the one row with this registration number and Uchiwake.
             return base.Update(MakeUpdateSeqSql(), SetUpdateSeqParam(queTodokedeJissekiKuniChiikiModel));
         }
 

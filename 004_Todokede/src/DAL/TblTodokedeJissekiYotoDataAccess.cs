@@ -179,9 +179,8 @@ namespace Todokede.DAL
         /// <returns>update文字列</returns>
         public string MakeUpdateSeqSql()
         {
-            // Uchiwake is part of the primary key but is set here from the model, while the where
-            // clause uses only TorokuSeq. All rows under the number get the same values, so with
-            // more than one row the shared Uchiwake would break key uniqueness.
+            // Uchiwake is part of the primary key and is set here from the model; the where
+            // clause picks the row by TorokuSeq and the same Uchiwake.
             return "update TblTodokedeJissekiYoto set " +
                    "Uchiwake = @Uchiwake," +
                    "YotoCd = @YotoCd," +
@@ -191,7 +190,7 @@ namespace Todokede.DAL
                    "YotoShukkaSuryoIn = @YotoShukkaSuryoIn," +
                    "YotoShukkaSuryoOut = @YotoShukkaSuryoOut," +
                    "UpdDate = @UpdDate " +
-                   "where TorokuSeq = @TorokuSeq;";
+                   "where TorokuSeq = @TorokuSeq and Uchiwake = @Uchiwake;";
         }
 
         /// <summary>
@@ -201,8 +200,8 @@ namespace Todokede.DAL
         /// <returns>OleDbPerameterの配列</returns>
         public OleDbParameter[] SetUpdateSeqParam(QueTodokedeJissekiYotoModel queTodokedeJissekiYotoModel)
         {
-            // Nine slots: eight set values in SQL order, then TorokuSeq for the where clause.
-            OleDbParameter[] p = new OleDbParameter[9];
+            // Ten slots: eight set values in SQL order, then TorokuSeq and Uchiwake for the where clause.
+            OleDbParameter[] p = new OleDbParameter[10];
             int i = 0;
 
             // Uchiwake
@@ -260,6 +259,12 @@ namespace Todokede.DAL
             // The where key has to come last to match the placeholder after the set list.
             p[i].OleDbType = OleDbType.BigInt;
             p[i].Value = queTodokedeJissekiYotoModel.TorokuSeq;
+            i++;
+
+            // Uchiwake（where句）
+            p[i] = new OleDbParameter();
+            p[i].OleDbType = OleDbType.BigInt;
+            p[i].Value = queTodokedeJissekiYotoModel.Uchiwake;
 
             return p;
 
@@ -272,7 +277,7 @@ namespace Todokede.DAL
         /// <returns>作用行数</returns>    
         public new int Update( QueTodokedeJissekiYotoModel queTodokedeJissekiYotoModel)
         {
-            // The number of rows affected counts every row with this registration number.
+            // The number of rows affected counts the one row with this registration number and Uchiwake.
             return base.Update(MakeUpdateSeqSql(), SetUpdateSeqParam(queTodokedeJissekiYotoModel));
         }
 
@@ -396,8 +401,8 @@ namespace Todokede.DAL
         /// <returns>CreateIndex文文字列</returns>
         public string MakeCreateIndexSql()
         {
-            // The index covers TorokuSeq alone, which every update and delete here uses as its
-            // only filter.
+            // The index covers TorokuSeq alone, which every delete here uses as its only filter
+            // (updates add Uchiwake).
             return "create index sampleidx on TblTodokedeJissekiYoto (TorokuSeq);";
         }
 

@@ -282,7 +282,7 @@ namespace Todokede.ViewModels
                 // once the launched process exits.
                 Process proc = new Process
                 {
-                    StartInfo = new ProcessStartInfo(filePath),
+                    StartInfo = new ProcessStartInfo(filePath) { UseShellExecute = true },
                     EnableRaisingEvents = true
                 };
 
