@@ -110,7 +110,16 @@ namespace Todokede.Tests
         public void NewFiling_EnteredWithUsesSitesPrefecturesCountriesAndAttachment_ReadsBackWhole()
         {
             string cs = Setup();
-            TodokedeModel entered = Assert.Single(Entry(cs, "2024", NewFiling(cs, "2024")));
+            TodokedeModel filing = NewFiling(cs, "2024");
+            // SuryoReportHeaderViewModel.SeihinShuruiDic: the product types of the substance, from seihinShuruiDB.mdb.
+            using (var conn = new OleDbConnection(ConnectStringHelp.GetConnectStringSeihinShurui()))
+            {
+                conn.Open();
+                new DataAccessBase(conn).Update("insert into TblSeihinShurui values ('101', 1, '塗料', '塗料（溶剤系）');", null);
+            }
+            using (var service = new SuryoReportService(ConnectStringHelp.GetConnectStringSeihinShurui()))
+                Assert.Equal("塗料", Assert.Single(service.GetSeihinShuruiList(filing.TodokedeJissekiModel.BussitsuKanriNo)).SeihinShurui);
+            TodokedeModel entered = Assert.Single(Entry(cs, "2024", filing));
 
             TodokedeModel read = Read(cs, entered.TodokedeJissekiModel.TorokuSeq);
             QueTodokedeJissekiModel j = read.TodokedeJissekiModel;
@@ -265,6 +274,32 @@ namespace Todokede.Tests
             Assert.Equal(new[] { "川崎工場", "水島工場" }, read.TodokedeJissekiJigyoshoModelList.Select(m => m.SeizojigyoshoName));
             Assert.Equal(new double?[] { 150, 20 }, read.TodokedeJissekiYotoModelList.Select(m => m.YotoShukkaSuryoIn));
             Assert.Equal(new double?[] { 120, 5 }, read.TodokedeJissekiTodofukenModelList.Select(m => m.TodofukenSeizoSuryoIn));
+        }
+    
+
+        [Fact]
+        public void DictionarySearch_MasterAndIndividual_ListsBoth_AndAGroupComesWithAllItsMembers()
+        {
+            string cs = Setup();
+            using (var conn = new OleDbConnection(cs))
+            {
+                conn.Open();
+                const string master = "insert into TblMasterJisho (BussitsuCd, BussitsuRenban, BussitsuKbn, CasNo, MitiNo, BussitsuName, GroupFlg, TodokedeFuyoFlg, ErrFlg, KobetsuTodokede, UpdDate) values ";
+                new DataAccessBase(conn).Update(master + "('300', 1, '1', '95-47-6', '3-3', 'o-キシレン', '1', '0', '0', '0', #2024/06/01#);"
+                    + master + "('300', 2, '1', '108-38-3', '3-3', 'm-キシレン', '1', '0', '0', '0', #2024/06/01#);"
+                    + "insert into TblKobetsuJisho (BussitsuCd, BussitsuRenban, BussitsuKbn, CasNo, BussitsuName, GroupFlg, KobetsuTodokede, UpdDate)"
+                    + " values ('K01', 1, '1', '95-47-6', 'キシレン混合物', '0', '1', #2024/06/01#);", null);
+            }
+            // JishoSearchViewModel.SetMaster / SetKobetsu with every substance class ticked.
+            IList<QueMasterJishoModel> masters;
+            IList<QueKobetsuJishoModel> kobetsu;
+            using (var service = new JishoSearchService(cs))
+            {
+                masters = service.GetMasterJishoList(new QueMasterJishoModel { CasNo = "95-47-6", BussitsuKbnIpFlg = "1", BussitsuKbnYusenFlg = "1", BussitsuKbnKanshiFlg = "1", BussitsuKbnNitokuFlg = "1" });
+                kobetsu = service.GetKobetsuJishoList(new QueKobetsuJishoModel { CasNo = "95-47", BussitsuKbnIpFlg = "1", BussitsuKbnYusenFlg = "1", BussitsuKbnKanshiFlg = "1", BussitsuKbnNitokuFlg = "1" });
+            }
+            Assert.Equal(new[] { "o-キシレン", "m-キシレン" }, masters.Select(m => m.BussitsuName));
+            Assert.Equal(new[] { "2", "K01" }, new[] { Assert.Single(kobetsu).JishoKbn, kobetsu[0].BussitsuCd });
         }
     }
 }
