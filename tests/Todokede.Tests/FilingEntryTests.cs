@@ -137,6 +137,13 @@ namespace Todokede.Tests
         }
     
 
+        /// <summary>MenuViewModel.EditTodokede / CreateTodokedeOld stop on a filing whose substance the dictionary no longer matches (status 7).</summary>
+        private static void NotBlockedByTheDictionaryCheck(string cs, TodokedeModel model)
+        {
+            using (var service = new TodokedeshoTorokuService(cs))
+                Assert.DoesNotContain(service.CheckGaibuTorikomiBussitsuJoho(new List<TodokedeModel> { model }), m => m.TodokedeJissekiModel.Status == "7");
+        }
+
         /// <summary>MenuViewModel.GetTodokedeList: the year's filings.</summary>
         private static IList<QueTodokedeJissekiModel> List(string cs, string nendo)
         {
@@ -153,6 +160,7 @@ namespace Todokede.Tests
             // MenuViewModel.EditTodokede hands a clone of the stored filing to SuryoReport.
             var edit = (TodokedeModel)Read(cs, first).Clone();
             edit.TodokedeJissekiJigyoshoModelList[0].SeizojigyoshoName = "鹿島工場";
+            NotBlockedByTheDictionaryCheck(cs, edit);
             long? second = Assert.Single(Entry(cs, "2024", edit)).TodokedeJissekiModel.TorokuSeq;
 
             // The old rows are deleted before the next sequence is taken, so the number comes back.
@@ -200,6 +208,7 @@ namespace Todokede.Tests
             using (var service = new TodokedeshoTorokuService(cs))
                 Assert.Equal("中国", service.GetQueShuKuniChiikiSelectModel(old.TodokedeJissekiKuniChiikiModelList[0].KuniChiikiCd).KuniChiikiName);
 
+            NotBlockedByTheDictionaryCheck(cs, old);
             TodokedeModel copy = Read(cs, Assert.Single(Entry(cs, "2024", old)).TodokedeJissekiModel.TorokuSeq);
             Assert.Equal(new object[] { "2024", 1L, Cas }, new object[] { copy.TodokedeJissekiModel.TodokedeNendo, copy.TodokedeJissekiModel.TorokuNo, copy.TodokedeJissekiModel.CasNo });
             Assert.Equal("川崎工場", Assert.Single(copy.TodokedeJissekiJigyoshoModelList).SeizojigyoshoName);
@@ -215,15 +224,20 @@ namespace Todokede.Tests
             IList<TodokedeModel> entered = Entry(cs, "2024", NewFiling(cs, "2024"));
             long? seq = entered[0].TodokedeJissekiModel.TorokuSeq;
 
-            // MenuViewModel.ChangeTodokedeStatus: 2 → 3 (submitted), read again and written back.
             using (var service = new TodokedeshoTorokuService(cs))
             {
+                // The output (job 5) gives the filing the submission date that a change 2 → 3 asks for.
                 TodokedeModel model = service.CreateTodokedeModelByTorokuSeq(seq);
+                model.TodokedeJissekiModel.TeishutsuYmd = new System.DateTime(2024, 6, 28);
+                service.UpdateTodokedeJisseiki(model.TodokedeJissekiModel);
+                // MenuViewModel.ChangeTodokedeStatus: 2 → 3 (submitted), read again and written back.
+                model = service.CreateTodokedeModelByTorokuSeq(seq);
+                Assert.Equal("2", model.TodokedeJissekiModel.Status);
                 model.TodokedeJissekiModel.Status = "3";
                 service.UpdateTodokedeJisseiki(model.TodokedeJissekiModel);
             }
             TodokedeModel submitted = Read(cs, seq);
-            Assert.Equal("3", submitted.TodokedeJissekiModel.Status);
+            Assert.Equal(new object[] { "3", new System.DateTime(2024, 6, 28) }, new object[] { submitted.TodokedeJissekiModel.Status, submitted.TodokedeJissekiModel.TeishutsuYmd });
             Assert.Single(submitted.TodokedeJissekiYotoModelList);
 
             // A submitted filing opened in SuryoReport (a clone, as EditTodokede makes) is not written again by an entry.
