@@ -206,7 +206,10 @@ namespace Todokede.Tests
                 Assert.Equal("希釈", service.GetYotoShosai(yoto.YotoCd, yoto.YotoShosaiCd).Name);
             }
             using (var service = new TodokedeshoTorokuService(cs))
+            {
                 Assert.Equal("中国", service.GetQueShuKuniChiikiSelectModel(old.TodokedeJissekiKuniChiikiModelList[0].KuniChiikiCd).KuniChiikiName);
+                Assert.Equal("東京都", service.GetQueTodofukenCdModel(old.TodokedeJissekiTodofukenModelList[0].TodofukenCd).Name);
+            }
 
             NotBlockedByTheDictionaryCheck(cs, old);
             TodokedeModel copy = Read(cs, Assert.Single(Entry(cs, "2024", old)).TodokedeJissekiModel.TorokuSeq);
