@@ -135,7 +135,6 @@ namespace Todokede.Tests
             using (var service = new SuryoReportService(cs))
                 Assert.Equal("%PDF-1.4 sds", Encoding.ASCII.GetString(service.GetTodokedeAttachFile(file.TorokuSeq, file.Uchiwake)));
         }
-    
 
         /// <summary>MenuViewModel.EditTodokede / CreateTodokedeOld stop on a filing whose substance the dictionary no longer matches (status 7).</summary>
         private static void NotBlockedByTheDictionaryCheck(string cs, TodokedeModel model)
@@ -261,7 +260,6 @@ namespace Todokede.Tests
                     Assert.Empty(new DataAccessBase(conn).Select("select TorokuSeq from TblTodokedeJisseki" + table, null, typeof(long)));
             }
         }
-    
 
         [Fact]
         public void EntryOnAStoredFiling_UpdatesEachChildRowByItsUchiwake()
@@ -273,7 +271,7 @@ namespace Todokede.Tests
             model.TodokedeJissekiTodofukenModelList.Add(new QueTodokedeJissekiTodofukenModel { TodofukenCd = "014", TodofukenSeizoSuryoIn = 10 });
             long? seq = Assert.Single(Entry(cs, "2024", model)).TodokedeJissekiModel.TorokuSeq;
 
-            // SuryoReportService's save with the filing's sequence kept: the parent row and the child rows are updated.
+            // TorokuOrUpdateTodokedeJisseikiByTodokedeModel's branch for a filing that keeps its sequence: parent and child rows are updated.
             var edit = (TodokedeModel)Read(cs, seq).Clone();
             edit.TodokedeJissekiJigyoshoModelList[1].SeizojigyoshoName = "水島工場";
             edit.TodokedeJissekiYotoModelList[1].YotoShukkaSuryoIn = 20;
@@ -292,7 +290,6 @@ namespace Todokede.Tests
             Assert.Equal(new double?[] { 150, 20 }, read.TodokedeJissekiYotoModelList.Select(m => m.YotoShukkaSuryoIn));
             Assert.Equal(new double?[] { 120, 5 }, read.TodokedeJissekiTodofukenModelList.Select(m => m.TodofukenSeizoSuryoIn));
         }
-    
 
         [Fact]
         public void DictionarySearch_MasterAndIndividual_ListsBoth_AndAGroupComesWithAllItsMembers()
