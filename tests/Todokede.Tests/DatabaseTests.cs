@@ -190,7 +190,7 @@ namespace Todokede.Tests
 
             using (OleDbConnection conn = Open(connectString.Replace(dbFileName, optDBFileName)))
             {
-                Assert.Equal("東京都", new QueTodofukenCdDataAccess(conn).SelectQueTodofukenCdModelByTodofukenCd("013").Name);
+                Assert.Equal("013 東京都", new QueTodofukenCdDataAccess(conn).SelectQueTodofukenCdModelByTodofukenCd("013").Name);
             }
         }
     }

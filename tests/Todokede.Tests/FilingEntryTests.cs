@@ -53,7 +53,7 @@ namespace Todokede.Tests
             string todofuken, kuni, yoto, shosai;
             using (var service = new CodeSelectService(cs))
             {
-                todofuken = service.GetTodofukenChiikiList().First(m => m.TodofukenName == "東京都").TodofukenCd;
+                todofuken = service.GetTodofukenChiikiList().First(m => m.TodofukenName == "013 東京都").TodofukenCd;
                 kuni = Assert.Single(service.GetShuKuniChiikiList()).KuniChiikiCd;
                 yoto = Assert.Single(service.GetYotoList()).YotoCd;
                 shosai = Assert.Single(service.GetYotoShosaiList()).YotoShosaiCd;
@@ -207,7 +207,7 @@ namespace Todokede.Tests
             using (var service = new TodokedeshoTorokuService(cs))
             {
                 Assert.Equal("中国", service.GetQueShuKuniChiikiSelectModel(old.TodokedeJissekiKuniChiikiModelList[0].KuniChiikiCd).KuniChiikiName);
-                Assert.Equal("東京都", service.GetQueTodofukenCdModel(old.TodokedeJissekiTodofukenModelList[0].TodofukenCd).Name);
+                Assert.Equal("013 東京都", service.GetQueTodofukenCdModel(old.TodokedeJissekiTodofukenModelList[0].TodofukenCd).Name);
             }
 
             NotBlockedByTheDictionaryCheck(cs, old);

@@ -72,6 +72,8 @@ namespace Todokede.Tests
             t.KeiShukkaSuryoIn = 4; t.KeiShukkaSuryoOut = 4;
             m.TodokedeJissekiYotoModelList.Add(new QueTodokedeJissekiYotoModel { Uchiwake = 1, TodofukenKuniChiikiCd = "013", YotoCd = "101", YotoShosaiCd = "a",
                 GutaitekiYoto = "洗浄剤", YotoShukkaSuryoIn = 4, YotoShukkaSuryoOut = 4 });
+            m.TodokedeJissekiJigyoshoModelList.Add(new QueTodokedeJissekiJigyoshoModel { Uchiwake = 1, SeizojigyoshoName = "鹿島工場", TodofukenCd = "008",
+                SeizojigyoshoShozaichi = "神栖市" });
             if (bussitsuKbn != "1")
             {
                 m.TodokedeJissekiKuniChiikiModelList.Add(new QueTodokedeJissekiKuniChiikiModel { Uchiwake = 1, KuniChiikiCd = "205", KuniChiikiYunyuSuryoIn = 8, KuniChiikiYunyuSuryoOut = 8 });
@@ -123,6 +125,8 @@ namespace Todokede.Tests
                 Assert.Contains(("NendokeiSeizoSuryo", "30"), pages);
                 Assert.Contains(("KuniChiikiYunyuSuryo", "8"), pages);
                 Assert.Contains(("GutaitekiYoto", "洗浄剤"), pages);
+                // 製造事業所は名称、都道府県名（コード表の先頭4桁を除く）、所在地
+                Assert.Contains(pages, i => i.Text == "鹿島工場　茨城県神栖市　");
                 Assert.Equal(2, pages.Count(i => i == ("KaishaName", "化審産業株式会社")));
                 Assert.Equal(2, pages.Count(i => i == ("TeishutsuYmd", "2026年06月30日")));
 
