@@ -33,7 +33,7 @@ namespace Todokede.Service
             string errMsg = InsertKobetsuJisho(kobetsuJisho, checkKobetsuJisho);
             if (errMsg != null)
             {
-                ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0000000", errMsg));
+                ShowError(vm, errMsg);
                 return false;
             }
             return true;
@@ -132,6 +132,14 @@ namespace Todokede.Service
             {
                 Conn.Close();
             }
+        }
+
+        /// <summary>
+        /// チェックエラーのメッセージを表示する
+        /// </summary>
+        private static void ShowError(IViewModel vm, string message)
+        {
+            ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0000000", message));
         }
 
         /// <summary>
