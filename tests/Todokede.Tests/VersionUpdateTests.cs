@@ -2,26 +2,25 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using Common;
 using ICSharpCode.SharpZipLib.Zip;
 using Todokede.Service;
+using Todokede.ViewModels;
 using Xunit;
 
 namespace Todokede.Tests
 {
     /// <summary>
-    /// The version screen's updates (job 17) and the record after UPDATE.EXE restarts the program (job 18).
-    /// ProgramUpdate, UpdateJisho* and their view model mention WPF types, so their steps are called one by one
-    /// in the order those methods take them; the steps that are private are reached by reflection.
+    /// The version screen's updates (job 17), the record after UPDATE.EXE restarts the program (job 18) and the
+    /// database optimisation (job 13), through the services as their view models call them.
     /// </summary>
     [Collection("Database")]
     public class VersionUpdateTests : IDisposable
     {
+        private class Owner : IViewModel { }
+
         private readonly string web = Path.Combine(Path.GetTempPath(), "todokede-web-" + Guid.NewGuid().ToString("N"));
         private readonly string work = Path.Combine(Path.GetTempPath(), "todokede-work-" + Guid.NewGuid().ToString("N"));
         private readonly string connectString;
@@ -46,20 +45,10 @@ namespace Todokede.Tests
             }
         }
 
-        /// <summary>A static server over the web folder on a free port; returns its root URL.</summary>
+        /// <summary>The web folder served; returns its root URL.</summary>
         private string Serve()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var start = new ProcessStartInfo("python3", $"-m http.server --bind 127.0.0.1 {port}") { WorkingDirectory = web, RedirectStandardError = true };
-            server = Process.Start(start);
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) break; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
+            server = StartTests.StartWebServer(web, out int port);
             return $"http://127.0.0.1:{port}/";
         }
 
@@ -77,18 +66,6 @@ namespace Todokede.Tests
             }
         }
 
-        private static object Call(object service, string method, params object[] args)
-        {
-            try
-            {
-                return service.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
-
         private static string ProgramHistory(int id, string version, string program, string help) =>
             $"<VersionInfo><History><ID>{id}</ID><Version>{version}</Version><FullVersion>F</FullVersion>"
             + $"<Program><List>{program}</List></Program><Help><List>{help}</List></Help></History></VersionInfo>";
@@ -98,98 +75,80 @@ namespace Todokede.Tests
             + "<CasNoNew>50-00-0</CasNoNew><MitiNoNew>2-482</MitiNoNew><BussitsuNameNew>{2}</BussitsuNameNew><TodokedeFuyoFlgNew>0</TodokedeFuyoFlgNew>"
             + "<ErrFlgNew>0</ErrFlgNew><KobetsuTodokede>0</KobetsuTodokede><UpdDate>2025-04-01T00:00:00</UpdDate></Record>";
 
+        /// <summary>A dictionary package of the NITE site: its version file and a dictionary file of <paramref name="fileVersion"/>.</summary>
+        private void JishoPackage(string version, string fileVersion)
+        {
+            string dbVersionInfo = $"<DBVersionInfo><History><ID>2</ID><Version>{version}</Version><List>MasterJisho.xml</List></History></DBVersionInfo>";
+            Zip(Path.Combine(web, "nite", "MasterJishoVer" + version.Substring(4) + ".zip"), "<zip-password>", ("DBVersionInfo.xml", dbVersionInfo),
+                ("MasterJisho.xml", $"<TblMasterJisho><Version>{fileVersion}</Version>"
+                    + string.Format(Record, 1, "100", "ホルムアルデヒド") + string.Format(Record, 2, "101", "アセトアルデヒド") + "</TblMasterJisho>"));
+        }
+
         [Fact]
-        public void DictionaryUpdate_Automatic_ReadsAndChecksTheDownloadedZipsRecords_RecordsTheVersion_AndBacksUp()
+        public void DictionaryUpdate_Automatic_LoadsTheDownloadedRecords_RecordsTheVersion_AndRefusesAFileOfAnotherVersion()
         {
             const string version = "Ver.02.00.00.01";
-            string dbVersionInfo = $"<DBVersionInfo><History><ID>2</ID><Version>{version}</Version><List>MasterJisho.xml</List></History></DBVersionInfo>";
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(web, "nite")).FullName, "DBVersionInfo.xml"), dbVersionInfo);
-            Zip(Path.Combine(web, "nite", "MasterJishoVer02.00.00.01.zip"), "<zip-password>", ("DBVersionInfo.xml", dbVersionInfo),
-                ("MasterJisho.xml", $"<TblMasterJisho><Version>{version}</Version>"
-                    + string.Format(Record, 1, "100", "ホルムアルデヒド") + string.Format(Record, 2, "101", "アセトアルデヒド") + "</TblMasterJisho>"));
+            JishoPackage(version, version);
+            JishoPackage("Ver.02.00.00.02", version);
+            File.WriteAllText(Path.Combine(web, "nite", "DBVersionInfo.xml"),
+                $"<DBVersionInfo><History><ID>2</ID><Version>{version}</Version><List>MasterJisho.xml</List></History></DBVersionInfo>");
             ConfigUtil.SysConfig.config.URL_SETTEI.NITE_URL = Serve() + "nite/";
 
             using (var versionService = new VersionInfoService(connectString))
-            using (var service = new JishoMaintenanceService(connectString))
             {
-                // CheckJishoNewest: the NITE site's history against the database's dictionary version (none yet).
-                DBVersionInfo history = WebAccessService.GetXml<DBVersionInfo>(versionService.GetGalmerelJishoHistoryUrl(), null);
-                Assert.True(versionService.CheckDbVersionInfo(history));
-                Assert.Null(versionService.GetNewestJishoVersion());
-                string newVersion = history.History[0].Version;
-
-                // UpdateJishoDownload, then UpdateJisho: the zip, its version file, its dictionary files.
-                string zip = Path.Combine(work, "jisho.zip");
-                WebAccessService.GetFile(FileUtil.ConcatUrl(StringUtil.TrimFileName(ConfigUtil.GetConfigItem("02")), "MasterJishoVer" + newVersion.Substring(4) + ".zip"), zip, null);
-                FileUtil.ExtractZipFileNoDir(zip, work, new[] { ConfigUtil.GetConfigItem("07") }, "<zip-password>");
-                DBVersionInfo info = FileUtil.GetXml<DBVersionInfo>(Path.Combine(work, ConfigUtil.GetConfigItem("07")));
-                Assert.True((bool)Call(service, "CheckFormatJishoVersionInfo", info));
-                FileUtil.ExtractZipFileNoDir(zip, work, info.History[0].List, "<zip-password>");
-                Call(service, "BackupDatabase");
-
-                // JishoUpdateProc: each file read and checked, then the version recorded in the transaction.
-                var jisho = (TblMasterJisho)Call(service, "LoadMasterJishoListXml", work, "MasterJisho.xml", info.History[0].Version);
-                Assert.Equal(new[] { "ホルムアルデヒド", "アセトアルデヒド" }, jisho.Record.Select(r => r.BussitsuNameNew));
-                service.Conn.Open();
-                using (var trans = service.Conn.BeginTransaction())
+                // AutoVersionUpJisho: the site's newest version, then the download under the progress dialog.
+                Assert.True(versionService.CheckJishoNewest(new Owner(), out string newVersion));
+                using (var service = new JishoMaintenanceService(connectString))
                 {
-                    Call(service, "CreateDataAccessObject", trans);
-                    Call(service, "InsertVerKanri", trans, info.History[0].Version, "MasterJisho.xml", info.History[0].ID);
-                    trans.Commit();
+                    Assert.True(service.UpdateJishoDownload(new ProgressViewModel(), newVersion));
                 }
-                service.Conn.Close();
-
                 Assert.Equal(version, versionService.GetNewestJishoVersion());
-                Assert.Equal(2, versionService.GetNewestJishoKanriId());
+                Assert.Equal(new[] { "100ホルムアルデヒド", "101アセトアルデヒド" }, versionService.GetMasterJishoList(null).Select(m => m.BussitsuCd + m.BussitsuName));
                 Assert.Single(Directory.GetFiles(ConfigUtil.GetConfigItem("13"), "OLD*_TodokedeDB.mdb"));
-                // A dictionary file of another version than its version file is refused.
-                var refused = Assert.Throws<VersionException>(() => Call(service, "LoadMasterJishoListXml", work, "MasterJisho.xml", "Ver.02.00.00.02"));
-                Assert.Equal("E0000014", refused.MsgId);
+
+                // A package whose dictionary file is of another version than its version file is refused.
+                using (var service = new JishoMaintenanceService(connectString))
+                {
+                    var refused = Assert.Throws<VersionException>(() => service.UpdateJishoDownload(new ProgressViewModel(), "Ver.02.00.00.02"));
+                    Assert.Equal("E0000014", refused.MsgId);
+                }
+                Assert.Equal(version, versionService.GetNewestJishoVersion());
             }
         }
 
         [Fact]
-        public void ProgramUpdate_PackageIsUnpackedChecked_HelpInstalledAndBackedUp_AndOneListingAMissingFileIsRefused()
+        public void ProgramUpdate_Automatic_RefusesAPackageListingAMissingFile_AndAGoodOneIsBackedUpAndItsHelpInstalled()
         {
             const string version = "Ver.01.00.00.02";
             string versionInfo = ProgramHistory(2, version, "TODOKEDE.EXE", "todokede.chm");
             File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(web, "meti")).FullName, "VersionInfo.xml"), versionInfo);
-            Zip(Path.Combine(web, "meti", "kashinho-verup-" + version + ".zip"), "", ("VersionInfo.xml", versionInfo),
-                ("TODOKEDE.EXE", "new program"), ("todokede.chm", "new help"));
+            Zip(Path.Combine(web, "meti", "kashinho-verup-" + version + ".zip"), "", ("VersionInfo.xml", versionInfo), ("TODOKEDE.EXE", "new program"));
             ConfigUtil.SysConfig.config.URL_SETTEI.METI_URL = Serve() + "meti/";
-            string helpDir = ConfigUtil.GetConfigItem("18");
-            File.WriteAllText(Path.Combine(helpDir, "todokede.chm"), "old help");
 
             using (var service = new VersionInfoService(connectString))
             {
-                // CheckProgramVersioninfo4Update, then ProgramUpdate's download, unzip and checks.
-                VersionInfo history = WebAccessService.GetXml<VersionInfo>(service.GetGarvolixProgramHistoryUrl(), null);
-                string newestVersion = history.History.Select(h => h.Version).Max();
-                string zip = Path.Combine(work, "pgUpd.zip");
-                WebAccessService.GetFile(FileUtil.ConcatUrl(StringUtil.TrimFileName(ConfigUtil.GetConfigItem("01")), "kashinho-verup-" + newestVersion + ".zip"), zip, null);
-                FileUtil.ExtractZipFile(zip, work, "");
-                var info = (VersionInfo)typeof(VersionInfoService).GetMethod("FileRead", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .MakeGenericMethod(typeof(VersionInfo)).Invoke(service, new object[] { Path.Combine(work, ConfigUtil.GetConfigItem("05")), "プログラム変更情報" });
-                Assert.True((bool)Call(service, "CheckVersionInfo", info));
-                Call(service, "CheckFileExist", work, info);
+                // AutoVersionUpProgram: the newer version's package is downloaded, unpacked and checked; it lacks the help file it lists.
+                var missing = Assert.Throws<VersionException>(() => service.ProgramUpdate(new Owner(), true));
+                Assert.Equal(("E0000017", "todokede.chm"), (missing.MsgId, missing.Param));
 
-                string backupDir = Path.Combine(ConfigUtil.GetConfigItem("13"), "update");
-                Directory.CreateDirectory(backupDir);
+                // A good package goes on to the question W0010001 (a message box), then to these private steps and
+                // to UPDATE.EXE, whose start ends the process: no public path reaches them here.
+                File.WriteAllText(Path.Combine(work, "todokede.chm"), "new help");
+                string helpDir = ConfigUtil.GetConfigItem("18");
+                File.WriteAllText(Path.Combine(helpDir, "todokede.chm"), "old help");
+                string backupDir = Directory.CreateDirectory(Path.Combine(ConfigUtil.GetConfigItem("13"), "update")).FullName;
+                var info = FileUtil.GetXml<VersionInfo>(Path.Combine(web, "meti", "VersionInfo.xml"));
                 Call(service, "Backup", backupDir, info);
                 Call(service, "InstallHelp", work, info);
                 Assert.Equal("old help", File.ReadAllText(Path.Combine(backupDir, "todokede.chm")));
                 Assert.Equal("new help", File.ReadAllText(Path.Combine(helpDir, "todokede.chm")));
                 // TODOKEDE.EXE itself is replaced by UPDATE.EXE after a restart.
                 Assert.True((bool)Call(service, "CopyUpdateExeAndNeedReStart", work, info));
-
-                // A manual package whose version file lists a file it does not hold.
-                string manual = Path.Combine(work, "manual");
-                Zip(Path.Combine(work, "manual.zip"), "", ("VersionInfo.xml", ProgramHistory(3, "Ver.01.00.00.03", "TODOKEDE.EXE", "todokede.chm")), ("TODOKEDE.EXE", "x"));
-                FileUtil.ExtractZipFile(Path.Combine(work, "manual.zip"), manual, "");
-                var missing = Assert.Throws<VersionException>(() => Call(service, "CheckFileExist", manual, FileUtil.GetXml<VersionInfo>(Path.Combine(manual, "VersionInfo.xml"))));
-                Assert.Equal("E0000017", missing.MsgId);
             }
         }
+
+        private static object Call(object service, string method, params object[] args) =>
+            service.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, args);
 
         [Fact]
         public void AfterUpdateRestart_TheUpdateIsRecorded_AndShownAsTheProgramVersion()
