@@ -177,21 +177,5 @@ namespace Todokede.Tests
                 Assert.Equal(41, dal.GetSequence("TblTodokedeJisseki", "TorokuSeq"));
             }
         }
-
-        [Fact]
-        public void Optimize_CompactsTheDatabaseIntoANewFile()
-        {
-            string connectString = TestDb.Create();
-            // As DataBaseOptimizeService.Optimize calls it.
-            string dbFileName = Path.Combine(ConfigUtil.GetConfigItem(ConfigUtil.DATABASE_PATH), "TodokedeDB.mdb");
-            string optDBFileName = Path.Combine(ConfigUtil.GetConfigItem(ConfigUtil.DATABASE_PATH), "NewTodokedeDB.mdb");
-            new JRO.JetEngine().CompactDatabase("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbFileName,
-                                                "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + optDBFileName);
-
-            using (OleDbConnection conn = Open(connectString.Replace(dbFileName, optDBFileName)))
-            {
-                Assert.Equal("013 東京都", new QueTodofukenCdDataAccess(conn).SelectQueTodofukenCdModelByTodofukenCd("013").Name);
-            }
-        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Data.OleDb;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -6,6 +8,7 @@ using System.Reflection;
 using System.Text;
 using Common;
 using ICSharpCode.SharpZipLib.Zip;
+using Todokede.Models;
 using Todokede.Service;
 using Todokede.ViewModels;
 using Xunit;
@@ -145,6 +148,43 @@ namespace Todokede.Tests
                 // TODOKEDE.EXE itself is replaced by UPDATE.EXE after a restart.
                 Assert.True((bool)Call(service, "CopyUpdateExeAndNeedReStart", work, info));
             }
+        }
+
+        [Fact]
+        public void DbOptimization_BacksUpTheDatabase_AndCompactsIt_KeepingItsRows()
+        {
+            string db = Path.Combine(ConfigUtil.GetConfigItem(ConfigUtil.DATABASE_PATH), "TodokedeDB.mdb");
+            ArrayList Rows(string connect)
+            {
+                using (var conn = new OleDbConnection(connect))
+                {
+                    conn.Open();
+                    // Parameters given, so DataAccessBase reads the file, not its static cache.
+                    return new DataAccessBase(conn).Select("select * from QueTodofukenCd", new OleDbParameter[0], typeof(QueTodofukenCdModel));
+                }
+            }
+            // Space a compaction gives back: a long row written and deleted.
+            using (var conn = new OleDbConnection(connectString))
+            {
+                conn.Open();
+                var dal = new DataAccessBase(conn);
+                dal.Update("insert into TblJigyosha (JigyoshaCd, KaishaNameKanji) values ('JG1', @Name)",
+                    new[] { new OleDbParameter("@Name", OleDbType.VarChar) { Value = new string('x', 200000) } });
+                dal.Delete("delete * from TblJigyosha");
+            }
+            var before = Rows(connectString).Cast<QueTodofukenCdModel>().Select(r => r.Name).ToList();
+
+            // MenuViewModel.DbOptimization's action.
+            var progressVm = new ProgressViewModel();
+            var svc = new DataBaseOptimizeService();
+            svc.resetQueTodokedeJissekiMaxSQL(new Owner(), progressVm, 90);
+            svc.Optimize(new Owner(), progressVm, 100);
+
+            string backup = Assert.Single(Directory.GetFiles(ConfigUtil.GetConfigItem("13"), "OPT*_TodokedeDB.mdb"));
+            Assert.True(new FileInfo(db).Length < new FileInfo(backup).Length);
+            Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(db), "NewTodokedeDB.mdb")));
+            Assert.Contains("013 東京都", before);
+            Assert.Equal(before, Rows(connectString).Cast<QueTodofukenCdModel>().Select(r => r.Name));
         }
 
         private static object Call(object service, string method, params object[] args) =>
