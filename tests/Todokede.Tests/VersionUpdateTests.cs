@@ -69,32 +69,35 @@ namespace Todokede.Tests
             }
         }
 
+        private static object Call(object service, string method, params object[] args) =>
+            service.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, args);
+
         private static string ProgramHistory(int id, string version, string program, string help) =>
             $"<VersionInfo><History><ID>{id}</ID><Version>{version}</Version><FullVersion>F</FullVersion>"
             + $"<Program><List>{program}</List></Program><Help><List>{help}</List></Help></History></VersionInfo>";
 
         private const string Record =
-            "<Record><ID>{0}</ID><BussitsuCdNew>{1}</BussitsuCdNew><BussitsuRenbanNew>1</BussitsuRenbanNew><BussitsuKbnNew>1</BussitsuKbnNew>"
+            "<Record><ID>{0}</ID><BussitsuCdNew>{1}</BussitsuCdNew><BussitsuRenbanNew>{3}</BussitsuRenbanNew><BussitsuKbnNew>1</BussitsuKbnNew>"
             + "<CasNoNew>50-00-0</CasNoNew><MitiNoNew>2-482</MitiNoNew><BussitsuNameNew>{2}</BussitsuNameNew><TodokedeFuyoFlgNew>0</TodokedeFuyoFlgNew>"
             + "<ErrFlgNew>0</ErrFlgNew><KobetsuTodokede>0</KobetsuTodokede><UpdDate>2025-04-01T00:00:00</UpdDate></Record>";
 
-        /// <summary>A dictionary package of the NITE site: its version file and a dictionary file of <paramref name="fileVersion"/>.</summary>
-        private void JishoPackage(string version, string fileVersion)
+        /// <summary>A dictionary package of the NITE site: its version file and a dictionary file of <paramref name="fileVersion"/>; returns the version file.</summary>
+        private string JishoPackage(string version, string fileVersion)
         {
             string dbVersionInfo = $"<DBVersionInfo><History><ID>2</ID><Version>{version}</Version><List>MasterJisho.xml</List></History></DBVersionInfo>";
             Zip(Path.Combine(web, "nite", "MasterJishoVer" + version.Substring(4) + ".zip"), "<zip-password>", ("DBVersionInfo.xml", dbVersionInfo),
                 ("MasterJisho.xml", $"<TblMasterJisho><Version>{fileVersion}</Version>"
-                    + string.Format(Record, 1, "100", "ホルムアルデヒド") + string.Format(Record, 2, "101", "アセトアルデヒド") + "</TblMasterJisho>"));
+                    + string.Format(Record, 1, "100", "ホルムアルデヒド", 1) + string.Format(Record, 2, "100", "ホルマリン", 2)
+                    + string.Format(Record, 3, "101", "アセトアルデヒド", 1) + "</TblMasterJisho>"));
+            return dbVersionInfo;
         }
 
         [Fact]
         public void DictionaryUpdate_Automatic_LoadsTheDownloadedRecords_RecordsTheVersion_AndRefusesAFileOfAnotherVersion()
         {
             const string version = "Ver.02.00.00.01";
-            JishoPackage(version, version);
+            File.WriteAllText(Path.Combine(web, "nite", "DBVersionInfo.xml"), JishoPackage(version, version));
             JishoPackage("Ver.02.00.00.02", version);
-            File.WriteAllText(Path.Combine(web, "nite", "DBVersionInfo.xml"),
-                $"<DBVersionInfo><History><ID>2</ID><Version>{version}</Version><List>MasterJisho.xml</List></History></DBVersionInfo>");
             ConfigUtil.SysConfig.config.URL_SETTEI.NITE_URL = Serve() + "nite/";
 
             using (var versionService = new VersionInfoService(connectString))
@@ -106,7 +109,9 @@ namespace Todokede.Tests
                     Assert.True(service.UpdateJishoDownload(new ProgressViewModel(), newVersion));
                 }
                 Assert.Equal(version, versionService.GetNewestJishoVersion());
-                Assert.Equal(new[] { "100ホルムアルデヒド", "101アセトアルデヒド" }, versionService.GetMasterJishoList(null).Select(m => m.BussitsuCd + m.BussitsuName));
+                // The serials of one code are grouped (GroupFlg 1).
+                Assert.Equal(new[] { "100-1 ホルムアルデヒド 1", "100-2 ホルマリン 1", "101-1 アセトアルデヒド 0" },
+                    versionService.GetMasterJishoList(null).Select(m => $"{m.BussitsuCd}-{m.BussitsuRenban} {m.BussitsuName} {m.GroupFlg}"));
                 Assert.Single(Directory.GetFiles(ConfigUtil.GetConfigItem("13"), "OLD*_TodokedeDB.mdb"));
 
                 // A package whose dictionary file is of another version than its version file is refused.
@@ -186,9 +191,6 @@ namespace Todokede.Tests
             Assert.Contains("013 東京都", before);
             Assert.Equal(before, Rows(connectString).Cast<QueTodofukenCdModel>().Select(r => r.Name));
         }
-
-        private static object Call(object service, string method, params object[] args) =>
-            service.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, args);
 
         [Fact]
         public void AfterUpdateRestart_TheUpdateIsRecorded_AndShownAsTheProgramVersion()
