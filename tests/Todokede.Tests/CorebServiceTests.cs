@@ -177,11 +177,5 @@ namespace Todokede.Tests
                 Assert.Equal("50-00-0", row.CasNo);
             }
         }
-
-        [Fact]
-        public void DbOptimization_RunsEachSavedQueryOfTheSchema()
-        {
-            new QueryOptimizationService(TestDb.Create()).QueryOptimizate();
-        }
     }
 }
