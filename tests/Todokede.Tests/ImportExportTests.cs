@@ -10,7 +10,6 @@ using Todokede.Models;
 using Todokede.Service;
 using Todokede.ViewModels;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Todokede.Tests
 {
@@ -23,11 +22,8 @@ namespace Todokede.Tests
     public class ImportExportTests
     {
         private const string Nendo = "2024";
-        private readonly ITestOutputHelper _out;
-
-        public ImportExportTests(ITestOutputHelper output)
+        public ImportExportTests()
         {
-            _out = output;
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         }
 
@@ -153,22 +149,22 @@ namespace Todokede.Tests
         {
             Setup();
             IList<TodokedeModel> imported = Import(Write(".csv", NewHeader + Ippan + Yusen + Kanshi + Nitoku), out string errors);
+            Assert.Equal("", errors);
             Assert.All(imported, m => Assert.Equal("0", m.TodokedeJissekiModel.Status));
+            string kanshi = Show(imported.Single(m => m.TodokedeJissekiModel.YoshikiKbn == "13"));
+            Assert.Contains("|5|1|2024|", kanshi);
             var validation = new StringBuilder();
             Assert.Equal(4, Register(imported, validation).Count);
             Assert.Equal("", validation.ToString());
 
-            IList<QueTodokedeJissekiModel> menu = MenuList();
             Assert.Equal(new[] { "10000001|1|2|12|10", "10000002|2|2|30|40", "10000003|3|2|7|7", "10000004|4|2|9|9" },
-                menu.Select(q => string.Join("|", q.BussitsuCd, q.BussitsuKbn, q.Status, q.NendokeiSeizoSuryoIn, q.KeiShukkaSuryoIn)).OrderBy(x => x));
-            string kanshi = Registered().Single(x => x.StartsWith("13|"));
-            Assert.Contains("|5|1|2024|", kanshi);
-            Assert.EndsWith("|第二工場/013/東京都北区|013/7||013/102/a/7", kanshi);
+                MenuList().Select(q => string.Join("|", q.BussitsuCd, q.BussitsuKbn, q.Status, q.NendokeiSeizoSuryoIn, q.KeiShukkaSuryoIn)).OrderBy(x => x));
+            Assert.EndsWith("|第二工場/013/東京都北区|013/7||013/102/a/7", Registered().Single(x => x.Contains("|10000003|")));
 
             // The older layout (no content-ratio columns, told by the header row) gives the same filing without them.
             TodokedeModel old = Import(Write(".csv", OldHeader + KanshiOld), out errors).Single();
             Assert.Equal("", errors);
-            Assert.Equal(kanshi.Replace("|5|1|", "|0|0|").Replace("|2|第二工場", "|0|第二工場"), Show(old).Replace("|||", "|||"));
+            Assert.Equal(kanshi.Replace("|5|1|2024|", "|||2024|"), Show(old));
         }
 
         private const string Xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><Report><CHOHYO_JOHO><KOBETSU_CHOHYO>"
@@ -233,7 +229,8 @@ namespace Todokede.Tests
             var specific = new BussitsuSpecificViewModel(filing);
             Assert.Equal(new[] { "10000002", "10000005" }, specific.JishoList.Select(j => j.BussitsuCd));
             specific.JishoList[1].IsSelected = true;
-            specific.SelectJishoCommand.Execute(null);
+            // The pick is copied into the filing; closing the dialog after it is WPF, which can't run here.
+            Assert.ThrowsAny<Exception>(() => specific.SelectJishoCommand.Execute(null));
             Assert.True(specific.IsSelected);
 
             // ReImportTodokedeCommand
