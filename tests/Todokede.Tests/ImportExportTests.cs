@@ -44,7 +44,8 @@ namespace Todokede.Tests
                     + "('10000001', 1, '1', '50-00-0', '2-482', null, 'ホルムアルデヒド', '0', '0', '0', '1', '2024-04-01 00:00:00'),"
                     + "('10000002', 1, '2', '71-43-2', '3-1', '00001', 'ベンゼン', '0', '0', '0', '1', '2024-04-01 00:00:00'),"
                     + "('10000003', 1, '3', null, null, '00003', 'カンシブッシツ', '0', '0', '0', '1', '2024-04-01 00:00:00'),"
-                    + "('10000004', 1, '4', null, null, '00004', 'トリクロロエチレン', '0', '0', '0', '1', '2024-04-01 00:00:00');"
+                    + "('10000004', 1, '4', null, null, '00004', 'トリクロロエチレン', '0', '0', '0', '1', '2024-04-01 00:00:00'),"
+                    + "('10000006', 1, '1', null, '6-1', null, 'ポリエチレン', '0', '0', '0', '1', '2024-04-01 00:00:00');"
                     + "insert into TblTodofukenCd (TodofukenCd, Name) values ('013', '東京都');"
                     + "insert into TblShuCd (ShuCd, Name) values ('1', 'アジア');"
                     + "insert into TblKuniChiikiCd (KuniChiikiCd, Name, ShuCd) values ('103', '韓国', '1');"
@@ -76,21 +77,43 @@ namespace Todokede.Tests
             return (IList<TodokedeModel>)checks.GetType().GetField("todokedeList").GetValue(checks);
         }
 
-        /// <summary>EntryTodokedeCommand: the service calls of TodokedeshoIkkatsuTorokuViewModel.EntryTodokede.</summary>
+        /// <summary>
+        /// EntryTodokedeCommand: the service calls of TodokedeshoIkkatsuTorokuViewModel.EntryTodokede, answering Yes
+        /// to the new individual-dictionary entries (W0310004).
+        /// </summary>
         private static IList<TodokedeModel> Register(IList<TodokedeModel> selected, StringBuilder errors)
         {
             using (var service = new TodokedeshoTorokuService(ConnectStringHelp.GetConnectString()))
             {
+                var jishoList = new List<QueKobetsuJishoModel>();
+                string konkaiBussitsuCd = service.GetKobetsuJishoBussitsuCdMax();
                 foreach (TodokedeModel item in selected)
                 {
                     item.TodokedeJissekiModel.TodokedeNendo = Nendo;
-                    Assert.False(service.IsCheckKobetsuJishoAdd(item));
+                    if (service.IsCheckKobetsuJishoAdd(item))
+                    {
+                        konkaiBussitsuCd = service.GetKonkaiBussitsuCd(konkaiBussitsuCd);
+                        Assert.True(service.CheckBussitsuCdMax(konkaiBussitsuCd));
+                        var clone = (TodokedeModel)item.Clone();
+                        clone.TodokedeJissekiModel.BussitsuCd = konkaiBussitsuCd;
+                        QueKobetsuJishoModel jisho = service.CreateTorokuQueKobetsuJishoModelByIkkatsuToroku(clone);
+                        if (service.IsSameQueKobetsuJishoModel(jishoList, jisho))
+                        {
+                            konkaiBussitsuCd = (Convert.ToInt64(konkaiBussitsuCd) - 1).ToString();
+                            continue;
+                        }
+                        jishoList.Add(jisho);
+                    }
+                }
+                foreach (TodokedeModel item in selected.Where(service.IsCheckKobetsuJishoAdd).ToList())
+                {
+                    service.SetBussitsuCdAndBussitsuRenban(jishoList, item);
                 }
                 foreach (TodokedeModel item in selected)
                 {
                     service.ValidateTodokedeshoKobetsuToroku(item, errors);
                 }
-                return service.GetEditTodokedeModelByQueTodokedeJissekiMaxModel(selected, Nendo, new List<QueKobetsuJishoModel>());
+                return service.GetEditTodokedeModelByQueTodokedeJissekiMaxModel(selected, Nendo, jishoList);
             }
         }
 
@@ -245,6 +268,29 @@ namespace Todokede.Tests
 
             Register(new List<TodokedeModel> { filing }, new StringBuilder());
             Assert.Equal("10000005", MenuList().Single().BussitsuCd);
+        }
+
+        [Fact]
+        public void ImportCsv_SubstancesNotInTheDictionary_GetNewIndividualDictionaryCodes()
+        {
+            Setup();
+            // A MITI number and name the master dictionary has without a CAS number, with CAS numbers: no entry yet.
+            string a = Ippan.Replace("ホルムアルデヒド", "ポリエチレン").Replace("2-482", "6-1").Replace("50-00-0", "9002-88-4");
+            string b = a.Replace("9002-88-4", "9003-07-0");
+            string again = a.Replace("2024,12,0,12,10", "2024,13,0,13,10");
+            IList<TodokedeModel> imported = Import(Write(".csv", NewHeader + a + b + again), out string errors);
+            Assert.Equal("", errors);
+            Assert.All(imported, m => Assert.Equal("", m.TodokedeJissekiModel.BussitsuCd));
+
+            Register(imported, new StringBuilder());
+            // One new code per substance; the later filing of the same substance in the year takes the earlier one's place.
+            Assert.Equal(new[] { "2|1|1|9002-88-4|13", "2|2|1|9003-07-0|12" }, MenuList()
+                .Select(q => string.Join("|", q.JishoKbn, q.BussitsuCd, q.BussitsuRenban, q.CasNo, q.NendokeiSeizoSuryoIn)).OrderBy(x => x));
+            using (var conn = new OleDbConnection(ConnectStringHelp.GetConnectString()))
+            {
+                conn.Open();
+                Assert.Equal(2, new DataAccessBase(conn).Select("select * from QueKobetsuJisho", null, typeof(QueKobetsuJishoModel)).Count);
+            }
         }
 
         [Fact]
