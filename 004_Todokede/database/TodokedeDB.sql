@@ -192,9 +192,9 @@ CREATE VIEW QueMasterJishoGroup AS
 SELECT BussitsuCd, count(*) AS CNT FROM TblMasterJisho GROUP BY BussitsuCd;
 CREATE VIEW QueKobetsuJishoGroup AS
 SELECT BussitsuCd, count(*) AS CNT FROM TblKobetsuJisho GROUP BY BussitsuCd;
--- 個別辞書の最大物質コード
+-- 個別辞書の最大物質コード (番号として最大: 採番は +1 する)
 CREATE VIEW QueBussitsuCdMax AS
-SELECT max(BussitsuCd) AS BussitsuCd_Max FROM TblKobetsuJisho;
+SELECT CAST(max(CAST(BussitsuCd AS INTEGER)) AS TEXT) AS BussitsuCd_Max FROM TblKobetsuJisho;
 
 CREATE VIEW QueJigyosha AS
 SELECT JigyoshaCd, KaishaNameKanji, KaishaNameKana, TodokedeshaYakushoku, DaihyoNameKanji, DaihyoNameKana, YubinNo, Jusho,

@@ -274,6 +274,12 @@ namespace Todokede.Tests
         public void ImportCsv_SubstancesNotInTheDictionary_GetNewIndividualDictionaryCodes()
         {
             Setup();
+            using (var conn = new OleDbConnection(ConnectStringHelp.GetConnectString()))
+            {
+                conn.Open();
+                new DataAccessBase(conn).Update("insert into TblKobetsuJisho (BussitsuCd, BussitsuRenban, BussitsuKbn, BussitsuName, UpdDate) values "
+                    + "('9', 1, '1', 'キュウ', '2024-04-01 00:00:00'), ('10', 1, '1', 'ジュウ', '2024-04-01 00:00:00')", null);
+            }
             // A MITI number and name the master dictionary has without a CAS number, with CAS numbers: no entry yet.
             string a = Ippan.Replace("ホルムアルデヒド", "ポリエチレン").Replace("2-482", "6-1").Replace("50-00-0", "9002-88-4");
             string b = a.Replace("9002-88-4", "9003-07-0");
@@ -283,13 +289,14 @@ namespace Todokede.Tests
             Assert.All(imported, m => Assert.Equal("", m.TodokedeJissekiModel.BussitsuCd));
 
             Register(imported, new StringBuilder());
-            // One new code per substance; the later filing of the same substance in the year takes the earlier one's place.
-            Assert.Equal(new[] { "2|1|1|9002-88-4|13", "2|2|1|9003-07-0|12" }, MenuList()
+            // One new code per substance, after the highest code held; the later filing of the same substance in the
+            // year takes the earlier one's place.
+            Assert.Equal(new[] { "2|11|1|9002-88-4|13", "2|12|1|9003-07-0|12" }, MenuList()
                 .Select(q => string.Join("|", q.JishoKbn, q.BussitsuCd, q.BussitsuRenban, q.CasNo, q.NendokeiSeizoSuryoIn)).OrderBy(x => x));
             using (var conn = new OleDbConnection(ConnectStringHelp.GetConnectString()))
             {
                 conn.Open();
-                Assert.Equal(2, new DataAccessBase(conn).Select("select * from QueKobetsuJisho", null, typeof(QueKobetsuJishoModel)).Count);
+                Assert.Equal(4, new DataAccessBase(conn).Select("select * from QueKobetsuJisho", null, typeof(QueKobetsuJishoModel)).Count);
             }
         }
 
