@@ -61,8 +61,9 @@ namespace Todokede.Tests
 
         /// <summary>
         /// ImportTodokedeCommand: FileImportService.FileDownLoad reads the file and sets up the checks on the progress
-        /// dialog, which WPF can't open here; the checks then run as the dialog runs them (its Action) and the list
-        /// the service returns is the one the checks leave.
+        /// dialog; showing the dialog throws here (WPF's Application can't start on this machine). The checks then run
+        /// as the dialog runs them (its Action), and the list they leave (the action's todokedeList) is what the
+        /// service returns; errMessage is the error list it shows.
         /// </summary>
         private static IList<TodokedeModel> Import(string file, out string errors)
         {
