@@ -46,7 +46,6 @@ namespace Todokede.Tests
                     + "('10000003', 1, '3', null, null, '00003', 'カンシブッシツ', '0', '0', '0', '1', '2024-04-01 00:00:00'),"
                     + "('10000004', 1, '4', null, null, '00004', 'トリクロロエチレン', '0', '0', '0', '1', '2024-04-01 00:00:00'),"
                     + "('10000006', 1, '1', null, '6-1', null, 'ポリエチレン', '0', '0', '0', '1', '2024-04-01 00:00:00');"
-                    + "insert into TblTodofukenCd (TodofukenCd, Name) values ('013', '東京都');"
                     + "insert into TblShuCd (ShuCd, Name) values ('1', 'アジア');"
                     + "insert into TblKuniChiikiCd (KuniChiikiCd, Name, ShuCd) values ('103', '韓国', '1');"
                     + "insert into TblYotoBunrui (YotoBunruiCd, Name) values ('1', '中間物');"

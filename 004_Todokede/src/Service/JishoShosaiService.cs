@@ -30,6 +30,30 @@ namespace Todokede.Service
         /// <returns>登録した場合true</returns>
         public bool InsertKobetsuJisho(IViewModel vm, QueKobetsuJishoModel kobetsuJisho, QueKobetsuJishoModel checkKobetsuJisho)
         {
+            string errMsg = InsertKobetsuJisho(kobetsuJisho, checkKobetsuJisho);
+            if (errMsg != null)
+            {
+                ShowError(vm, errMsg);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 個別辞書に1件登録する（チェック・登録の本体）。
+        /// </summary>
+        /// <returns>登録した場合null、チェックエラーの場合そのメッセージ</returns>
+        public string InsertKobetsuJisho(QueKobetsuJishoModel kobetsuJisho, QueKobetsuJishoModel checkKobetsuJisho)
+        {
+            // 登録パターンチェック（定型ファイル取込 Cr03 と同じ組合せ）
+            bool pattern = "1".Equals(kobetsuJisho.BussitsuKbn)
+                ? CheckInput(kobetsuJisho, null, true, null, true) || CheckInput(kobetsuJisho, true, false, null, true) || CheckInput(kobetsuJisho, false, false, null, true)
+                : CheckInput(kobetsuJisho, null, true, true, true);
+            if (!pattern)
+            {
+                return Message.Msg.Instance().GetMsg("E0400011");
+            }
+
             OleDbTransaction trans = null;
             try
             {
@@ -42,10 +66,21 @@ namespace Todokede.Service
                         QueKobetsuJishoDataAccess queKobetsuJishoDA = new QueKobetsuJishoDataAccess(Conn, trans);
                         string kobetsuTodokede = kobetsuJisho.KobetsuTodokede;
 
-                        // 更新の場合、元の明細を外してからチェック・登録する
+                        // 更新の場合、元の明細を外してからチェック・登録する（届出実績は削除と同じく更新）
                         if (checkKobetsuJisho != null)
                         {
                             tblKobetsuJishoDA.Delete(checkKobetsuJisho);
+                            new TblTodokedeJissekiDataAccess(Conn, trans).UpdateStatus(checkKobetsuJisho);
+                        }
+
+                        // 物質コード、物質連番が未入力の場合は自動付番する（組合せチェックは物質コードを持つ明細で行う）
+                        if (StringUtil.IsEmpty(kobetsuJisho.BussitsuCd))
+                        {
+                            kobetsuJisho.BussitsuCd = (Convert.ToInt64(queKobetsuJishoDA.GetKobetsuJishoMaxBussitsuCd()[0]) + 1).ToString();
+                        }
+                        if (kobetsuJisho.BussitsuRenban == null)
+                        {
+                            kobetsuJisho.BussitsuRenban = 1;
                         }
 
                         // マスタ辞書・個別辞書共通の入力チェック、物質コード単位での組合せチェック
@@ -62,18 +97,7 @@ namespace Todokede.Service
                         if (!StringUtil.IsEmpty(kobetsuJisho.KobetsuShorikekka))
                         {
                             trans.Rollback();
-                            ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0000000", kobetsuJisho.KobetsuErr));
-                            return false;
-                        }
-
-                        // 物質コード、物質連番が未入力の場合は自動付番する
-                        if (StringUtil.IsEmpty(kobetsuJisho.BussitsuCd))
-                        {
-                            kobetsuJisho.BussitsuCd = (Convert.ToInt64(queKobetsuJishoDA.GetKobetsuJishoMaxBussitsuCd()[0]) + 1).ToString();
-                        }
-                        if (kobetsuJisho.BussitsuRenban == null)
-                        {
-                            kobetsuJisho.BussitsuRenban = 1;
+                            return kobetsuJisho.KobetsuErr;
                         }
 
                         // 個別化物質情報に登録し、届出実績テーブルを更新
@@ -95,7 +119,7 @@ namespace Todokede.Service
                         }
 
                         trans.Commit();
-                        return true;
+                        return null;
                     }
                     catch (Exception)
                     {
@@ -111,11 +135,19 @@ namespace Todokede.Service
         }
 
         /// <summary>
+        /// チェックエラーのメッセージを表示する
+        /// </summary>
+        private static void ShowError(IViewModel vm, string message)
+        {
+            ViewModelManager.ShowMessage(vm, new MessageBoxViewModel("E0000000", message));
+        }
+
+        /// <summary>
         /// 官報整理番号でマスタ辞書を検索する（届出書登録Serviceと共通）
         /// </summary>
         public IList<QueMasterJishoModel> GetMasterJisho(QueMasterJishoModel SearchCond)
         {
-            using (TodokedeshoTorokuService service = new TodokedeshoTorokuService(Conn.ConnectionString))
+            using (TodokedeshoTorokuService service = new TodokedeshoTorokuService(ConnectStringHelp.GetConnectString()))
             {
                 return service.GetMasterJisho(SearchCond);
             }
