@@ -1627,6 +1627,11 @@ namespace Todokede.ViewModels
                     svc.Optimize(this, progressVm,100);
                 };
                 ViewModelManager.ShowModalView(this, progressVm);
+                // A failure inside the dialog is reported as an error, not as a finished optimisation.
+                if (progressVm.Exception != null)
+                {
+                    throw progressVm.Exception;
+                }
 
                 ViewModelManager.ShowMessage(this, new MessageBoxViewModel(MessageBoxId.I0000013));
             }
