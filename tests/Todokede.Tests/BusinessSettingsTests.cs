@@ -24,7 +24,7 @@ namespace Todokede.Tests
         }
 
         [Fact]
-        public void BusinessSettings_SavedThenLoaded_EveryFieldInItsOwnPlace()
+        public void BusinessSettings_SavedThenLoaded_EveryFieldInItsOwnPlace_ASecondSaveUpdatesTheRow()
         {
             string connect = TestDb.Create();
             var model = new QueJigyoshaModel
@@ -39,8 +39,16 @@ namespace Todokede.Tests
             QueJigyoshaModel loaded;
             using (var service = new JigyoshaService(connect))
             {
+                Assert.Null(service.GetCurrent());
+                service.Entry(new QueJigyoshaModel { JigyoshaCd = "1234567890123", KaishaNameKanji = "旧社名" });
+                // A second save updates the one row.
                 service.Entry(model);
                 loaded = service.GetCurrent();
+            }
+            using (var conn = new System.Data.OleDb.OleDbConnection(connect))
+            {
+                conn.Open();
+                Assert.Single(new DataAccessBase(conn).Select("select * from QueJigyosha", null, typeof(QueJigyoshaModel)));
             }
 
             // Each value differs from the others, so a column bound in the wrong place shows.

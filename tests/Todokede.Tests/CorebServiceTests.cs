@@ -26,25 +26,6 @@ namespace Todokede.Tests
         }
 
         [Fact]
-        public void BusinessSettings_EntryAddsTheRow_ThenUpdatesIt()
-        {
-            string connectString = TestDb.Create();
-            using (var service = new JigyoshaService(connectString))
-            {
-                Assert.Null(service.GetCurrent());
-                service.Entry(new QueJigyoshaModel { JigyoshaCd = "1234567890", KaishaNameKanji = "化学工業" });
-                Assert.Equal("化学工業", service.GetCurrent().KaishaNameKanji);
-
-                service.Entry(new QueJigyoshaModel { JigyoshaCd = "1234567890", KaishaNameKanji = "化学工業（新）" });
-                Assert.Equal("化学工業（新）", service.GetCurrent().KaishaNameKanji);
-            }
-            using (OleDbConnection conn = Open(connectString))
-            {
-                Assert.Single(new DataAccessBase(conn).Select("select * from QueJigyosha", null, typeof(QueJigyoshaModel)));
-            }
-        }
-
-        [Fact]
         public void NextNumbers_AreTheYearsHighestRegistrationNumbers()
         {
             using (OleDbConnection conn = Open(TestDb.Create()))
