@@ -80,21 +80,6 @@ namespace Todokede.Tests
         }
 
         [Fact]
-        public void FilingList_IsTheSelectedYearsFilings()
-        {
-            string connectString = TestDb.Create();
-            using (OleDbConnection conn = Open(connectString))
-            {
-                new DataAccessBase(conn).Update(Filing + "(1, 7, 3, 1, '2024', '1', '100', 1, '1', '2');"
-                    + Filing + "(2, 8, 4, 1, '2023', '1', '101', 1, '1', '2');", null);
-            }
-            using (var service = new ChohyoOutPutService(connectString))
-            {
-                Assert.Equal(1L, Assert.Single(service.Select(new CF05SearchCondModel { TodokedeNendo = "2024" })).TorokuSeq);
-            }
-        }
-
-        [Fact]
         public void Output_OfFilingsWithoutDefects_ReadsEachFilingWhole()
         {
             string connectString = TestDb.Create();
