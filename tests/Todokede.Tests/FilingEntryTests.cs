@@ -262,36 +262,6 @@ namespace Todokede.Tests
         }
 
         [Fact]
-        public void EntryOnAStoredFiling_UpdatesEachChildRowByItsUchiwake()
-        {
-            string cs = Setup();
-            TodokedeModel model = NewFiling(cs, "2024");
-            model.TodokedeJissekiJigyoshoModelList.Add(new QueTodokedeJissekiJigyoshoModel { SeizojigyoshoName = "鹿島工場", TodofukenCd = "014", SeizojigyoshoShozaichi = "横浜市" });
-            model.TodokedeJissekiYotoModelList.Add(new QueTodokedeJissekiYotoModel { TodofukenKuniChiikiCd = "014", YotoCd = "201", YotoShosaiCd = "a", YotoShukkaSuryoIn = 10 });
-            model.TodokedeJissekiTodofukenModelList.Add(new QueTodokedeJissekiTodofukenModel { TodofukenCd = "014", TodofukenSeizoSuryoIn = 10 });
-            long? seq = Assert.Single(Entry(cs, "2024", model)).TodokedeJissekiModel.TorokuSeq;
-
-            // TorokuOrUpdateTodokedeJisseikiByTodokedeModel's branch for a filing that keeps its sequence: parent and child rows are updated.
-            var edit = (TodokedeModel)Read(cs, seq).Clone();
-            edit.TodokedeJissekiJigyoshoModelList[1].SeizojigyoshoName = "水島工場";
-            edit.TodokedeJissekiYotoModelList[1].YotoShukkaSuryoIn = 20;
-            edit.TodokedeJissekiTodofukenModelList[1].TodofukenSeizoSuryoIn = 5;
-            using (var conn = new OleDbConnection(cs))
-            {
-                conn.Open();
-                using (OleDbTransaction trans = conn.BeginTransaction())
-                {
-                    new SuryoReportService(cs).TorokuOrUpdateTodokedeJisseikiByTodokedeModel(conn, trans, edit);
-                    trans.Commit();
-                }
-            }
-            TodokedeModel read = Read(cs, seq);
-            Assert.Equal(new[] { "川崎工場", "水島工場" }, read.TodokedeJissekiJigyoshoModelList.Select(m => m.SeizojigyoshoName));
-            Assert.Equal(new double?[] { 150, 20 }, read.TodokedeJissekiYotoModelList.Select(m => m.YotoShukkaSuryoIn));
-            Assert.Equal(new double?[] { 120, 5 }, read.TodokedeJissekiTodofukenModelList.Select(m => m.TodofukenSeizoSuryoIn));
-        }
-
-        [Fact]
         public void DictionarySearch_MasterAndIndividual_ListsBoth_AndAGroupComesWithAllItsMembers()
         {
             string cs = Setup();

@@ -146,7 +146,7 @@ namespace Todokede.DAL
             String sql = "select * from QueMasterJisho";
 
             // "where" is added only if at least one field is non-empty, so an empty search returns
-            // the whole table in the order at 190; a "where" that no condition follows is dropped.
+            // the whole table in the order at 190.
             if (!StringUtil.IsEmpty(SearchCond.CasNo) || !StringUtil.IsEmpty(SearchCond.MitiNo) || !StringUtil.IsEmpty(SearchCond.BussitsuKanriNo)
                 || !StringUtil.IsEmpty(SearchCond.BussitsuName) || !StringUtil.IsEmpty(SearchCond.GroupFlg) || !StringUtil.IsEmpty(SearchCond.BussitsuKbnIpFlg)
                 || !StringUtil.IsEmpty(SearchCond.BussitsuKbnYusenFlg) || !StringUtil.IsEmpty(SearchCond.BussitsuKbnKanshiFlg) || !StringUtil.IsEmpty(SearchCond.BussitsuKbnNitokuFlg))
@@ -205,10 +205,6 @@ namespace Todokede.DAL
             // each fragment ends in a quote, a parameter name or "NULL", and none of those end in
             // A, N or D. A new fragment ending in one of those letters would also lose its tail.
             sql = sql.TrimEnd('A', 'N', 'D');
-            if (sql.EndsWith(" where"))
-            {
-                sql = sql.Substring(0, sql.Length - " where".Length);
-            }
             sql += " ORDER BY JishoKbn,BussitsuCd,BussitsuRenban";
             return sql;
         }
@@ -507,10 +503,6 @@ namespace Todokede.DAL
                 sql += " KobetsuTodokede='" + EscapeSQL(SearchCond.KobetsuTodokede) + "' AND";
             }
             sql = sql.TrimEnd('A', 'N', 'D');
-            if (sql.EndsWith(" where"))
-            {
-                sql = sql.Substring(0, sql.Length - " where".Length);
-            }
             sql += ";";
 
             return sql;

@@ -156,8 +156,8 @@ namespace Todokede.DAL
             sb.Append("from QueTodokedeJisseki ");
 
             // Every optional condition below is appended with a trailing " AND", which is trimmed
-            // afterwards; "1=1" keeps the where whole when no condition, or only a later one, is given.
-            sb.Append("where 1=1 AND");
+            // afterwards.
+            sb.Append("where");
             if (SearchCond.TodokedeNendo != null)
             {
                 sb.Append(" TodokedeNendo='" + EscapeSQL(SearchCond.TodokedeNendo) + "' AND");

@@ -35,7 +35,7 @@ namespace Todokede.DAL
         public string MakeSelectYotoListSqlCnt()
         {
             string sql = "";
-            sql = "select count(*) from QueYoto where YotoCd = @YotoCd; ";
+            sql = "select count(*) QueYoto where YotoCd = @YotoCd; ";
             return sql;
         }
         /// <summary>

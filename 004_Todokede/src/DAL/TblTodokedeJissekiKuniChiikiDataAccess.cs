@@ -155,14 +155,15 @@ namespace Todokede.DAL
         /// <returns>update文字列</returns>
         public string MakeUpdateSeqSql()
         {
-            // Uchiwake is not in the set list. It is left unchanged, and the where clause picks
-            // the row by TorokuSeq and Uchiwake.
+            // Uchiwake is not in the set list. It is left unchanged, and the where clause uses
+            // TorokuSeq alone, so every row with that number gets the same code, quantities and
+            // date.
             return "update TblTodokedeJissekiKuniChiiki set " +
                    "KuniChiikiCd = @KuniChiikiCd," +
                    "KuniChiikiYunyuSuryoIn = @KuniChiikiYunyuSuryoIn," +
                    "KuniChiikiYunyuSuryoOut = @KuniChiikiYunyuSuryoOut," +
                    "UpdDate = @UpdDate " +
-                   "where TorokuSeq = @TorokuSeq and Uchiwake = @Uchiwake;";
+                   "where TorokuSeq = @TorokuSeq;";
         }
 
         /// <summary>
@@ -172,8 +173,8 @@ namespace Todokede.DAL
         /// <returns>OleDbPerameterの配列</returns>
         public OleDbParameter[] SetUpdateSeqParam(QueTodokedeJissekiKuniChiikiModel queTodokedeJissekiKuniChiikiModel)
         {
-            // Six slots: the four set values in SQL order, then TorokuSeq and Uchiwake for the where clause.
-            OleDbParameter[] p = new OleDbParameter[6];
+            // Five slots: the four set values in SQL order, then TorokuSeq for the where clause.
+            OleDbParameter[] p = new OleDbParameter[5];
             int i = 0;
 
             // KuniChiikiCd
@@ -209,12 +210,6 @@ namespace Todokede.DAL
             // set list.
             p[i].OleDbType = OleDbType.BigInt;
             p[i].Value = queTodokedeJissekiKuniChiikiModel.TorokuSeq;
-            i++;
-
-            // Uchiwake（where句）
-            p[i] = new OleDbParameter();
-            p[i].OleDbType = OleDbType.BigInt;
-            p[i].Value = queTodokedeJissekiKuniChiikiModel.Uchiwake;
 
             return p;
 
@@ -227,7 +222,7 @@ namespace Todokede.DAL
         /// <returns>作用行数</returns>    
         public new int Update( QueTodokedeJissekiKuniChiikiModel queTodokedeJissekiKuniChiikiModel)
         {
-            // The return value counts the one row with this registration number and Uchiwake.
+            // The return value counts every row that shares the registration number, not just one.
             return base.Update(MakeUpdateSeqSql(), SetUpdateSeqParam(queTodokedeJissekiKuniChiikiModel));
         }
 

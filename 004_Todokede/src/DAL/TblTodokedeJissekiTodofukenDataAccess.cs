@@ -154,13 +154,14 @@ namespace Todokede.DAL
         /// <returns>update文字列</returns>
         public string MakeUpdateSeqSql()
         {
-            // Uchiwake is not updated; the where clause picks the row by TorokuSeq and Uchiwake.
+            // Uchiwake is not updated, and the where clause uses only TorokuSeq, so all rows under
+            // the number get identical values.
             return "update TblTodokedeJissekiTodofuken set " +
                    "TodofukenCd = @TodofukenCd," +
                    "TodofukenSeizoSuryoIn = @TodofukenSeizoSuryoIn," +
                    "TodofukenSeizoSuryoOut = @TodofukenSeizoSuryoOut," +
                    "UpdDate = @UpdDate " +
-                   "where TorokuSeq = @TorokuSeq and Uchiwake = @Uchiwake;";
+                   "where TorokuSeq = @TorokuSeq;";
         }
 
         /// <summary>
@@ -170,8 +171,8 @@ namespace Todokede.DAL
         /// <returns>OleDbPerameterの配列</returns>
         public OleDbParameter[] SetUpdateSeqParam(QueTodokedeJissekiTodofukenModel queTodokedeJissekiTodofukenModel)
         {
-            // Six slots: the four set values in order, then the where keys.
-            OleDbParameter[] p = new OleDbParameter[6];
+            // Five slots: the four set values in order, then the where key.
+            OleDbParameter[] p = new OleDbParameter[5];
             int i = 0;
 
             // TodofukenCd
@@ -205,12 +206,6 @@ namespace Todokede.DAL
             // TorokuSeq is last because its placeholder follows the whole set list.
             p[i].OleDbType = OleDbType.BigInt;
             p[i].Value = queTodokedeJissekiTodofukenModel.TorokuSeq;
-            i++;
-
-            // Uchiwake（where句）
-            p[i] = new OleDbParameter();
-            p[i].OleDbType = OleDbType.BigInt;
-            p[i].Value = queTodokedeJissekiTodofukenModel.Uchiwake;
 
             return p;
 
@@ -223,7 +218,7 @@ namespace Todokede.DAL
         /// <returns>作用行数</returns>    
         public new int Update( QueTodokedeJissekiTodofukenModel queTodokedeJissekiTodofukenModel)
         {
-            // The number returned is the one row with this registration number and Uchiwake.
+            // The number returned can exceed one when several rows share the registration number.
             return base.Update(MakeUpdateSeqSql(), SetUpdateSeqParam(queTodokedeJissekiTodofukenModel));
         }
 

@@ -179,8 +179,9 @@ namespace Todokede.DAL
         /// <returns>update文字列</returns>
         public string MakeUpdateSeqSql()
         {
-            // Uchiwake is part of the primary key and is set here from the model; the where
-            // clause picks the row by TorokuSeq and the same Uchiwake.
+            // Uchiwake is part of the primary key but is set here from the model, while the where
+            // clause uses only TorokuSeq. All rows under the number get the same values, so with
+            // more than one row the shared Uchiwake would break key uniqueness.
             return "update TblTodokedeJissekiYoto set " +
                    "Uchiwake = @Uchiwake," +
                    "YotoCd = @YotoCd," +
@@ -190,7 +191,7 @@ namespace Todokede.DAL
                    "YotoShukkaSuryoIn = @YotoShukkaSuryoIn," +
                    "YotoShukkaSuryoOut = @YotoShukkaSuryoOut," +
                    "UpdDate = @UpdDate " +
-                   "where TorokuSeq = @TorokuSeq and Uchiwake = @Uchiwake;";
+                   "where TorokuSeq = @TorokuSeq;";
         }
 
         /// <summary>
@@ -200,8 +201,8 @@ namespace Todokede.DAL
         /// <returns>OleDbPerameterの配列</returns>
         public OleDbParameter[] SetUpdateSeqParam(QueTodokedeJissekiYotoModel queTodokedeJissekiYotoModel)
         {
-            // Ten slots: eight set values in SQL order, then TorokuSeq and Uchiwake for the where clause.
-            OleDbParameter[] p = new OleDbParameter[10];
+            // Nine slots: eight set values in SQL order, then TorokuSeq for the where clause.
+            OleDbParameter[] p = new OleDbParameter[9];
             int i = 0;
 
             // Uchiwake
@@ -259,12 +260,6 @@ namespace Todokede.DAL
             // The where key has to come last to match the placeholder after the set list.
             p[i].OleDbType = OleDbType.BigInt;
             p[i].Value = queTodokedeJissekiYotoModel.TorokuSeq;
-            i++;
-
-            // Uchiwake（where句）
-            p[i] = new OleDbParameter();
-            p[i].OleDbType = OleDbType.BigInt;
-            p[i].Value = queTodokedeJissekiYotoModel.Uchiwake;
 
             return p;
 
@@ -277,7 +272,7 @@ namespace Todokede.DAL
         /// <returns>作用行数</returns>    
         public new int Update( QueTodokedeJissekiYotoModel queTodokedeJissekiYotoModel)
         {
-            // The number of rows affected counts the one row with this registration number and Uchiwake.
+            // The number of rows affected counts every row with this registration number.
             return base.Update(MakeUpdateSeqSql(), SetUpdateSeqParam(queTodokedeJissekiYotoModel));
         }
 
@@ -401,8 +396,8 @@ namespace Todokede.DAL
         /// <returns>CreateIndex文文字列</returns>
         public string MakeCreateIndexSql()
         {
-            // The index covers TorokuSeq alone, which every delete here uses as its only filter
-            // (updates add Uchiwake).
+            // The index covers TorokuSeq alone, which every update and delete here uses as its
+            // only filter.
             return "create index sampleidx on TblTodokedeJissekiYoto (TorokuSeq);";
         }
 
