@@ -43,8 +43,6 @@ namespace DataDynamics.ActiveReports
             }
         }
 
-        public int Count { get { return fields.Count; } }
-
         internal void Clear() { fields.Clear(); }
     }
 
@@ -268,11 +266,6 @@ namespace DataDynamics.ActiveReports
 
         public PageWriter(ActiveReport report) { this.report = report; }
 
-        private float PaperWidth
-        {
-            get { return report.Document.Printer.PaperWidth > 0F ? report.Document.Printer.PaperWidth : report.PageSettings.PaperWidth; }
-        }
-
         private float PaperHeight
         {
             get { return report.Document.Printer.PaperHeight > 0F ? report.Document.Printer.PaperHeight : report.PageSettings.PaperHeight; }
@@ -334,7 +327,7 @@ namespace DataDynamics.ActiveReports
 
         private void NewPage()
         {
-            page = new Page(PaperWidth, PaperHeight);
+            page = new Page();
             report.Document.Pages.Add(page);
             y = 0F;
             foreach (Section s in report.Sections)

@@ -7,13 +7,13 @@ using System.Globalization;
 
 namespace DataDynamics.ActiveReports
 {
-    public enum BorderLineStyle { None, Solid, Dash, Dot, DashDot, DashDotDot, Double, ThickSolid }
+    public enum BorderLineStyle { None, Solid }
 
-    public enum LineStyle { Transparent, Solid, Dash, Dot, DashDot, DashDotDot }
+    public enum LineStyle { Solid, Dash, Dot }
 
-    public enum SummaryType { None, GrandTotal, PageTotal, SubTotal, PageCount }
+    public enum SummaryType { None, PageCount }
 
-    public enum SummaryRunning { None, Group, All }
+    public enum SummaryRunning { None, All }
 
     /// <summary>罫線の種類（上下左右）。</summary>
     public class Border

@@ -8,7 +8,7 @@ using System.Drawing.Printing;
 
 namespace DataDynamics.ActiveReports.Document
 {
-    public enum PageOrientation { Default, Portrait, Landscape }
+    public enum PageOrientation { Default, Portrait }
 
     /// <summary>余白（インチ）。</summary>
     public class Margins
@@ -71,13 +71,6 @@ namespace DataDynamics.ActiveReports.Document
     {
         private readonly List<PageItem> items = new List<PageItem>();
 
-        public Page(float width, float height)
-        {
-            Width = width; Height = height;
-        }
-
-        public float Width { get; private set; }
-        public float Height { get; private set; }
         public IList<PageItem> Items { get { return items; } }
     }
 
@@ -90,7 +83,7 @@ namespace DataDynamics.ActiveReports.Document
         private PrinterSettings printerSettings;
         private int paperKind;
 
-        /// <summary>用紙。A4・A3・B4・B5・Letter はその大きさで Run がページを作る（それ以外は PageSettings の大きさ）。</summary>
+        /// <summary>用紙。A4 はその大きさで Run がページを作る（それ以外は PageSettings の大きさ）。</summary>
         public PaperKind PaperKind
         {
             get { return (PaperKind)paperKind; }
@@ -99,18 +92,13 @@ namespace DataDynamics.ActiveReports.Document
                 paperKind = (int)value;
                 switch (value)
                 {
-                    case PaperKind.A4: PaperWidth = 8.267716F; PaperHeight = 11.69291F; break;
-                    case PaperKind.A3: PaperWidth = 11.69291F; PaperHeight = 16.53543F; break;
-                    case PaperKind.B4: PaperWidth = 10.11811F; PaperHeight = 14.33071F; break;
-                    case PaperKind.B5: PaperWidth = 7.165354F; PaperHeight = 10.11811F; break;
-                    case PaperKind.Letter: PaperWidth = 8.5F; PaperHeight = 11F; break;
-                    default: PaperWidth = 0F; PaperHeight = 0F; break;
+                    case PaperKind.A4: PaperHeight = 11.69291F; break;
+                    default: PaperHeight = 0F; break;
                 }
             }
         }
 
         /// <summary>PaperKind の用紙の大きさ（インチ、分からなければ 0）。</summary>
-        internal float PaperWidth { get; private set; }
         internal float PaperHeight { get; private set; }
 
         public PrinterSettings PrinterSettings

@@ -8,16 +8,7 @@ namespace DDCssLib
     {
         public StyleSheetRule(string css, string name) : this(css, name, null) { }
 
-        public StyleSheetRule(string css, string name, string parent)
-        {
-            Css = css;
-            Name = name;
-            Parent = parent;
-        }
-
-        public string Css { get; private set; }
-        public string Name { get; private set; }
-        public string Parent { get; private set; }
+        public StyleSheetRule(string css, string name, string parent) { }
     }
 }
 

@@ -9,13 +9,13 @@ namespace System.Data.OleDb
 {
     public enum OleDbType
     {
-        Date = 7,
-        Double = 5,
-        BigInt = 20,
-        Binary = 128,
-        DBDate = 133,
-        DBTimeStamp = 135,
-        VarChar = 200,
+        Date,
+        Double,
+        BigInt,
+        Binary,
+        DBDate,
+        DBTimeStamp,
+        VarChar,
     }
 
     public sealed class OleDbParameter
