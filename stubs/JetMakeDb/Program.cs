@@ -4,9 +4,9 @@
 using System.IO;
 using Microsoft.Data.Sqlite;
 
-internal static class Program
+public static class Program
 {
-    private static void Main(string[] args)
+    public static void Main(string[] args)
     {
         for (int i = 0; i + 1 < args.Length; i += 2)
         {

@@ -220,6 +220,28 @@ namespace Todokede.Tests
         }
 
         [Fact]
+        public void EarlierFilingSearch_GivesAGroupsFilingsOnce_WithinTheYear()
+        {
+            string cs = TestDb.Create();
+            const string filing = "insert into TblTodokedeJisseki (TorokuSeq, TorokuNo, TorokuNoEdaNo, TorokuNoVerNo, TodokedeNendo, JishoKbn, BussitsuCd, BussitsuRenban, BussitsuKbn, Status) values ";
+            using (var conn = new OleDbConnection(cs))
+            {
+                conn.Open();
+                new DataAccessBase(conn).Update("insert into TblMasterJisho (BussitsuCd, BussitsuRenban, BussitsuKbn, GroupFlg) values ('100', 1, '1', '1');"
+                    + "insert into TblMasterJisho (BussitsuCd, BussitsuRenban, BussitsuKbn, GroupFlg) values ('100', 2, '1', '1');"
+                    + filing + "(1, 7, 3, 1, '2024', '1', '101', 1, '1', '2');"
+                    + filing + "(2, 8, 4, 1, '2024', '1', '100', 2, '1', '2');"
+                    + filing + "(3, 9, 5, 1, '2024', '1', '100', 1, '1', '2');"
+                    + filing + "(4, 2, 1, 1, '2023', '1', '100', 1, '1', '3');", null);
+            }
+            using (var service = new TodokedeshoDtSearchService(cs))
+            {
+                IList<QueTodokedeJissekiModel> list = service.GetTodokedeJissekiMaxList(new EF02SearchCondModel { TodokedeNendo = "2024" });
+                Assert.Equal(new long?[] { 3, 2, 1 }, list.Select(m => m.TorokuSeq));
+            }
+        }
+
+        [Fact]
         public void StatusChange_WritesOnlyTheStatus_AndDelete_RemovesTheFilingWithItsRows_ButEntryLeavesASubmittedOne()
         {
             string cs = Setup();

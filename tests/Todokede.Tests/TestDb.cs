@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Common;
-using Microsoft.Data.Sqlite;
 using Todokede.Const;
 using Xunit;
 
@@ -27,8 +26,10 @@ namespace Todokede.Tests
             ConfigUtil.SetRootPath(root);
 
             string dbDir = ConfigUtil.GetConfigItem(ConfigUtil.DATABASE_PATH);
-            Make("TodokedeDB.sql", Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_TODOKEDE));
-            Make("seihinShuruiDB.sql", Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_SEIHIN_SHURUI));
+            string scripts = Path.Combine(Repo, "004_Todokede", "database");
+            Program.Main(new[] {
+                Path.Combine(scripts, "TodokedeDB.sql"), Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_TODOKEDE),
+                Path.Combine(scripts, "seihinShuruiDB.sql"), Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_SEIHIN_SHURUI) });
             // DataAccessBase's select caches are static and would still hold the last database's rows: any write
             // through it empties them.
             using (var conn = new System.Data.OleDb.OleDbConnection(ConnectStringHelp.GetConnectString()))
@@ -37,18 +38,6 @@ namespace Todokede.Tests
                 new DataAccessBase(conn).Delete("delete * from TblJigyosha");
             }
             return ConnectStringHelp.GetConnectString();
-        }
-
-        private static void Make(string script, string file)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            using (var conn = new SqliteConnection("Data Source=" + file + ";Pooling=False"))
-            using (SqliteCommand command = conn.CreateCommand())
-            {
-                conn.Open();
-                command.CommandText = File.ReadAllText(Path.Combine(Repo, "004_Todokede", "database", script));
-                command.ExecuteNonQuery();
-            }
         }
 
         private static string FindRepo()
