@@ -226,7 +226,15 @@ namespace Common
             }
         }
 
-        public IList<T> Select<T>(string sql) => Select<T>(sql, null);
+        /// <summary>
+        /// [OLEDB Database]検索する メソッド（パラメータなし）
+        /// </summary>
+        /// <param name="sql"></param>
+        /// <returns></returns>
+        public IList<T> Select<T>(string sql)
+        {
+            return this.Select<T>(sql, null);
+        }
 
         /// <summary>
         /// [OLEDB Database]検索する メソッド
@@ -295,7 +303,15 @@ namespace Common
             return this.Update(sql, paramArray);
         }
 
-        public int Delete(string sql) => Delete(sql, null);
+        /// <summary>
+        /// [OLEDB Database]削除する メソッド（パラメータなし）
+        /// </summary>
+        /// <param name="sql"></param>
+        /// <returns></returns>
+        public int Delete(string sql)
+        {
+            return this.Delete(sql, null);
+        }
 
         /// <summary>
         /// [OLEDB Database]削除する メソッド
