@@ -49,14 +49,6 @@ namespace Todokede.Tests
             }
         }
 
-        /// <summary>JishohoshuService.GetInput's reading of the file (the method itself shows its messages).</summary>
-        private static List<ErrorQueKobetsuJishoModel> Read(string file)
-        {
-            string[] lines = File.ReadAllLines(file, Encoding.GetEncoding("sjis"));
-            Assert.True(Cr03.CheckHead(lines[0]));
-            return lines.Skip(1).Where(l => l != "").Select(Cr03.CheckDataList).ToList();
-        }
-
         [Fact]
         public void CopiedMasterEntry_IsRegisteredInTheIndividualDictionary()
         {
@@ -155,10 +147,10 @@ namespace Todokede.Tests
 
             // Another installation reads the file and registers its rows.
             string other = TestDb.Create();
-            List<ErrorQueKobetsuJishoModel> read = Read(file);
-            Assert.All(read, r => Assert.Null(r.ErrorStr1));
             using (var service = new JishohoshuService(other))
             {
+                List<ErrorQueKobetsuJishoModel> read = service.GetInput(new Owner(), file);
+                Assert.All(read, r => Assert.Null(r.ErrorStr1));
                 Assert.Empty(service.InsertKobetsuJishoList(read.Cast<QueKobetsuJishoModel>().ToList()));
             }
             Assert.Equal(before, Kobetsu(other));
@@ -178,7 +170,10 @@ namespace Todokede.Tests
                 "D|||1|64-17-5||||○|1",
             }, Encoding.GetEncoding("sjis"));
 
-            List<ErrorQueKobetsuJishoModel> read = Read(file);
+            string connectString = TestDb.Create();
+            List<ErrorQueKobetsuJishoModel> read;
+            using (var service = new JishohoshuService(connectString))
+                read = service.GetInput(new Owner(), file);
             Assert.Null(read[0].ErrorStr1);
             Assert.Contains("形式エラー", read[1].ErrorStr1);
             Assert.Contains("登録パターンエラー", read[2].ErrorStr1);
@@ -192,7 +187,6 @@ namespace Todokede.Tests
             Assert.Equal("50-0-0", rows[1][8]);
 
             // The row without errors registers; a blank code is numbered.
-            string connectString = TestDb.Create();
             using (var service = new JishohoshuService(connectString))
             {
                 Assert.Empty(service.InsertKobetsuJishoList(new List<QueKobetsuJishoModel> { read[0] }));

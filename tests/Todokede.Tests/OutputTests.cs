@@ -84,10 +84,11 @@ namespace Todokede.Tests
         /// <summary>届出書作成可否の確認の後と同じく、出力する届出を登録内容から作る。</summary>
         private static IList<TodokedeModel> Selected(IList<QueTodokedeJissekiModel> list)
         {
-            Assert.Null(ChohyoOutPutService.CheckOutputStatus(list, out List<QueTodokedeJissekiModel> outputList));
-            using (var svc = new TodokedeshoTorokuService(ConnectStringHelp.GetConnectString()))
+            using (var svc = new ChohyoOutPutService(ConnectStringHelp.GetConnectString()))
+            using (var svcTodokedeSho = new TodokedeshoTorokuService(ConnectStringHelp.GetConnectString()))
             {
-                return outputList.Select(m => svc.CreateTodokedeModelByTorokuSeq(m.TorokuSeq)).ToList();
+                Assert.True(svc.CheckTodokedeshoSakuseiKaFuka(new Owner(), list[0].ShinseiKbn, list, svcTodokedeSho, out IList<TodokedeModel> todokedeList));
+                return todokedeList;
             }
         }
 

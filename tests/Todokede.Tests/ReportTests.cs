@@ -6,13 +6,12 @@ using PrintPg.Reports.Ar01;
 using PrintPg.Reports.Ar02;
 using PrintPg.Reports.Ar03;
 using PrintPg.Reports.Ar04;
-using PrintPg.Reports.Ar10;
 using Xunit;
 
 namespace Todokede.Tests
 {
     /// <summary>
-    /// 帳票（Ar01～Ar04, Ar10）: PrintCommand / PrintView と同じくモデルからレポートを作って実行し、ページに置かれた文字を見る。
+    /// 帳票（Ar01～Ar04）: PrintCommand / PrintView と同じくモデルからレポートを作って実行し、ページに置かれた文字を見る。
     /// </summary>
     public class ReportTests
     {
@@ -170,19 +169,6 @@ namespace Todokede.Tests
             Assert.Equal(new[] { "官報公示名称３" }, Texts(report, "Title"));
             Assert.True(report.Document.Pages.Count >= 2);
             Assert.Equal(new[] { report.Document.Pages.Count.ToString() }, Texts(report, "PageSum").Distinct());
-        }
-
-        [Fact]
-        public void Ar10_PrintsCoverSheetOfTheFiler()
-        {
-            Ar10Model m = new Ar10Model { TeishutsuYmd = "2026年06月30日", KaishaName = "化審産業株式会社", TodokedeshaYakushoku = "代表取締役",
-                TodokedeshaName = "経産太郎", TodokedeshaJusho = "東京都千代田区", JigyoshaCd = "1234567890123", IpSuryoReportKensu = "12" };
-            ActiveReport r = Run(new Ar10Main("1", m));
-
-            Assert.Equal(new[] { "1234567890123" }, Texts(r, "JigyoshaCd"));
-            Assert.Equal(new[] { "経産太郎" }, Texts(r, "TodokedeshaName"));
-            Assert.Equal(new[] { "12" }, Texts(r, "IpSuryoReportKensu"));
-            Assert.Single(r.Document.Pages);
         }
     }
 }

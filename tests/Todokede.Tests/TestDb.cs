@@ -49,6 +49,9 @@ namespace Todokede.Tests
         }
     }
 
+    /// <summary>The view model a service is handed as its owner (only its messages and dialogs use it).</summary>
+    public class Owner : Todokede.ViewModels.IViewModel { }
+
     /// <summary>
     /// Tests on a TestDb database join this collection: the config and DataAccessBase's select caches are
     /// static, so these tests must not run alongside each other.
