@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Net;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Common;
 using Todokede.Commands;
 
 namespace Todokede.ViewModels
@@ -97,7 +98,9 @@ namespace Todokede.ViewModels
             IWebProxy setProxy;
             if (this.IsIEProxySetting) // IE設定を使う
             {
-                setProxy = WebRequest.GetSystemWebProxy();
+                // A proxy of its own for the system proxy's address (for the program's site): the shared system
+                // proxy object keeps the handler of the refused request, which never sends credentials set later.
+                setProxy = new WebProxy(WebRequest.GetSystemWebProxy().GetProxy(new System.Uri(ConfigUtil.GetConfigItem(ConfigUtil.METI_URL))));
             }
             else // プロキシ設定欄の設定を使う
             {
