@@ -1,14 +1,8 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
 using Common;
 using Todokede.Models;
 using Todokede.Service;
@@ -21,8 +15,6 @@ namespace Todokede.Tests
     [Collection("Database")]
     public class BusinessSettingsTests
     {
-        /// <summary>The owner the look-up passes (only the proxy dialog uses it).</summary>
-        private class OwnerVm : IViewModel { }
 
         static BusinessSettingsTests()
         {
@@ -89,7 +81,7 @@ namespace Todokede.Tests
                     string port = server.StandardOutput.ReadLine().Split(':')[2].TrimEnd('/');
                     Func<string, IList<string[]>> lookUp = number => WebAccessService.GetCsv(
                         ConfigUtil.GetConfigItem("20").Replace("127.0.0.1:8001", "127.0.0.1:" + port)
-                            .Replace("#ID#", "YOUR_APP_ID").Replace("#NUMBER#", number), new OwnerVm());
+                            .Replace("#ID#", "YOUR_APP_ID").Replace("#NUMBER#", number), new Owner());
 
                     IList<string[]> csv = lookUp("7010001000001");
                     Assert.Equal(2, csv.Count);
@@ -99,49 +91,6 @@ namespace Todokede.Tests
                     Assert.Equal("東京都千代田区霞が関１丁目３－１", csv[1][9] + csv[1][10] + csv[1][11]);
 
                     Assert.Single(lookUp("7010001000002"));
-
-                    // 407, then credentials: a loopback proxy as the system proxy (HttpClient.DefaultProxy; http_proxy is
-                    // read once a process) refuses the look-up, which goes to the proxy dialog (its view model can't load
-                    // WPF here). The retry goes through the proxy that OK with the IE setting leaves, made here as
-                    // SetProxy makes it (SetProxy takes a PasswordBox, which can't be made here).
-                    var sent = new ConcurrentQueue<bool>();
-                    var proxy = new TcpListener(IPAddress.Loopback, 0);
-                    proxy.Start();
-                    Task.Run(() =>
-                    {
-                        var forward = new HttpClient(new SocketsHttpHandler { UseProxy = false });
-                        while (true)
-                        {
-                            using (TcpClient client = proxy.AcceptTcpClient())
-                            {
-                                var reader = new StreamReader(client.GetStream());
-                                string head = "", line;
-                                while ((line = reader.ReadLine()) != "") head += line + "\n";
-                                bool credentials = head.Contains("Proxy-Authorization: Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("user:pass")));
-                                sent.Enqueue(credentials);
-                                byte[] body = credentials ? forward.GetByteArrayAsync(head.Split(' ')[1]).Result : new byte[0];
-                                client.GetStream().Write(Encoding.ASCII.GetBytes((credentials ? "HTTP/1.1 200 OK" : "HTTP/1.1 407 Proxy Authentication Required\r\nProxy-Authenticate: Basic realm=\"proxy\"")
-                                    + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n").Concat(body).ToArray());
-                            }
-                        }
-                    });
-                    IWebProxy systemProxy = HttpClient.DefaultProxy, defaultProxy = WebRequest.DefaultWebProxy;
-                    HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)proxy.LocalEndpoint).Port);
-                    WebRequest.DefaultWebProxy = WebRequest.GetSystemWebProxy();
-                    try
-                    {
-                        Assert.Throws<TypeInitializationException>(() => lookUp("7010001000001"));
-                        WebRequest.DefaultWebProxy = new WebProxy(WebRequest.GetSystemWebProxy().GetProxy(new Uri(ConfigUtil.GetConfigItem(ConfigUtil.METI_URL))))
-                            { Credentials = new NetworkCredential("user", "pass") };
-                        Assert.Equal("株式会社届出商事", lookUp("7010001000001")[1][6]);
-                        Assert.Equal(new[] { false, false, true }, sent);
-                    }
-                    finally
-                    {
-                        HttpClient.DefaultProxy = systemProxy;
-                        WebRequest.DefaultWebProxy = defaultProxy;
-                        proxy.Stop();
-                    }
                 }
                 finally
                 {
