@@ -103,6 +103,8 @@ CREATE TABLE TblVerKanri (
   VerKanriSeq INTEGER NOT NULL PRIMARY KEY, KoshinTaishoKbn TEXT COLLATE NOCASE, KanriId INTEGER,
   KoshinTaisho TEXT COLLATE NOCASE, KoshinTaishoVer TEXT COLLATE NOCASE, UpdDate DATETIME, ErrFlg TEXT COLLATE NOCASE
 );
+-- インストールした版のプログラム (管理ID 1、VersionInfoService.DEFAULT_BASE_VERSION; 更新日時はDB作成時)
+INSERT INTO TblVerKanri VALUES (1, '1', 1, 'TODOKEDE.EXE', 'Ver.01.00.00.00', datetime('now', 'localtime'), '0');
 
 -- コード表
 CREATE TABLE TblShuCd (ShuCd TEXT COLLATE NOCASE NOT NULL PRIMARY KEY, Name TEXT COLLATE NOCASE, UpdDate DATETIME);

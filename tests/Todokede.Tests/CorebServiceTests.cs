@@ -66,7 +66,7 @@ namespace Todokede.Tests
         {
             using (OleDbConnection conn = Open(TestDb.Create()))
             {
-                new DataAccessBase(conn).Update("insert into TblVerKanri values (1, '2', 5, 'JISHO', 'Ver.01.00.00.02', #2024/06/01#, '0');"
+                new DataAccessBase(conn).Update("insert into TblVerKanri values (5, '2', 5, 'JISHO', 'Ver.01.00.00.02', #2024/06/01#, '0');"
                     + "insert into TblVerKanri values (2, '1', 6, 'TODOKEDE.EXE', 'Ver.01.00.00.01', #2024/06/01#, '0');"
                     + "insert into TblVerKanri values (3, '4', 6, 'CONFIG.XML', 'Ver.01.00.00.01', #2024/06/01#, '0');"
                     + "insert into TblVerKanri values (4, '2', 7, 'JISHO', 'Ver.01.00.00.03', #2024/06/01#, '1');", null);

@@ -30,7 +30,7 @@ namespace Todokede.Tests
             "insert into TblKobetsuJisho values ('900001', 1, '1', NULL, '2-482', NULL, 'Own', '0', '0', '0', '0', NULL, #2024/06/01#);" +
             "insert into TblJigyosha (JigyoshaCd, KaishaNameKanji, UpdDate) values ('JG1', 'Kaisha', #2024/06/01#);" +
             "insert into TblMenuKanri (ToolShiyoKahi, UpdDate) values ('1', #2024/06/01#);" +
-            "insert into TblVerKanri values (1, '2', 5, 'JISHO', '2024.1', #2024/06/01#, '0');" +
+            "insert into TblVerKanri values (3, '2', 5, 'JISHO', '2024.1', #2024/06/01#, '0');" +
             "insert into TblVerKanri values (2, '1', 5, 'TODOKEDE.EXE', '1.0.0', #2024/06/01#, '0');" +
             "insert into TblShuCd values ('1', 'Asia', #2024/06/01#);" +
             "insert into TblKuniChiikiCd values ('CN', 'China', '1', #2024/06/01#);" +

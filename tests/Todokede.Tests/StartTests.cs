@@ -60,13 +60,12 @@ namespace Todokede.Tests
                     string url = service.GetGarvolixProgramHistoryUrl();
                     Assert.Equal($"http://127.0.0.1:{port}/meti/VersionInfo.xml", url);
 
-                    // The first version recorded, the server offers a newer one: the check reports an update
-                    // (false, no message) with the server's file and the local version.
-                    VersionInfo served = WebAccessService.GetXml<VersionInfo>(url, new Owner());
-                    service.InsertVerKanri(new VersionInfo { History = new[] { served.History[0] } });
+                    // A fresh database holds the installed release (the site's first, management id 1), the server
+                    // offers a newer one: the check reports an update (false, no message) with the server's file and
+                    // the local version.
                     Assert.False(service.CheckProgramVersioninfo4Update(new Owner(), url, "プログラム履歴",
                         out string localVer, out VersionInfo svrVersionInfo, out long localKanriId));
-                    Assert.Equal("Ver.01.00.00.00", localVer);
+                    Assert.Equal(("Ver.01.00.00.00", 1L), (localVer, localKanriId));
                     Assert.Equal("OLD.DLL", svrVersionInfo.History[1].Program.Delete.Single());
                     Assert.Null(service.GetNewestJishoVersion());
 

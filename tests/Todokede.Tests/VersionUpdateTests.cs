@@ -213,7 +213,7 @@ namespace Todokede.Tests
                 conn.Open();
                 var rows = new DataAccessBase(conn).Select("select * from QueVerKanri order by VerKanriSeq", null, typeof(Todokede.Models.QueVerKanriModel))
                     .Cast<Todokede.Models.QueVerKanriModel>().Select(r => r.KoshinTaishoKbn + r.KoshinTaisho);
-                Assert.Equal(new[] { "1TODOKEDE.EXE", "1OLD.DLL", "4CONFIG.XML" }, rows);
+                Assert.Equal(new[] { "1TODOKEDE.EXE", "1TODOKEDE.EXE", "1OLD.DLL", "4CONFIG.XML" }, rows);
             }
         }
     }
