@@ -81,14 +81,14 @@ namespace Todokede.Tests
             + "<CasNoNew>50-00-0</CasNoNew><MitiNoNew>2-482</MitiNoNew><BussitsuNameNew>{2}</BussitsuNameNew><TodokedeFuyoFlgNew>0</TodokedeFuyoFlgNew>"
             + "<ErrFlgNew>0</ErrFlgNew><KobetsuTodokede>0</KobetsuTodokede><UpdDate>2025-04-01T00:00:00</UpdDate></Record>";
 
-        /// <summary>A dictionary package of the NITE site: its version file and a dictionary file of <paramref name="fileVersion"/>; returns the version file.</summary>
+        /// <summary>A dictionary package of the NITE site: its version file and two dictionary files of <paramref name="fileVersion"/>; returns the version file.</summary>
         private string JishoPackage(string version, string fileVersion)
         {
-            string dbVersionInfo = $"<DBVersionInfo><History><ID>2</ID><Version>{version}</Version><List>MasterJisho.xml</List></History></DBVersionInfo>";
+            string dbVersionInfo = $"<DBVersionInfo><History><ID>2</ID><Version>{version}</Version><List>MasterJisho.xml</List><List>MasterJisho2.xml</List></History></DBVersionInfo>";
             Zip(Path.Combine(web, "nite", "MasterJishoVer" + version.Substring(4) + ".zip"), "<zip-password>", ("DBVersionInfo.xml", dbVersionInfo),
                 ("MasterJisho.xml", $"<TblMasterJisho><Version>{fileVersion}</Version>"
-                    + string.Format(Record, 1, "100", "ホルムアルデヒド", 1) + string.Format(Record, 2, "100", "ホルマリン", 2)
-                    + string.Format(Record, 3, "101", "アセトアルデヒド", 1) + "</TblMasterJisho>"));
+                    + string.Format(Record, 1, "100", "ホルムアルデヒド", 1) + string.Format(Record, 2, "100", "ホルマリン", 2) + "</TblMasterJisho>"),
+                ("MasterJisho2.xml", $"<TblMasterJisho><Version>{fileVersion}</Version>" + string.Format(Record, 3, "101", "アセトアルデヒド", 1) + "</TblMasterJisho>"));
             return dbVersionInfo;
         }
 
@@ -109,7 +109,7 @@ namespace Todokede.Tests
                     Assert.True(service.UpdateJishoDownload(new ProgressViewModel(), newVersion));
                 }
                 Assert.Equal(version, versionService.GetNewestJishoVersion());
-                // The serials of one code are grouped (GroupFlg 1).
+                // Both files of the package are kept; the serials of one code are grouped (GroupFlg 1).
                 Assert.Equal(new[] { "100-1 ホルムアルデヒド 1", "100-2 ホルマリン 1", "101-1 アセトアルデヒド 0" },
                     versionService.GetMasterJishoList(null).Select(m => $"{m.BussitsuCd}-{m.BussitsuRenban} {m.BussitsuName} {m.GroupFlg}"));
                 Assert.Single(Directory.GetFiles(ConfigUtil.GetConfigItem("13"), "OLD*_TodokedeDB.mdb"));

@@ -320,6 +320,9 @@ namespace Todokede.Service
                         //テーブルアクセスオブジェクト取得
                         CreateDataAccessObject(trans);
 
+                        // 辞書データ削除（全ファイルの登録前に一度）
+                        tblMasterDa.DeleteAll();
+
                         //辞書ファイル一覧繰り返し処理
                         for (int i = 0; i < fileList.Length; i++)
                         {
@@ -426,9 +429,6 @@ namespace Todokede.Service
         /// <param name="trans"></param>        
         private void SaveMasterJishoList(ProgressViewModel progressVm, OleDbTransaction trans, TblMasterJisho jisho)
         {
-
-            // 辞書データ削除
-            tblMasterDa.DeleteAll();
 
             // データベース更新
             SaveAllMasterUpd(progressVm, trans, jisho);
