@@ -179,11 +179,11 @@ namespace Todokede.Tests
             }
             var before = Rows(connectString).Cast<QueTodofukenCdModel>().Select(r => r.Name).ToList();
 
-            // MenuViewModel.DbOptimization's action.
+            // MenuViewModel.DbOptimization's action; it reports the compaction, after which I0000013 is shown.
             var progressVm = new ProgressViewModel();
             var svc = new DataBaseOptimizeService();
             svc.resetQueTodokedeJissekiMaxSQL(new Owner(), progressVm, 90);
-            svc.Optimize(new Owner(), progressVm, 100);
+            Assert.True(svc.Optimize(new Owner(), progressVm, 100));
 
             string backup = Assert.Single(Directory.GetFiles(ConfigUtil.GetConfigItem("13"), "OPT*_TodokedeDB.mdb"));
             Assert.True(new FileInfo(db).Length < new FileInfo(backup).Length);

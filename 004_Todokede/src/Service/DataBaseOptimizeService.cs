@@ -19,7 +19,8 @@ namespace Todokede.Service {
         /// <param name="ownerVm">オーナーVM</param>
         /// <param name="progressVm">プログレスバーVM</param>
         /// <param name="maxVal">最大値</param>
-        public void Optimize(ViewModels.IViewModel ownerVm,
+        /// <returns>最適化した時true</returns>
+        public bool Optimize(ViewModels.IViewModel ownerVm,
                              ViewModels.ProgressViewModel progressVm, int maxVal) {
 
             // Progress advances from its current value up to maxVal in three equal steps.
@@ -65,7 +66,7 @@ namespace Todokede.Service {
                     // A lock file means another user has the database open; compacting is skipped
                     // and the backup stays.
                     ViewModelManager.ShowMessage(ownerVm, new ViewModels.MessageBoxViewModel(MessageIdConst.W0000010));
-                    return;
+                    return false;
                 }
 
                 //最適化処理
@@ -80,6 +81,7 @@ namespace Todokede.Service {
                 //　最適化したＤＢファイルをリネームする
                 File.Move(optDBFileNmae, dbFileName);
                 progressVm.UpdateValue((int)(iProgValue + iIter));
+                return true;
 
             } finally {
                 //　最適化後のＤＢファイルが存在していると、ファイルを削除する

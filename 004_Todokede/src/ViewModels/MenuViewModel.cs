@@ -1618,13 +1618,14 @@ namespace Todokede.ViewModels
                 }
 
                 var progressVm = new ProgressViewModel { Message = "最適化中です", Visibility = Visibility.Visible };
+                bool isOptimized = false;
                 progressVm.Action = () =>
                 {
                     var svc = new DataBaseOptimizeService();
 
                     // The first step moves progress to 90 and optimization takes it to 100.
                     svc.resetQueTodokedeJissekiMaxSQL(this, progressVm, 90);
-                    svc.Optimize(this, progressVm,100);
+                    isOptimized = svc.Optimize(this, progressVm,100);
                 };
                 ViewModelManager.ShowModalView(this, progressVm);
                 // A failure inside the dialog is reported as an error, not as a finished optimisation.
@@ -1633,7 +1634,10 @@ namespace Todokede.ViewModels
                     throw progressVm.Exception;
                 }
 
-                ViewModelManager.ShowMessage(this, new MessageBoxViewModel(MessageBoxId.I0000013));
+                if (isOptimized)
+                {
+                    ViewModelManager.ShowMessage(this, new MessageBoxViewModel(MessageBoxId.I0000013));
+                }
             }
             catch (Exception ex)
             {
