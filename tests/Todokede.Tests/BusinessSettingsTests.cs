@@ -6,7 +6,6 @@ using System.Text;
 using Common;
 using Todokede.Models;
 using Todokede.Service;
-using Todokede.ViewModels;
 using Xunit;
 
 namespace Todokede.Tests
@@ -15,7 +14,6 @@ namespace Todokede.Tests
     [Collection("Database")]
     public class BusinessSettingsTests
     {
-
         static BusinessSettingsTests()
         {
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);

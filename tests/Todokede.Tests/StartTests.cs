@@ -10,7 +10,6 @@ using Common;
 using Todokede.DAL;
 using Todokede.Models;
 using Todokede.Service;
-using Todokede.ViewModels;
 using Xunit;
 
 namespace Todokede.Tests
@@ -19,8 +18,6 @@ namespace Todokede.Tests
     [Collection("Database")]
     public class StartTests
     {
-        private class Owner : IViewModel { }
-
         /// <summary>A static web server on a free loopback port over <paramref name="dir"/>, as the README starts one.</summary>
         internal static Process StartWebServer(string dir, out int port)
         {

@@ -22,8 +22,6 @@ namespace Todokede.Tests
     [Collection("Database")]
     public class VersionUpdateTests : IDisposable
     {
-        private class Owner : IViewModel { }
-
         private readonly string web = Path.Combine(Path.GetTempPath(), "todokede-web-" + Guid.NewGuid().ToString("N"));
         private readonly string work = Path.Combine(Path.GetTempPath(), "todokede-work-" + Guid.NewGuid().ToString("N"));
         private readonly string connectString;
