@@ -34,9 +34,10 @@ namespace Todokede.ViewModels {
             set {
                 _isReadOnly = value;
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsReadOnly"));
-                // Entry availability depends on IsReadOnly, so the command must be told to
-                // re-query whenever the flag changes.
+                // Entry and attachment availability depend on IsReadOnly, so both commands must be
+                // told to re-query whenever the flag changes.
                 EntryReportCommand.RaiseCanExecuteChanged();
+                AttachiFileCommand.RaiseCanExecuteChanged();
             }
         }
 
