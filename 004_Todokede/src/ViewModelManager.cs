@@ -79,6 +79,9 @@ namespace Todokede
                 if (view != null)
                 {
                     // viewの生成に成功
+                    // A still-open modeless window of the same type (an error list) is closed first;
+                    // its Closed handler removes its entry, so Add does not fail on the duplicate key.
+                    GetView<T>(vm)?.Close();
                     ViewModelManager._createdView.Add(vmType, view);  // viewを参照を貯めて置く
                     // Binding happens after registration, so the window can already be found by
                     // GetView while its bindings initialise.
