@@ -334,17 +334,18 @@ namespace Todokede.Tests
         }
 
         [Fact]
-        public void Template_HasTheThreeHeaderRows()
+        public void Template_RowsFilledUnderEachFormsHeader_Import()
         {
+            Setup();
             string file = Write(".csv", "");
             new CreateCr01().MakeCR01HeaderOnly(file);
             string[] rows = File.ReadAllLines(file, Encoding.GetEncoding("Shift_JIS"));
-            Assert.Equal(3, rows.Length);
-            Assert.All(rows, r => Assert.Equal(42, r.Split(',').Length));
-            Assert.StartsWith(",,,,,,担当者情報,", rows[0]);
-            Assert.StartsWith("H,項番,様式区分,申請区分,", rows[1]);
-            Assert.EndsWith(",具体的用途,用途別_出荷数量", rows[1]);
-            Assert.StartsWith(",,,,,,,,,,,,,,,優・監・二,", rows[2]);
+            Assert.Equal(4, rows.Length);
+            IList<TodokedeModel> imported = Import(Write(".csv", rows[0] + "\r\n" + Ippan + rows[1] + "\r\n" + Yusen
+                + rows[2] + "\r\n" + Kanshi + rows[3] + "\r\n" + Nitoku), out string errors);
+            Assert.Equal("", errors);
+            Assert.Equal(new[] { "0", "0", "0", "0" }, imported.Select(m => m.TodokedeJissekiModel.Status));
+            Assert.Contains("|5|1|2024|", Show(imported.Single(m => m.TodokedeJissekiModel.YoshikiKbn == "13")));
         }
     }
 }

@@ -96,18 +96,27 @@ namespace Todokede.Service {
         /// </summary>
         /// <param name="writer">書き込みストリーム</param>
         private void MakeCR01Header(StreamWriter writer) {
-            // The three title rows are written in order, each padded to the same column count.
-            string cr01Header1 = CreateCR01Header(CsvHeaderConst.HeaderTile01);
-            writer.WriteLine(cr01Header1);
-            writer.Flush();
-
-            string cr01Header2 = CreateCR01Header(CsvHeaderConst.HeaderTile02);
-            writer.WriteLine(cr01Header2);
-            writer.Flush();
-
-            string cr01Header3 = CreateCR01Header(CsvHeaderConst.HeaderTile03);
-            writer.WriteLine(cr01Header3);
-            writer.Flush();
+            // One header row per form 11 to 14, as CreateList writes them with no group entries;
+            // the importer reads the rows typed under each.
+            foreach (string yoshikiKbn in new[] { "11", "12", "13", "14" }) {
+                CR01 cr01 = new CR01 { YoshikiKbn = yoshikiKbn };
+                StringBuilder sb = CreateCR01CommanHeader(cr01);
+                if (yoshikiKbn == "11") {
+                    sb.Append(",");
+                    sb.Append(CreateCR01YotoIpHeader(cr01.YotoModelList));
+                } else {
+                    sb.Append(",");
+                    sb.Append(CreateCR01SeizojigyoshoHeader(cr01.SeizojigyoshoModelList));
+                    sb.Append(",");
+                    sb.Append(CreateCR01TodofukenHeader(cr01.TodofukenModelList));
+                    sb.Append(",");
+                    sb.Append(CreateCR01KuniChiikiHeader(cr01.KuniChiikiModelList));
+                    sb.Append(",");
+                    sb.Append(CreateCR01YotoHeader(cr01.YotoModelList));
+                }
+                writer.WriteLine(sb.ToString());
+                writer.Flush();
+            }
         }
 
 
