@@ -222,6 +222,19 @@ namespace Todokede.Tests
         }
 
         [Fact]
+        public void ImportXml_Form13_KeepsItsRatioNewNamesAndCasNumbers()
+        {
+            Setup();
+            string xml = Xml.Replace("<BUSSITSU_KBN>2</BUSSITSU_KBN>", "<BUSSITSU_KBN>3</BUSSITSU_KBN>").Replace("<KOBUNSHI_KAGOBUTSU_FLG>0</KOBUNSHI_KAGOBUTSU_FLG>", "").Replace(
+                "<BUSSITSU_NAME1>ベンゼン</BUSSITSU_NAME1><BUSSITSU_KANRI_NO>00001</BUSSITSU_KANRI_NO><MITI_NO1>3-1</MITI_NO1><CAS_NO>71-43-2</CAS_NO>",
+                "<BUSSITSU_NAME1>カンシブッシツ</BUSSITSU_NAME1><BUSSITSU_KANRI_NO>00003</BUSSITSU_KANRI_NO><BUSSITSU_NAME1_NEW>新名称</BUSSITSU_NAME1_NEW>"
+                + "<CAS_NO1>71-43-2</CAS_NO1><NITOKU_GANYURITSU>30</NITOKU_GANYURITSU>");
+            QueTodokedeJissekiModel j = Import(Write(".xml", xml), out string errors).Single().TodokedeJissekiModel;
+            Assert.Equal("", errors);
+            Assert.Equal("13|30|新名称|71-43-2", string.Join("|", j.YoshikiKbn, j.NitokuGanyuritsu, j.BussitsuName1New, j.CasNo1));
+        }
+
+        [Fact]
         public void ImportCsv_WithErrors_GivesTheErrorList_AndOnlyTheRightFilingIsRegistered()
         {
             Setup();

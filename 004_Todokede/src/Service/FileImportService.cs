@@ -272,6 +272,21 @@ namespace Todokede.Service
                     }
                 }
 
+                // Forms 13 and 14 carry the new names, CAS numbers and content ratio, read as the CSV
+                // rows are (a ratio that is not an integer becomes 0).
+                if (todokedeModel.TodokedeJissekiModel.YoshikiKbn == YoshikiKbn.K13 || todokedeModel.TodokedeJissekiModel.YoshikiKbn == YoshikiKbn.K14)
+                {
+                    todokedeModel.TodokedeJissekiModel.BussitsuName1New = ks.BUSSITSU_NAME1_NEW;
+                    todokedeModel.TodokedeJissekiModel.BussitsuName2New = ks.BUSSITSU_NAME2_NEW;
+                    todokedeModel.TodokedeJissekiModel.BussitsuName3New = ks.BUSSITSU_NAME3_NEW;
+                    todokedeModel.TodokedeJissekiModel.CasNo1 = ks.CAS_NO1;
+                    todokedeModel.TodokedeJissekiModel.CasNo2 = ks.CAS_NO2;
+                    todokedeModel.TodokedeJissekiModel.CasNo3 = ks.CAS_NO3;
+                    int nitokuGanyuritsu;
+                    Int32.TryParse(ks.NITOKU_GANYURITSU, out nitokuGanyuritsu);
+                    todokedeModel.TodokedeJissekiModel.NitokuGanyuritsu = nitokuGanyuritsu;
+                }
+
                 todokedeModel.TodokedeJissekiModel.ShinseiKbn = ks.SHINSEI_KBN;
 
                 // XML records get the same unpublished-name conversion as CSV rows.
