@@ -145,12 +145,12 @@ namespace PrintPg.Reports
             }
             Caption(s, "lblTaishoNendo", "対象年度", 0.1F, 4.8F, 1.3F);
             Cells(s, "TaishoNendo", 4, 1.5F, 4.8F, 0.2F);
-            string[] suryo = { "NendokeiGoukeiSuryo", "年度計合計数量（トン）", "NendokeiSeizoSuryo", "年度計製造数量（トン）",
-                "NendokeiYunyuSuryo", "年度計輸入数量（トン）", "NitokuGanyuritsu", "含有率（％）" };
+            string[] suryo = { "NendokeiGoukeiSuryo", "年度計合計数量（kg）", "NendokeiSeizoSuryo", "年度計製造数量（kg）",
+                "NendokeiYunyuSuryo", "年度計輸入数量（kg）", "NitokuGanyuritsu", "含有率（％）" };
             for (int i = 0; i < suryo.Length / 2; i++)
             {
                 Caption(s, "lbl" + suryo[i * 2], suryo[i * 2 + 1], 0.1F, 5.05F + 0.25F * i, 2F);
-                Box(s, suryo[i * 2], 2.2F, 5.05F + 0.25F * i, 1.5F, 0.2F, "text-align: right").OutputFormat = "#,##0.000";
+                Box(s, suryo[i * 2], 2.2F, 5.05F + 0.25F * i, 1.5F, 0.2F, "text-align: right").OutputFormat = "#,##0";
             }
             Caption(s, "lblJigyoshoJusho", "製造等を行った事業所の所在地", 0.1F, 6.05F, 2F);
             Box(s, "JigyoshoJusho", 2.2F, 6.05F, 4.8F, 0.4F, "vertical-align: top").MultiLine = true;
