@@ -146,17 +146,20 @@ namespace Todokede.Tests
             Assert.Equal(new[] { "大阪府堺市" }, Texts(report, "JigyoshoJusho"));
             Assert.Equal(new[] { "DE" }, Texts(report, "KuniChiikiNo1"));
             Assert.Equal(new[] { "8.000" }, Texts(report, "KuniChiikiYunyuSuryo"));
+            Assert.Equal(new[] { "年度計製造数量（kg）" }, Texts(report, "lblNendokeiSeizoSuryo"));
             Assert.Equal(new[] { "洗浄剤", "塗料" }, Texts(report, "GutaitekiYoto"));
             Assert.Equal(new[] { "別紙のとおり。" }, Texts(report, "BussitsuName"));
             Assert.Equal(new[] { LongName }, Texts(report.GetBesshi(), "BussitsuName"));
         }
 
         [Fact]
-        public void Ar04_PrintsModelAndShipmentRowsAndAnnexInline()
+        public void Ar04_PrintsModelPrefectureCountryAndShipmentRowsAndAnnexInline()
         {
             Ar04Model m = Fill(new Ar04Model { SelectNitokuYotei3 = "○", BesshiFlg = "0", BussitsuName = "塩化ビニル", BesshiFlg3 = "1",
                 BussitsuName3New = LongName, MitiNo = new MitiNoModel(), CasNo1 = new CasNoModel(), CasNo2 = new CasNoModel(),
                 CasNo3 = new CasNoModel { No2 = "4" }, NitokuGanyuritsu = "15", KeiShukkaSuryo = "4.000" });
+            m.Todofukens = Ar02().Todofukens;
+            m.KuniChiikis = Ar02().KuniChiikis;
             Ar04Main report = new Ar04Main("1", m, true);
             Run(report);
 
@@ -164,6 +167,8 @@ namespace Todokede.Tests
             Assert.Equal(new[] { "塩化ビニル" }, Texts(report, "BussitsuName", 1));
             Assert.Equal(new[] { "4" }, Texts(report, "CasNo3_2"));
             Assert.Equal(new[] { "15" }, Texts(report, "NitokuGanyuritsu"));
+            Assert.Equal(new[] { "08", "" }, Texts(report, "TodofukenNo1"));
+            Assert.Equal(new[] { "US", "CN" }, Texts(report, "KuniChiikiNo1"));
             Assert.Equal(new[] { "4.000" }, Texts(report, "KeiShukkaSuryo"));
             Assert.Equal(new[] { "洗浄剤", "塗料" }, Texts(report, "GutaitekiYoto"));
             Assert.Equal(new[] { "別紙のとおり。" }, Texts(report, "BussitsuName3New"));

@@ -3,12 +3,14 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using PrintPg.Model;
 using PrintPg.Reports.Ar02;
+using PrintPg.Reports.Ar03;
 
 namespace PrintPg.Reports.Ar04
 {
     /// <summary>
     /// 第二種特定化学物質製造（輸入）予定数量等届出書又は変更届出書（Ar04 様式）。
-    /// 本体はグループヘッダー、用途別出荷数量はグループフッターのサブレポート（Ar04ShukkaJoho）、別紙はレポートフッター。
+    /// 本体はグループヘッダー、都道府県別製造数量・国・地域別輸入数量は詳細のサブレポート（Ar03YunyuJoho）、
+    /// 用途別出荷数量はグループフッターのサブレポート（Ar04ShukkaJoho）、別紙はレポートフッター。
     /// </summary>
     public class Ar04Main : ActiveReport
     {
@@ -22,6 +24,7 @@ namespace PrintPg.Reports.Ar04
         private GroupFooter groupFooter1;
         private ReportFooter reportFooter1;
         private TextBox TestPrintLogo;
+        private SubReport YunyuJoho_sub;
         private SubReport ShukkaJoho_sub;
         private PageBreak[] PageBreakSub = { new PageBreak(), new PageBreak(), new PageBreak(), new PageBreak() };
         private SubReport[] BesshiSub = { new SubReport(), new SubReport(), new SubReport(), new SubReport() };
@@ -103,6 +106,11 @@ namespace PrintPg.Reports.Ar04
             }
         }
 
+        private void detail_Format(object sender, EventArgs e)
+        {
+            YunyuJoho_sub.Report = new Ar03YunyuJoho(new Ar03Model { TorokuNo = ar04Model.TorokuNo, Todofukens = ar04Model.Todofukens, KuniChiikis = ar04Model.KuniChiikis });
+        }
+
         private void groupFooter1_Format(object sender, EventArgs e)
         {
             ShukkaJoho_sub.Report = new Ar04ShukkaJoho(this.ar04Model);
@@ -171,7 +179,13 @@ namespace PrintPg.Reports.Ar04
 
             this.detail = new Detail();
             this.detail.Name = "detail";
-            this.detail.Height = 0F;
+            this.detail.Height = 0.5F;
+            this.YunyuJoho_sub = new SubReport();
+            this.YunyuJoho_sub.Name = "YunyuJoho_sub";
+            this.YunyuJoho_sub.Width = 7F;
+            this.YunyuJoho_sub.Height = 0.5F;
+            this.detail.Controls.Add(this.YunyuJoho_sub);
+            this.detail.Format += new EventHandler(this.detail_Format);
 
             this.groupFooter1 = new GroupFooter();
             this.groupFooter1.Name = "groupFooter1";
