@@ -222,6 +222,19 @@ namespace Todokede.Tests
         }
 
         [Fact]
+        public void ImportXml_Form13_KeepsItsRatioNewNamesAndCasNumbers()
+        {
+            Setup();
+            string xml = Xml.Replace("<BUSSITSU_KBN>2</BUSSITSU_KBN>", "<BUSSITSU_KBN>3</BUSSITSU_KBN>").Replace("<KOBUNSHI_KAGOBUTSU_FLG>0</KOBUNSHI_KAGOBUTSU_FLG>", "").Replace(
+                "<BUSSITSU_NAME1>ベンゼン</BUSSITSU_NAME1><BUSSITSU_KANRI_NO>00001</BUSSITSU_KANRI_NO><MITI_NO1>3-1</MITI_NO1><CAS_NO>71-43-2</CAS_NO>",
+                "<BUSSITSU_NAME1>カンシブッシツ</BUSSITSU_NAME1><BUSSITSU_KANRI_NO>00003</BUSSITSU_KANRI_NO><BUSSITSU_NAME1_NEW>新名称</BUSSITSU_NAME1_NEW>"
+                + "<CAS_NO1>71-43-2</CAS_NO1><NITOKU_GANYURITSU>30</NITOKU_GANYURITSU>");
+            QueTodokedeJissekiModel j = Import(Write(".xml", xml), out string errors).Single().TodokedeJissekiModel;
+            Assert.Equal("", errors);
+            Assert.Equal("13|30|新名称|71-43-2", string.Join("|", j.YoshikiKbn, j.NitokuGanyuritsu, j.BussitsuName1New, j.CasNo1));
+        }
+
+        [Fact]
         public void ImportCsv_WithErrors_GivesTheErrorList_AndOnlyTheRightFilingIsRegistered()
         {
             Setup();
@@ -334,17 +347,18 @@ namespace Todokede.Tests
         }
 
         [Fact]
-        public void Template_HasTheThreeHeaderRows()
+        public void Template_RowsFilledUnderEachFormsHeader_Import()
         {
+            Setup();
             string file = Write(".csv", "");
             new CreateCr01().MakeCR01HeaderOnly(file);
             string[] rows = File.ReadAllLines(file, Encoding.GetEncoding("Shift_JIS"));
-            Assert.Equal(3, rows.Length);
-            Assert.All(rows, r => Assert.Equal(42, r.Split(',').Length));
-            Assert.StartsWith(",,,,,,担当者情報,", rows[0]);
-            Assert.StartsWith("H,項番,様式区分,申請区分,", rows[1]);
-            Assert.EndsWith(",具体的用途,用途別_出荷数量", rows[1]);
-            Assert.StartsWith(",,,,,,,,,,,,,,,優・監・二,", rows[2]);
+            Assert.Equal(4, rows.Length);
+            IList<TodokedeModel> imported = Import(Write(".csv", rows[0] + "\r\n" + Ippan + rows[1] + "\r\n" + Yusen
+                + rows[2] + "\r\n" + Kanshi + rows[3] + "\r\n" + Nitoku), out string errors);
+            Assert.Equal("", errors);
+            Assert.Equal(new[] { "0", "0", "0", "0" }, imported.Select(m => m.TodokedeJissekiModel.Status));
+            Assert.Contains("|5|1|2024|", Show(imported.Single(m => m.TodokedeJissekiModel.YoshikiKbn == "13")));
         }
     }
 }
