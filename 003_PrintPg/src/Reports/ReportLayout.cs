@@ -1,5 +1,8 @@
+using System;
 using DataDynamics.ActiveReports;
+using DataDynamics.ActiveReports.Document;
 using PrintPg.Model;
+using PrintPg.Reports.Ar02;
 
 namespace PrintPg.Reports
 {
@@ -226,6 +229,225 @@ namespace PrintPg.Reports
             pageSum.SummaryType = SummaryType.PageCount;
             s.Height = 0.3F;
             return logo;
+        }
+    }
+
+    /// <summary>
+    /// Ar03・Ar04 様式の帳票の共通部分。本体はグループヘッダー、都道府県別製造数量・国・地域別輸入数量は詳細のサブレポート、
+    /// 用途別出荷数量はグループフッターのサブレポート、別紙はレポートフッター。
+    /// モデル（Ar03Model・Ar04Model）の同じ名前の項目を読む。選択欄の値は派生クラスが入れる。
+    /// </summary>
+    public abstract class FormReport : ActiveReport
+    {
+        PrintCommon printCommon = new PrintCommon();
+        dynamic model;
+        bool isBesshi;
+        string[] selects;
+
+        private PageHeader pageHeader;
+        private GroupHeader groupHeader1;
+        private Detail detail;
+        private GroupFooter groupFooter1;
+        private ReportFooter reportFooter1;
+        private TextBox TestPrintLogo;
+        private SubReport YunyuJoho_sub;
+        private SubReport ShukkaJoho_sub;
+        private PageBreak[] PageBreakSub = { new PageBreak(), new PageBreak(), new PageBreak(), new PageBreak() };
+        private SubReport[] BesshiSub = { new SubReport(), new SubReport(), new SubReport(), new SubReport() };
+
+        /// <summary>
+        /// isBesshi が true なら別紙をこのレポートのフッターに入れ、false なら GetBesshi が別のレポートとして返す。
+        /// selects は選択欄の（フィールド名、見出し）の並び。
+        /// </summary>
+        protected FormReport(string testFlg, object model, bool isBesshi, string title, params string[] selects)
+        {
+            this.selects = selects;
+            InitializeComponent(title);
+            this.Document.Printer.PaperKind = System.Drawing.Printing.PaperKind.A4;
+            this.PageSettings.Orientation = PageOrientation.Portrait;
+            this.PageSettings.Margins = new Margins(0.5905512F, 0.4480315F, 0.5905512F, 0.6380315F);
+            this.model = model;
+            this.printCommon.TestPrintFlg = testFlg;
+            this.isBesshi = isBesshi;
+            this.UserData = model.GetType().Name;
+        }
+
+        /// <summary>都道府県別製造数量・国・地域別輸入数量のサブレポート。</summary>
+        protected abstract ActiveReport YunyuJoho();
+
+        /// <summary>用途別出荷数量のサブレポート。</summary>
+        protected abstract ActiveReport ShukkaJoho();
+
+        private void FormReport_DataInitialize(object sender, EventArgs e)
+        {
+            ReportLayout.FormFields(Fields);
+            for (int i = 0; i < selects.Length; i += 2)
+            {
+                Fields.Add(selects[i]);
+            }
+        }
+
+        private void FormReport_FetchData(object sender, FetchEventArgs eArgs)
+        {
+            Fields["TorokuNo"].Value = model.TorokuNo;
+            Fields["TeishutsuYmd"].Value = model.TeishutsuYmd;
+
+            Fields["KaishaName"].Value = model.Jigyosha.KaishaName;
+            Fields["TodokedeshaName"].Value = model.Jigyosha.TodokedeshaYakushoku + "　" + model.Jigyosha.TodokedeshaName;
+            Fields["TodokedeshaJusho"].Value = model.Jigyosha.TodokedeshaJusho;
+            ReportLayout.SetFields(Fields, "JigyoshaCd", ReportLayout.JigyoshaCd(model.Jigyosha));
+
+            // フラグ "1" の名称は欄に収まらないので別紙に回す
+            Fields["BussitsuName"].Value = Name(model.BesshiFlg, model.BussitsuName);
+            Fields["BussitsuName1New"].Value = Name(model.BesshiFlg1, model.BussitsuName1New);
+            Fields["BussitsuName2New"].Value = Name(model.BesshiFlg2, model.BussitsuName2New);
+            Fields["BussitsuName3New"].Value = Name(model.BesshiFlg3, model.BussitsuName3New);
+
+            ReportLayout.SetFields(Fields, "BussitsuKanriNo", ReportLayout.Parts(model.BussitsuKanriNo));
+            ReportLayout.SetFields(Fields, "MitiNo", ReportLayout.Parts(model.MitiNo));
+            ReportLayout.SetFields(Fields, "CasNo", ReportLayout.Parts(model.CasNo));
+            ReportLayout.SetFields(Fields, "CasNo1_", ReportLayout.Parts(model.CasNo1));
+            ReportLayout.SetFields(Fields, "CasNo2_", ReportLayout.Parts(model.CasNo2));
+            ReportLayout.SetFields(Fields, "CasNo3_", ReportLayout.Parts(model.CasNo3));
+
+            ReportLayout.SetFields(Fields, "TaishoNendo", ReportLayout.Parts(model.TaishoNendo));
+            Fields["NendokeiGoukeiSuryo"].Value = model.NendokeiGoukeiSuryo;
+            Fields["NendokeiSeizoSuryo"].Value = model.NendokeiSeizoSuryo;
+            Fields["NendokeiYunyuSuryo"].Value = model.NendokeiYunyuSuryo;
+            Fields["NitokuGanyuritsu"].Value = model.NitokuGanyuritsu;
+            Fields["JigyoshoJusho"].Value = model.JigyoshoJusho;
+            Fields["KeiShukkaSuryo"].Value = model.KeiShukkaSuryo;
+
+            Fields["TantoshaName"].Value = model.Jigyosha.TantoshaName;
+            Fields["TantoshaBusho"].Value = model.Jigyosha.TantoshaBusho;
+            Fields["TelNo"].Value = model.Jigyosha.TelNo;
+            Fields["Email"].Value = model.Jigyosha.Email;
+        }
+
+        /// <summary>
+        /// フラグ "0" は名称そのもの、"1" は別紙への参照。それ以外は何も入れない。
+        /// </summary>
+        private static string Name(string besshiFlg, string name)
+        {
+            if (besshiFlg == "0") return name;
+            if (besshiFlg == "1") return "別紙のとおり。";
+            return null;
+        }
+
+        private void pageHeader_Format(object sender, EventArgs e)
+        {
+            if (this.printCommon.TestPrintFlg == "0")
+            {
+                this.TestPrintLogo.Visible = false;
+            }
+        }
+
+        private void detail_Format(object sender, EventArgs e)
+        {
+            YunyuJoho_sub.Report = YunyuJoho();
+        }
+
+        private void groupFooter1_Format(object sender, EventArgs e)
+        {
+            ShukkaJoho_sub.Report = ShukkaJoho();
+        }
+
+        /// <summary>
+        /// isBesshi のときだけ、フラグ "1" の名称ごとに別紙のサブレポートと改ページを有効にする。
+        /// </summary>
+        private void reportFooter1_Format(object sender, EventArgs e)
+        {
+            if (!isBesshi) return;
+            ActiveReport[] besshi = Besshi();
+            for (int i = 0; i < besshi.Length; i++)
+            {
+                if (besshi[i] == null) continue;
+                BesshiSub[i].Report = besshi[i];
+                BesshiSub[i].Visible = true;
+                PageBreakSub[i].Enabled = true;
+                reportFooter1.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// isBesshi が false のとき、別紙のページを別のレポートにして返す（true なら空のレポート）。
+        /// </summary>
+        public ActiveReport GetBesshi()
+        {
+            ActiveReport result = new ActiveReport();
+            if (isBesshi)
+            {
+                return result;
+            }
+            foreach (ActiveReport besshi in Besshi())
+            {
+                if (besshi == null) continue;
+                besshi.Run();
+                result.Document.Pages.AddRange(besshi.Document.Pages);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 物質名称、官報公示名称１～３の順に、フラグ "1" のものの別紙（それ以外は null）。
+        /// </summary>
+        private ActiveReport[] Besshi()
+        {
+            return new ActiveReport[] {
+                model.BesshiFlg == "1" ? new Ar02Besshi("物質名称", model.BussitsuName, model.TorokuNo) : null,
+                model.BesshiFlg1 == "1" ? new Ar02Besshi("官報公示名称１", model.BussitsuName1New, model.TorokuNo) : null,
+                model.BesshiFlg2 == "1" ? new Ar02Besshi("官報公示名称２", model.BussitsuName2New, model.TorokuNo) : null,
+                model.BesshiFlg3 == "1" ? new Ar02Besshi("官報公示名称３", model.BussitsuName3New, model.TorokuNo) : null };
+        }
+
+        private void InitializeComponent(string title)
+        {
+            this.pageHeader = new PageHeader();
+            this.pageHeader.Name = "pageHeader";
+            this.TestPrintLogo = ReportLayout.PageHeader(this.pageHeader);
+            this.pageHeader.Format += new EventHandler(this.pageHeader_Format);
+
+            this.groupHeader1 = new GroupHeader();
+            this.groupHeader1.Name = "groupHeader1";
+            ReportLayout.FormBody(this.groupHeader1, title, selects);
+
+            this.detail = new Detail();
+            this.detail.Name = "detail";
+            this.detail.Height = 0.5F;
+            this.YunyuJoho_sub = new SubReport();
+            this.YunyuJoho_sub.Name = "YunyuJoho_sub";
+            this.YunyuJoho_sub.Width = 7F;
+            this.YunyuJoho_sub.Height = 0.5F;
+            this.detail.Controls.Add(this.YunyuJoho_sub);
+            this.detail.Format += new EventHandler(this.detail_Format);
+
+            this.groupFooter1 = new GroupFooter();
+            this.groupFooter1.Name = "groupFooter1";
+            this.groupFooter1.Height = 0.8F;
+            this.ShukkaJoho_sub = new SubReport();
+            this.ShukkaJoho_sub.Name = "ShukkaJoho_sub";
+            this.ShukkaJoho_sub.Width = 7F;
+            this.ShukkaJoho_sub.Height = 0.5F;
+            this.groupFooter1.Controls.Add(this.ShukkaJoho_sub);
+            ReportLayout.Caption(this.groupFooter1, "lblKeiShukkaSuryo", "計（出荷数量）", 3.5F, 0.55F, 1.5F);
+            ReportLayout.Box(this.groupFooter1, "KeiShukkaSuryo", 5F, 0.55F, 2F, 0.2F, "text-align: right").OutputFormat = "#,##0.000";
+            this.groupFooter1.Format += new EventHandler(this.groupFooter1_Format);
+
+            this.reportFooter1 = new ReportFooter();
+            this.reportFooter1.Name = "reportFooter1";
+            ReportLayout.BesshiFooter(this.reportFooter1, this.PageBreakSub, this.BesshiSub);
+            this.reportFooter1.Format += new EventHandler(this.reportFooter1_Format);
+
+            this.PageSettings.PaperHeight = 11.69291F;
+            this.PageSettings.PaperWidth = 8.267716F;
+            this.PrintWidth = 7.083F;
+            this.Sections.Add(this.pageHeader);
+            this.Sections.Add(this.groupHeader1);
+            this.Sections.Add(this.detail);
+            this.Sections.Add(this.groupFooter1);
+            this.Sections.Add(this.reportFooter1);
+            this.FetchData += new FetchEventHandler(this.FormReport_FetchData);
+            this.DataInitialize += new EventHandler(this.FormReport_DataInitialize);
         }
     }
 }
