@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.IO;
+using System.Linq;
 using Common;
 using Todokede.DAL;
 using Todokede.Models;
@@ -14,7 +15,8 @@ namespace Todokede.Tests
     [Collection("Database")]
     public class DatabaseTests
     {
-        // One row in every table the saved queries read, written in Jet SQL (#date# literals, delete * from).
+        // One row in every table the saved queries read (in the code tables, beside the shipped rows), written in Jet SQL
+        // (#date# literals, delete * from).
         private const string Seed =
             "delete * from TblMenuKanri;" +
             "insert into TblTodokedeJisseki (TorokuSeq, TorokuNo, TorokuNoEdaNo, TorokuNoVerNo, ShinseiNo, ShinseiNoEdaNo," +
@@ -32,11 +34,11 @@ namespace Todokede.Tests
             "insert into TblMenuKanri (ToolShiyoKahi, UpdDate) values ('1', #2024/06/01#);" +
             "insert into TblVerKanri values (1, '2', 5, 'JISHO', '2024.1', #2024/06/01#, '0');" +
             "insert into TblVerKanri values (2, '1', 5, 'TODOKEDE.EXE', '1.0.0', #2024/06/01#, '0');" +
-            "insert into TblShuCd values ('1', 'Asia', #2024/06/01#);" +
-            "insert into TblKuniChiikiCd values ('CN', 'China', '1', #2024/06/01#);" +
-            "insert into TblYotoBunrui values ('1', 'Bunrui', #2024/06/01#);" +
-            "insert into TblYoto values ('1', '101', 'Yoto', #2024/06/01#);" +
-            "insert into TblYotoShosai values ('101', 'ａ', 'ｶﾞ詳細', #2024/06/01#);";
+            "insert into TblShuCd values ('9', 'Asia', #2024/06/01#);" +
+            "insert into TblKuniChiikiCd values ('CN', 'China', '9', #2024/06/01#);" +
+            "insert into TblYotoBunrui values ('9', 'Bunrui', #2024/06/01#);" +
+            "insert into TblYoto values ('9', '901', 'Yoto', #2024/06/01#);" +
+            "insert into TblYotoShosai values ('901', 'ａ', 'ｶﾞ詳細', #2024/06/01#);";
 
         private static readonly Dictionary<string, Func<OleDbConnection, object>> Reads = new Dictionary<string, Func<OleDbConnection, object>>
         {
@@ -113,7 +115,7 @@ namespace Todokede.Tests
             using (OleDbConnection conn = Open(TestDb.Create()))
             {
                 new DataAccessBase(conn).Update(Seed, null);
-                QueYotoShosaiSelectModel row = new QueYotoShosaiSelectDataAccess(conn).SelectList()[0];
+                QueYotoShosaiSelectModel row = new QueYotoShosaiSelectDataAccess(conn).SelectList().Single(r => r.YotoCd == "901");
                 Assert.Equal("a", row.YotoShosaiCd);
                 Assert.Equal("ｶﾞ詳細", row.YotoShosaiName);
                 Assert.NotNull(new QueKuniChiikiCdDataAccess(conn).SelectQueKuniChiikiCdModelByKuniChiikiCd("cn"));

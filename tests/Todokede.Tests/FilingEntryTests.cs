@@ -18,7 +18,7 @@ namespace Todokede.Tests
     {
         private const string Cas = "50-00-0";
 
-        /// <summary>A database with business settings, one priority-assessment substance and the code rows the dialogs list.</summary>
+        /// <summary>A database with business settings and one priority-assessment substance; the dialogs list the shipped code rows.</summary>
         private static string Setup()
         {
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
@@ -29,12 +29,7 @@ namespace Todokede.Tests
                 new DataAccessBase(conn).Update(
                     "insert into TblJigyosha (JigyoshaCd, KaishaNameKanji) values ('1234567890', '化学工業');"
                     + "insert into TblMasterJisho (BussitsuCd, BussitsuRenban, BussitsuKbn, CasNo, MitiNo, BussitsuKanriNo, BussitsuName, GroupFlg, TodokedeFuyoFlg, ErrFlg, KobetsuTodokede, UpdDate)"
-                    + " values ('200', 1, '2', '" + Cas + "', '2-482', '101', 'ホルムアルデヒド', '0', '0', '0', '0', #2024/06/01#);"
-                    + "insert into TblShuCd (ShuCd, Name) values ('1', 'アジア');"
-                    + "insert into TblKuniChiikiCd (KuniChiikiCd, Name, ShuCd) values ('101', '中国', '1');"
-                    + "insert into TblYotoBunrui (YotoBunruiCd, Name) values ('2', '溶剤');"
-                    + "insert into TblYoto (YotoBunruiCd, YotoCd, Name) values ('2', '201', '塗料用溶剤');"
-                    + "insert into TblYotoShosai (YotoCd, YotoShosaiCd, Name) values ('201', 'a', '希釈');", null);
+                    + " values ('200', 1, '2', '" + Cas + "', '2-482', '101', 'ホルムアルデヒド', '0', '0', '0', '0', #2024/06/01#);", null);
             }
             return cs;
         }
@@ -54,9 +49,9 @@ namespace Todokede.Tests
             using (var service = new CodeSelectService(cs))
             {
                 todofuken = service.GetTodofukenChiikiList().First(m => m.TodofukenName == "013 東京都").TodofukenCd;
-                kuni = Assert.Single(service.GetShuKuniChiikiList()).KuniChiikiCd;
-                yoto = Assert.Single(service.GetYotoList()).YotoCd;
-                shosai = Assert.Single(service.GetYotoShosaiList()).YotoShosaiCd;
+                kuni = service.GetShuKuniChiikiList().First(m => m.KuniChiikiName == "105 中華人民共和国").KuniChiikiCd;
+                yoto = service.GetYotoList().First(m => m.YotoName == "中間物").YotoCd;
+                shosai = service.GetYotoShosaiList().First(m => m.YotoCd == yoto).YotoShosaiCd;
             }
             // SelectBussitsu's checks on the ticked row: nothing left out of its group, no error, filing needed.
             var ticked = new TodokedeModel();
@@ -127,9 +122,9 @@ namespace Todokede.Tests
                 new object[] { j.TorokuNo, j.TorokuNoEdaNo, j.TorokuNoVerNo, j.TodokedeNendo, j.BussitsuCd, j.CasNo, j.NendokeiGoukeiSuryoIn, j.Status });
             Assert.Equal("川崎工場", Assert.Single(read.TodokedeJissekiJigyoshoModelList).SeizojigyoshoName);
             Assert.Equal("013", Assert.Single(read.TodokedeJissekiTodofukenModelList).TodofukenCd);
-            Assert.Equal("101", Assert.Single(read.TodokedeJissekiKuniChiikiModelList).KuniChiikiCd);
+            Assert.Equal("105", Assert.Single(read.TodokedeJissekiKuniChiikiModelList).KuniChiikiCd);
             QueTodokedeJissekiYotoModel yoto = Assert.Single(read.TodokedeJissekiYotoModelList);
-            Assert.Equal(new[] { "013", "201", "a" }, new[] { yoto.TodofukenKuniChiikiCd, yoto.YotoCd, yoto.YotoShosaiCd });
+            Assert.Equal(new[] { "013", "101", "a" }, new[] { yoto.TodofukenKuniChiikiCd, yoto.YotoCd, yoto.YotoShosaiCd });
             QueTodokedeJissekiAttachFileModel file = Assert.Single(read.AttachFileList);
             Assert.Equal("sds.pdf", file.AttachFileName);
             using (var service = new SuryoReportService(cs))
@@ -201,12 +196,12 @@ namespace Todokede.Tests
                 }
                 // SuryoReportViewModel.SetTodokedeList shows the names of the use codes.
                 QueTodokedeJissekiYotoModel yoto = old.TodokedeJissekiYotoModelList[0];
-                Assert.Equal("塗料用溶剤", service.GetYotoList(yoto.YotoCd).YotoName);
-                Assert.Equal("希釈", service.GetYotoShosai(yoto.YotoCd, yoto.YotoShosaiCd).Name);
+                Assert.Equal("中間物", service.GetYotoList(yoto.YotoCd).YotoName);
+                Assert.Equal("合成原料、重合原料、前駆重合体", service.GetYotoShosai(yoto.YotoCd, yoto.YotoShosaiCd).Name);
             }
             using (var service = new TodokedeshoTorokuService(cs))
             {
-                Assert.Equal("中国", service.GetQueShuKuniChiikiSelectModel(old.TodokedeJissekiKuniChiikiModelList[0].KuniChiikiCd).KuniChiikiName);
+                Assert.Equal("105 中華人民共和国", service.GetQueShuKuniChiikiSelectModel(old.TodokedeJissekiKuniChiikiModelList[0].KuniChiikiCd).KuniChiikiName);
                 Assert.Equal("013 東京都", service.GetQueTodofukenCdModel(old.TodokedeJissekiTodofukenModelList[0].TodofukenCd).Name);
             }
 
@@ -267,7 +262,7 @@ namespace Todokede.Tests
             string cs = Setup();
             TodokedeModel model = NewFiling(cs, "2024");
             model.TodokedeJissekiJigyoshoModelList.Add(new QueTodokedeJissekiJigyoshoModel { SeizojigyoshoName = "鹿島工場", TodofukenCd = "014", SeizojigyoshoShozaichi = "横浜市" });
-            model.TodokedeJissekiYotoModelList.Add(new QueTodokedeJissekiYotoModel { TodofukenKuniChiikiCd = "014", YotoCd = "201", YotoShosaiCd = "a", YotoShukkaSuryoIn = 10 });
+            model.TodokedeJissekiYotoModelList.Add(new QueTodokedeJissekiYotoModel { TodofukenKuniChiikiCd = "014", YotoCd = "101", YotoShosaiCd = "a", YotoShukkaSuryoIn = 10 });
             model.TodokedeJissekiTodofukenModelList.Add(new QueTodokedeJissekiTodofukenModel { TodofukenCd = "014", TodofukenSeizoSuryoIn = 10 });
             long? seq = Assert.Single(Entry(cs, "2024", model)).TodokedeJissekiModel.TorokuSeq;
 

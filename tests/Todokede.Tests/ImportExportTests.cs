@@ -30,8 +30,8 @@ namespace Todokede.Tests
         private class Owner : IViewModel { }
 
         /// <summary>
-        /// The business settings and the dictionary and code rows the files name (as the dictionary update and
-        /// code tables would hold them).
+        /// The business settings and the dictionary rows the files name (as the dictionary update would hold them);
+        /// the code rows are the shipped ones.
         /// </summary>
         private static void Setup()
         {
@@ -45,12 +45,7 @@ namespace Todokede.Tests
                     + "('10000002', 1, '2', '71-43-2', '3-1', '00001', 'ベンゼン', '0', '0', '0', '1', '2024-04-01 00:00:00'),"
                     + "('10000003', 1, '3', null, null, '00003', 'カンシブッシツ', '0', '0', '0', '1', '2024-04-01 00:00:00'),"
                     + "('10000004', 1, '4', null, null, '00004', 'トリクロロエチレン', '0', '0', '0', '1', '2024-04-01 00:00:00'),"
-                    + "('10000006', 1, '1', null, '6-1', null, 'ポリエチレン', '0', '0', '0', '1', '2024-04-01 00:00:00');"
-                    + "insert into TblShuCd (ShuCd, Name) values ('1', 'アジア');"
-                    + "insert into TblKuniChiikiCd (KuniChiikiCd, Name, ShuCd) values ('103', '韓国', '1');"
-                    + "insert into TblYotoBunrui (YotoBunruiCd, Name) values ('1', '中間物');"
-                    + "insert into TblYoto (YotoBunruiCd, YotoCd, Name) values ('1', '101', '中間物'), ('1', '102', '溶剤');"
-                    + "insert into TblYotoShosai (YotoCd, YotoShosaiCd, Name) values ('102', 'a', '塗料用溶剤');", null);
+                    + "('10000006', 1, '1', null, '6-1', null, 'ポリエチレン', '0', '0', '0', '1', '2024-04-01 00:00:00');", null);
             }
             using (var svc = new JigyoshaService(ConnectStringHelp.GetConnectString()))
             {
@@ -136,13 +131,13 @@ namespace Todokede.Tests
 
         // Rows as the import layout reads them (FileImportService.SetTodokedeModel), one per substance class.
         private const string NewHeader = "項番,様式区分,製品中に含まれる第２種特定化学物質の含有率,製品の種類\r\n";
-        private const string Ippan = "1,11,1,0,,,,,,1,,,,1,ホルムアルデヒド,,2-482,50-00-0,,,,,,ホルムアルデヒド,2024,12,0,12,10,2,101,,4,102,,6\r\n";
-        private const string Yusen = "2,12,1,0,,,,,,1,,,,2,ベンゼン,00001,3-1,71-43-2,,,,,,,2024,30,20,50,40,1,第一工場,013,東京都港区,1,013,30,1,103,20,1,013,102,a,,40\r\n";
-        private const string Kanshi = "3,13,1,0,,,,,,1,,,,3,カンシブッシツ,00003,,,,,,,,,5,1,2024,7,0,7,7,1,第二工場,013,東京都北区,1,013,7,0,1,013,102,a,,7\r\n";
-        private const string Nitoku = "4,14,1,0,,,,,,1,1,,,,4,トリクロロエチレン,00004,,,,,,,,,,,2024,9,0,9,9,1,第三工場,013,東京都中央区,1,013,9,0,1,013,102,a,,9\r\n";
+        private const string Ippan = "1,11,1,0,,,,,,1,,,,1,ホルムアルデヒド,,2-482,50-00-0,,,,,,ホルムアルデヒド,2024,12,0,12,10,2,101,,4,199,,6\r\n";
+        private const string Yusen = "2,12,1,0,,,,,,1,,,,2,ベンゼン,00001,3-1,71-43-2,,,,,,,2024,30,20,50,40,1,第一工場,013,東京都港区,1,013,30,1,103,20,1,013,101,a,,40\r\n";
+        private const string Kanshi = "3,13,1,0,,,,,,1,,,,3,カンシブッシツ,00003,,,,,,,,,5,1,2024,7,0,7,7,1,第二工場,013,東京都北区,1,013,7,0,1,013,101,a,,7\r\n";
+        private const string Nitoku = "4,14,1,0,,,,,,1,1,,,,4,トリクロロエチレン,00004,,,,,,,,,,,2024,9,0,9,9,1,第三工場,013,東京都中央区,1,013,9,0,1,013,101,a,,9\r\n";
 
         private const string OldHeader = "項番,様式区分\r\n";
-        private const string KanshiOld = "3,13,1,0,,,,,,1,,,,3,カンシブッシツ,00003,,,2024,7,0,7,7,1,第二工場,013,東京都北区,1,013,7,0,1,013,102,a,,7\r\n";
+        private const string KanshiOld = "3,13,1,0,,,,,,1,,,,3,カンシブッシツ,00003,,,2024,7,0,7,7,1,第二工場,013,東京都北区,1,013,7,0,1,013,101,a,,7\r\n";
 
         /// <summary>What a filing holds, with its plant, prefecture, country and use rows.</summary>
         private static string Show(TodokedeModel m)
@@ -182,7 +177,7 @@ namespace Todokede.Tests
 
             Assert.Equal(new[] { "10000001|1|2|12|10", "10000002|2|2|30|40", "10000003|3|2|7|7", "10000004|4|2|9|9" },
                 MenuList().Select(q => string.Join("|", q.BussitsuCd, q.BussitsuKbn, q.Status, q.NendokeiSeizoSuryoIn, q.KeiShukkaSuryoIn)).OrderBy(x => x));
-            Assert.EndsWith("|第二工場/013/東京都北区|013/7||013/102/a/7", Registered().Single(x => x.Contains("|10000003|")));
+            Assert.EndsWith("|第二工場/013/東京都北区|013/7||013/101/a/7", Registered().Single(x => x.Contains("|10000003|")));
 
             // The older layout (no content-ratio columns, told by the header row) gives the same filing without them.
             TodokedeModel old = Import(Write(".csv", OldHeader + KanshiOld), out errors).Single();
@@ -200,7 +195,7 @@ namespace Todokede.Tests
             + "<SEIZOJIGYOSHO_SHOZAICHI>東京都港区</SEIZOJIGYOSHO_SHOZAICHI></SEIZOJIGYOSHO_JOHO>"
             + "<SEIZO_JOHO><TODOFUKEN_NO>013</TODOFUKEN_NO><TODOFUKEN_SEIZO_SURYO>30</TODOFUKEN_SEIZO_SURYO></SEIZO_JOHO>"
             + "<YUNYU_JOHO><KUNI_CHIIKI_NO>103</KUNI_CHIIKI_NO><KUNI_CHIIKI_YUNYU_SURYO>20</KUNI_CHIIKI_YUNYU_SURYO></YUNYU_JOHO>"
-            + "<SHUKKA_JOHO><TODOFUKEN_KUNI_CHIIKI_NO>013</TODOFUKEN_KUNI_CHIIKI_NO><YOTO_NO>102</YOTO_NO><SHOSAI_YOTO_NO>a</SHOSAI_YOTO_NO>"
+            + "<SHUKKA_JOHO><TODOFUKEN_KUNI_CHIIKI_NO>013</TODOFUKEN_KUNI_CHIIKI_NO><YOTO_NO>101</YOTO_NO><SHOSAI_YOTO_NO>a</SHOSAI_YOTO_NO>"
             + "<YOTO_SHUKKA_SURYO>40</YOTO_SHUKKA_SURYO></SHUKKA_JOHO><KEI_SHUKKA_SURYO>40</KEI_SHUKKA_SURYO>"
             + "</KOBETSU_CHOHYO></CHOHYO_JOHO></Report>";
 

@@ -77,6 +77,7 @@ namespace Todokede.Tests
             if (bussitsuKbn != "1")
             {
                 m.TodokedeJissekiKuniChiikiModelList.Add(new QueTodokedeJissekiKuniChiikiModel { Uchiwake = 1, KuniChiikiCd = "205", KuniChiikiYunyuSuryoIn = 8, KuniChiikiYunyuSuryoOut = 8 });
+                m.TodokedeJissekiJigyoshoModelList.Add(new QueTodokedeJissekiJigyoshoModel { Uchiwake = 2, SeizojigyoshoName = "英国工場", TodofukenCd = "205" });
             }
             return m;
         }
@@ -125,8 +126,8 @@ namespace Todokede.Tests
                 Assert.Contains(("NendokeiSeizoSuryo", "30"), pages);
                 Assert.Contains(("KuniChiikiYunyuSuryo", "8"), pages);
                 Assert.Contains(("GutaitekiYoto", "洗浄剤"), pages);
-                // 製造事業所は名称、都道府県名（コード表の先頭4桁を除く）、所在地
-                Assert.Contains(pages, i => i.Text == "鹿島工場　茨城県神栖市　");
+                // 製造事業所は名称、都道府県名（コード表の先頭4桁を除く）、所在地；国・地域の事業所は国・地域名だけ
+                Assert.Contains(pages, i => i.Text == "鹿島工場　茨城県神栖市　英国　");
                 Assert.Equal(2, pages.Count(i => i == ("KaishaName", "化審産業株式会社")));
                 Assert.Equal(2, pages.Count(i => i == ("TeishutsuYmd", "2026年06月30日")));
 
