@@ -27,8 +27,6 @@ namespace Todokede.Tests
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         }
 
-        private class Owner : IViewModel { }
-
         /// <summary>
         /// The business settings and the dictionary rows the files name (as the dictionary update would hold them);
         /// the code rows are the shipped ones.
