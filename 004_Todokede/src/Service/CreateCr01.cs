@@ -22,29 +22,12 @@ namespace Todokede.Service {
             try {
                 using (StreamWriter writer = new StreamWriter(filePath, false, Encoding.GetEncoding("Shift_JIS"))) {
                     foreach (CR01 cr01 in cr01List) {
-                        StringBuilder sb = new StringBuilder();
-                        sb.Append(CreateCR01CommanHeader(cr01));
-                        // Form 11 has only the use list; every other form writes the plant,
-                        // prefecture, country/region and use groups in this fixed order.
-                        if (cr01.YoshikiKbn == "11") {
-                            sb.Append(",");
-                            sb.Append(CreateCR01YotoIpHeader(cr01.YotoModelList));
-                        } else {
-                            sb.Append(",");
-                            sb.Append(CreateCR01SeizojigyoshoHeader(cr01.SeizojigyoshoModelList));
-                            sb.Append(",");
-                            sb.Append(CreateCR01TodofukenHeader(cr01.TodofukenModelList));
-                            sb.Append(",");
-                            sb.Append(CreateCR01KuniChiikiHeader(cr01.KuniChiikiModelList));
-                            sb.Append(",");
-                            sb.Append(CreateCR01YotoHeader(cr01.YotoModelList));
-                        }
-                        writer.WriteLine(sb.ToString());
+                        writer.WriteLine(CreateCR01HeaderRow(cr01));
                         writer.Flush();
 
                         // The data row must repeat the header row's branch exactly, or the columns
                         // shift against their titles.
-                        sb = new StringBuilder();
+                        StringBuilder sb = new StringBuilder();
                         sb.Append(CreateCR01Comman(cr01));
                         if (cr01.YoshikiKbn == "11") {
                             sb.Append(",");
@@ -99,24 +82,33 @@ namespace Todokede.Service {
             // One header row per form 11 to 14, as CreateList writes them with no group entries;
             // the importer reads the rows typed under each.
             foreach (string yoshikiKbn in new[] { "11", "12", "13", "14" }) {
-                CR01 cr01 = new CR01 { YoshikiKbn = yoshikiKbn };
-                StringBuilder sb = CreateCR01CommanHeader(cr01);
-                if (yoshikiKbn == "11") {
-                    sb.Append(",");
-                    sb.Append(CreateCR01YotoIpHeader(cr01.YotoModelList));
-                } else {
-                    sb.Append(",");
-                    sb.Append(CreateCR01SeizojigyoshoHeader(cr01.SeizojigyoshoModelList));
-                    sb.Append(",");
-                    sb.Append(CreateCR01TodofukenHeader(cr01.TodofukenModelList));
-                    sb.Append(",");
-                    sb.Append(CreateCR01KuniChiikiHeader(cr01.KuniChiikiModelList));
-                    sb.Append(",");
-                    sb.Append(CreateCR01YotoHeader(cr01.YotoModelList));
-                }
-                writer.WriteLine(sb.ToString());
+                writer.WriteLine(CreateCR01HeaderRow(new CR01 { YoshikiKbn = yoshikiKbn }));
                 writer.Flush();
             }
+        }
+
+        /// <summary>
+        /// 様式のヘッダ行
+        /// </summary>
+        private string CreateCR01HeaderRow(CR01 cr01) {
+            StringBuilder sb = new StringBuilder();
+            sb.Append(CreateCR01CommanHeader(cr01));
+            // Form 11 has only the use list; every other form writes the plant,
+            // prefecture, country/region and use groups in this fixed order.
+            if (cr01.YoshikiKbn == "11") {
+                sb.Append(",");
+                sb.Append(CreateCR01YotoIpHeader(cr01.YotoModelList));
+            } else {
+                sb.Append(",");
+                sb.Append(CreateCR01SeizojigyoshoHeader(cr01.SeizojigyoshoModelList));
+                sb.Append(",");
+                sb.Append(CreateCR01TodofukenHeader(cr01.TodofukenModelList));
+                sb.Append(",");
+                sb.Append(CreateCR01KuniChiikiHeader(cr01.KuniChiikiModelList));
+                sb.Append(",");
+                sb.Append(CreateCR01YotoHeader(cr01.YotoModelList));
+            }
+            return sb.ToString();
         }
 
 
