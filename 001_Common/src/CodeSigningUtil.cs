@@ -20,10 +20,10 @@ namespace Common {
         /// <returns>署名検証結果</returns>
         public static bool ValidateSignature(string assembly) {
             bool verified = false;
-            // The result passed back is the call's return value. The pfWasVerified output is not
-            // returned to the caller.
+            // The result passed back requires both the call's return value and the pfWasVerified
+            // output.
             bool notForced = StrongNameSignatureVerificationEx(assembly, false, ref verified);
-            return notForced;
+            return notForced && verified;
         }
 
         /// <summary>
