@@ -217,7 +217,8 @@ namespace Common
                     }
                 }
                 reader.Close();
-                command.Dispose();
+                if (this.IsCreateOleDbCommand == false)
+                    command.Dispose();
                 if (paramArray == null)
                 {
                     selectCache.Add(sqlKey, list);
@@ -258,7 +259,8 @@ namespace Common
             {
                 IList<T> list = new List<T>();
 
-                using (OleDbCommand command = GetCommand(sql, paramArray))
+                OleDbCommand command = GetCommand(sql, paramArray);
+                using (this.IsCreateOleDbCommand ? null : command)
                 {
                     using (OleDbDataReader reader = command.ExecuteReader())
                     {
@@ -389,8 +391,8 @@ namespace Common
         /// <returns>文字列をエスケーブ完了</returns>
         public static string EscapeSQL(string sqlItem)
         {
-            sqlItem = sqlItem.Replace("\\", "\\\\\\\\'");    // バックスラッシュを変換
-            sqlItem = sqlItem.Replace("'", "\\'");      // シングルクォーテーションを\'に変換
+            sqlItem = sqlItem.Replace("\\", "\\\\\\\\");    // バックスラッシュを変換
+            sqlItem = sqlItem.Replace("'", "''");      // シングルクォーテーションを''に変換
             sqlItem = sqlItem.Replace("%", "\\\\%");    // パーセントを\\%に変換
             sqlItem = sqlItem.Replace("_", "\\\\_");    // アンダーバーを\\_に変換
 
