@@ -298,13 +298,13 @@ namespace Common
                     string[] NumList = Value.Split('.');
 
                     //整数が数値かどうかチェックし、整数の最大桁数をチェックします。
-                    if (IsNum(NumList[0]) && NumList[0].Length > MaxSeisuuKeta)
+                    if (!IsNum(NumList[0]) || NumList[0].Length > MaxSeisuuKeta)
                     {
                         return false;
                     }
 
                     //小数が数値かどうかチェックし、小数の最大桁数をチェックします。
-                    if (IsNum(NumList[1]) && NumList[1].Length > MaxShosuKeta)
+                    if (!IsNum(NumList[1]) || NumList[1].Length > MaxShosuKeta)
                     {
                         return false;
                     }
@@ -576,7 +576,7 @@ namespace Common
                     string[] NumList = Value.Split('.');
 
                     //整数が数値かどうかチェックし、整数の最大桁数をチェックします。
-                    if (IsNum(NumList[0]) && NumList[0].Length > MaxSeisuuKeta)
+                    if (!IsNum(NumList[0]) || NumList[0].Length > MaxSeisuuKeta)
                     {
                         return false;
                     }
@@ -691,7 +691,7 @@ namespace Common
 
             // Same rule as IsZenkaku: any 1-byte character makes the byte count fall short of
             // Length * 2, and the check fails.
-            if (Value.Length * 2 != GetValueByte(Value))
+            if (Value.Replace("\r\n", "").Length * 2 != GetValueByte(Value))
             {
                 return false;
             }
