@@ -70,6 +70,12 @@ namespace PrintPg {
 					continue;
 				}
 
+				Ar03Model m03 = data as Ar03Model;
+				if( m03 != null ) {
+					Print( setting, testFlg, m03 );
+					continue;
+				}
+
 				Ar04Model m04 = data as Ar04Model;
 				if( m04 != null ) {
 					Print( setting, testFlg, m04 );
