@@ -32,7 +32,7 @@ namespace Todokede.Const
         {
             // Enum.TryParse takes either a member name or its number, so "Kanshi" and its integer
             // text both parse; null, empty or unmatched text falls back to defaultValue.
-            if (!(Enum.TryParse(s, out BussitsuShurui o))) o = defaultValue;
+            if (!(Enum.TryParse(s, out BussitsuShurui o)) || !Enum.IsDefined(typeof(BussitsuShurui), o)) o = defaultValue;
 
             return o;
         }
