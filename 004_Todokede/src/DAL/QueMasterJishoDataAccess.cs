@@ -145,11 +145,11 @@ namespace Todokede.DAL
         {
             String sql = "select * from QueMasterJisho";
 
-            // "where" is added only if at least one field is non-empty, so an empty search returns
+            // "where" is added only if at least one field adds a condition below, so an empty search returns
             // the whole table in the order at 190.
             if (!StringUtil.IsEmpty(SearchCond.CasNo) || !StringUtil.IsEmpty(SearchCond.MitiNo) || !StringUtil.IsEmpty(SearchCond.BussitsuKanriNo)
-                || !StringUtil.IsEmpty(SearchCond.BussitsuName) || !StringUtil.IsEmpty(SearchCond.GroupFlg) || !StringUtil.IsEmpty(SearchCond.BussitsuKbnIpFlg)
-                || !StringUtil.IsEmpty(SearchCond.BussitsuKbnYusenFlg) || !StringUtil.IsEmpty(SearchCond.BussitsuKbnKanshiFlg) || !StringUtil.IsEmpty(SearchCond.BussitsuKbnNitokuFlg))
+                || !StringUtil.IsEmpty(SearchCond.BussitsuName) || SearchCond.BussitsuKbnIpFlg == "1"
+                || SearchCond.BussitsuKbnYusenFlg == "1" || SearchCond.BussitsuKbnKanshiFlg == "1" || SearchCond.BussitsuKbnNitokuFlg == "1")
 
             {
                 sql += " where";
