@@ -95,16 +95,15 @@ namespace Todokede.DAL
         /// <returns>検索数</returns>
         public int SelectListCnt(QueTodokedeJissekiKuniChiikiModel tjm)
         {
-            // The value is 0 or 1: it is 1 whenever the query returns any row, not the count value
-            // itself.
+            // The value is the count value returned by the query.
             var kuniChiikiTodokedeCnt = 0;
 
-            // The count query returns one row, so ret.Count is 1 here whenever the query succeeds.
-            ArrayList ret = Select(MakeSelectShuKuniChiikiListSqlCnt(), SetSerchParam(tjm), typeof(int));
+            // The count query returns one row, whose value is read as a long.
+            ArrayList ret = Select(MakeSelectShuKuniChiikiListSqlCnt(), SetSerchParam(tjm), typeof(long));
 
             if (ret.Count != 0)
             {
-                kuniChiikiTodokedeCnt = kuniChiikiTodokedeCnt + 1;
+                kuniChiikiTodokedeCnt = System.Convert.ToInt32(ret[0]);
             }
 
             return kuniChiikiTodokedeCnt;
