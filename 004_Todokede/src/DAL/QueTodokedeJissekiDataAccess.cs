@@ -157,7 +157,7 @@ namespace Todokede.DAL
 
             // Every optional condition below is appended with a trailing " AND", which is trimmed
             // afterwards.
-            sb.Append("where");
+            sb.Append("where 1=1 AND");
             if (SearchCond.TodokedeNendo != null)
             {
                 sb.Append(" TodokedeNendo='" + EscapeSQL(SearchCond.TodokedeNendo) + "' AND");
