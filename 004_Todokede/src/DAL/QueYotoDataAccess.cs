@@ -35,7 +35,7 @@ namespace Todokede.DAL
         public string MakeSelectYotoListSqlCnt()
         {
             string sql = "";
-            sql = "select count(*) QueYoto where YotoCd = @YotoCd; ";
+            sql = "select count(*) from QueYoto where YotoCd = @YotoCd; ";
             return sql;
         }
         /// <summary>
@@ -51,10 +51,8 @@ namespace Todokede.DAL
         public int SelectListCnt(QueTodokedeJissekiYotoModel tjm)
         {
             int cnt = 0;
-            if (Select(MakeSelectYotoListSqlCnt(), SetSerchParam(tjm), typeof(Int32)).Count != 0)
-            {
-                cnt++;
-            }
+            ArrayList ret = Select(MakeSelectSqlByYotoCd(), SetSerchByYotoCdParam(tjm.YotoCd), typeof(QueYotoModel));
+            cnt = ret.Count;
             return cnt;
         }
         public string MakeSelectSqlByYotoCd()
