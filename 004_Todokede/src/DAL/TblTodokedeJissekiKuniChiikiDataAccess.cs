@@ -156,14 +156,14 @@ namespace Todokede.DAL
         public string MakeUpdateSeqSql()
         {
             // Uchiwake is not in the set list. It is left unchanged, and the where clause uses
-            // TorokuSeq alone, so every row with that number gets the same code, quantities and
-            // date.
+            // TorokuSeq and Uchiwake, so only the row for that number and breakdown gets the new
+            // code, quantities and date.
             return "update TblTodokedeJissekiKuniChiiki set " +
                    "KuniChiikiCd = @KuniChiikiCd," +
                    "KuniChiikiYunyuSuryoIn = @KuniChiikiYunyuSuryoIn," +
                    "KuniChiikiYunyuSuryoOut = @KuniChiikiYunyuSuryoOut," +
                    "UpdDate = @UpdDate " +
-                   "where TorokuSeq = @TorokuSeq;";
+                   "where TorokuSeq = @TorokuSeq and Uchiwake = @Uchiwake;";
         }
 
         /// <summary>
@@ -173,8 +173,8 @@ namespace Todokede.DAL
         /// <returns>OleDbPerameterの配列</returns>
         public OleDbParameter[] SetUpdateSeqParam(QueTodokedeJissekiKuniChiikiModel queTodokedeJissekiKuniChiikiModel)
         {
-            // Five slots: the four set values in SQL order, then TorokuSeq for the where clause.
-            OleDbParameter[] p = new OleDbParameter[5];
+            // Six slots: the four set values in SQL order, then TorokuSeq and Uchiwake for the where clause.
+            OleDbParameter[] p = new OleDbParameter[6];
             int i = 0;
 
             // KuniChiikiCd
@@ -206,10 +206,16 @@ namespace Todokede.DAL
 
             // TorokuSeq
             p[i] = new OleDbParameter();
-            // TorokuSeq must come last because the where placeholder comes after everything in the
-            // set list.
+            // TorokuSeq and then Uchiwake come last because the where placeholders come after
+            // everything in the set list.
             p[i].OleDbType = OleDbType.BigInt;
             p[i].Value = queTodokedeJissekiKuniChiikiModel.TorokuSeq;
+            i++;
+
+            // Uchiwake
+            p[i] = new OleDbParameter();
+            p[i].OleDbType = OleDbType.VarChar;
+            p[i].Value = queTodokedeJissekiKuniChiikiModel.Uchiwake;
 
             return p;
 
@@ -222,7 +228,7 @@ namespace Todokede.DAL
         /// <returns>作用行数</returns>    
         public new int Update( QueTodokedeJissekiKuniChiikiModel queTodokedeJissekiKuniChiikiModel)
         {
-            // The return value counts every row that shares the registration number, not just one.
+            // The return value counts the rows that share the registration number and breakdown.
             return base.Update(MakeUpdateSeqSql(), SetUpdateSeqParam(queTodokedeJissekiKuniChiikiModel));
         }
 
