@@ -179,9 +179,8 @@ namespace Todokede.DAL
         /// <returns>update文字列</returns>
         public string MakeUpdateSeqSql()
         {
-            // Uchiwake is part of the primary key but is set here from the model, while the where
-            // clause uses only TorokuSeq. All rows under the number get the same values, so with
-            // more than one row the shared Uchiwake would break key uniqueness.
+            // Uchiwake is part of the primary key and is set here to its own value; the where
+            // clause uses TorokuSeq and Uchiwake, so only the model's own usage row changes.
             return "update TblTodokedeJissekiYoto set " +
                    "Uchiwake = @Uchiwake," +
                    "YotoCd = @YotoCd," +
@@ -191,7 +190,7 @@ namespace Todokede.DAL
                    "YotoShukkaSuryoIn = @YotoShukkaSuryoIn," +
                    "YotoShukkaSuryoOut = @YotoShukkaSuryoOut," +
                    "UpdDate = @UpdDate " +
-                   "where TorokuSeq = @TorokuSeq;";
+                   "where TorokuSeq = @TorokuSeq and Uchiwake = @Uchiwake;";
         }
 
         /// <summary>
@@ -201,8 +200,8 @@ namespace Todokede.DAL
         /// <returns>OleDbPerameterの配列</returns>
         public OleDbParameter[] SetUpdateSeqParam(QueTodokedeJissekiYotoModel queTodokedeJissekiYotoModel)
         {
-            // Nine slots: eight set values in SQL order, then TorokuSeq for the where clause.
-            OleDbParameter[] p = new OleDbParameter[9];
+            // Ten slots: eight set values in SQL order, then TorokuSeq and Uchiwake for the where clause.
+            OleDbParameter[] p = new OleDbParameter[10];
             int i = 0;
 
             // Uchiwake
@@ -257,9 +256,15 @@ namespace Todokede.DAL
 
             // TorokuSeq
             p[i] = new OleDbParameter();
-            // The where key has to come last to match the placeholder after the set list.
+            // The where keys have to come last to match the placeholders after the set list.
             p[i].OleDbType = OleDbType.BigInt;
             p[i].Value = queTodokedeJissekiYotoModel.TorokuSeq;
+            i++;
+
+            // Uchiwake
+            p[i] = new OleDbParameter();
+            p[i].OleDbType = OleDbType.BigInt;
+            p[i].Value = queTodokedeJissekiYotoModel.Uchiwake;
 
             return p;
 
@@ -272,7 +277,7 @@ namespace Todokede.DAL
         /// <returns>作用行数</returns>    
         public new int Update( QueTodokedeJissekiYotoModel queTodokedeJissekiYotoModel)
         {
-            // The number of rows affected counts every row with this registration number.
+            // The number of rows affected counts the row with this registration number and Uchiwake.
             return base.Update(MakeUpdateSeqSql(), SetUpdateSeqParam(queTodokedeJissekiYotoModel));
         }
 
@@ -396,8 +401,7 @@ namespace Todokede.DAL
         /// <returns>CreateIndex文文字列</returns>
         public string MakeCreateIndexSql()
         {
-            // The index covers TorokuSeq alone, which every update and delete here uses as its
-            // only filter.
+            // The index covers TorokuSeq alone, which every update and delete here filters on.
             return "create index sampleidx on TblTodokedeJissekiYoto (TorokuSeq);";
         }
 
