@@ -39,8 +39,8 @@ namespace Todokede.Models
         /// </summary>
         public string DispTodofukenCd
         {
-            // Setting the code notifies only DispTodofukenCd; IsEnabledTodofukenSeizoSuryo gets no
-            // notification, so a binding to it does not refresh on its own.
+            // Setting the code notifies DispTodofukenCd and IsEnabledTodofukenSeizoSuryo, so a
+            // binding to either refreshes.
             get
             {
                 return this.TodofukenCd;
@@ -49,6 +49,7 @@ namespace Todokede.Models
             {
                 this.TodofukenCd = value;
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("DispTodofukenCd"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsEnabledTodofukenSeizoSuryo"));
             }
         }
         /// <summary>
