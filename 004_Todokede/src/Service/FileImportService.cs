@@ -321,6 +321,10 @@ namespace Todokede.Service
                     // sets the layout flag that the rows after it are parsed with. Rows before any
                     // header are read with v4flg false, the layout that has the content-ratio
                     // columns.
+                    if (line.Length == 0)
+                    {
+                        continue;
+                    }
                     if ("項".Equals(line.Substring(0, 1)))
                     {
                         // The header text decides the layout. If the content-ratio heading is
@@ -822,7 +826,7 @@ namespace Todokede.Service
             {
                 // mitiNo is left-padded to 7 characters with 'X' before TrimAscii. Example: "123"
                 // becomes "XXXX123". A value already 7 or more characters long is not padded.
-                string s = StringUtil.TrimAscii(mitiNo.PadLeft(7, 'X'));
+                string s = StringUtil.TrimAscii((mitiNo ?? "").PadLeft(7, 'X'));
                 // 外部取込：未公示（新規）データの変換
                 bussitsuName = "（未公示新規　処理番号" + s + "）" + bussitsuName.Substring(7);
                 mitiNo = "";
@@ -1386,7 +1390,9 @@ namespace Todokede.Service
                                 else if ((BussitsuKbn.KANSHI.Value.Equals(model.TodokedeJissekiModel.BussitsuKbn)
                                     && BussitsuKbn.KANSHI.Value.Equals(masterJishoList[0].BussitsuKbn))
                                     || (BussitsuKbn.NITOKU.Value.Equals(model.TodokedeJissekiModel.BussitsuKbn)
-                                    && BussitsuKbn.NITOKU.Value.Equals(masterJishoList[0].BussitsuKbn)))
+                                    && BussitsuKbn.NITOKU.Value.Equals(masterJishoList[0].BussitsuKbn))
+                                    || (BussitsuKbn.JUNYUSEN.Value.Equals(model.TodokedeJissekiModel.BussitsuKbn)
+                                    && BussitsuKbn.JUNYUSEN.Value.Equals(masterJishoList[0].BussitsuKbn)))
                                 {
                                     if ((!StringUtil.IsEmpty(model.TodokedeJissekiModel.BussitsuKbn)
                                          && StringUtil.IsSame(model.TodokedeJissekiModel.BussitsuKbn, masterJishoList[0].BussitsuKbn)
