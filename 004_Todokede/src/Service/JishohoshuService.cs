@@ -1253,6 +1253,7 @@ namespace Todokede.Service
             // 物質コードでグループ化し、物質コードごとのListにする
             var qkjmKobetsuGroup
                 = eqkjmList
+                    .Where(m => !StringUtil.IsEmpty(m.BussitsuCd))
                     .GroupBy(m => m.BussitsuCd)
                     .ToDictionary(g => g.Key, g => g.ToList()).Values;
             foreach (var qkjmKobetsuG in qkjmKobetsuGroup)
