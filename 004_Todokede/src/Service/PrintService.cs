@@ -391,6 +391,7 @@ namespace Todokede.Service {
             // AR01 leaves the site, prefecture and country lists unset. Its quantities follow the
             // report's own IsRound value, so "0" prints the input values rounded.
             Ar01Model model = new Ar01Model();
+            this.pm = pm;
             model.PrintId = "AR01";
             model.TorokuNo = tm.TodokedeJissekiModel.TorokuNo.ToString();
 
@@ -493,6 +494,7 @@ namespace Todokede.Service {
             // AR02 always prints the stored output values with kind "2". Kind "2" only changes
             // test prints.
             Ar02Model model = new Ar02Model();
+            this.pm = pm;
             model.PrintId = "AR02";
             model.TorokuNo = tm.TodokedeJissekiModel.TorokuNo.ToString();
 
@@ -605,6 +607,7 @@ namespace Todokede.Service {
 
             // AR03 marks exactly one substance-kind box.
             Ar03Model model = new Ar03Model();
+            this.pm = pm;
             model.PrintId = "AR03";
             model.TorokuNo = tm.TodokedeJissekiModel.TorokuNo.ToString();
 
@@ -738,6 +741,7 @@ namespace Todokede.Service {
         public Ar04Model SetAr04Print(TodokedeModel tm, QueJigyoshaModel qjm, PrintCommon pm, String bussitsuKbn) {
 
             Ar04Model model = new Ar04Model();
+            this.pm = pm;
             model.PrintId = "AR03";
             model.TorokuNo = tm.TodokedeJissekiModel.TorokuNo.ToString();
 
