@@ -277,13 +277,21 @@ namespace Todokede.Service
 
                         foreach (TodokedeModel model in modelList)
                         {
+                            torokuNo = 0L;
+                            torokuEdaNo = 0L;
+                            torokuNoVerNo = 0L;
+                            shinseiKbn = null;
+                            shinseiNo = null;
+                            shinseiNoEdaNo = null;
+                            shinseiNoVerNo = null;
+
                             // 届出実績MAXデータを取得する
                             QueTodokedeJissekiMaxDataAccess queTodokedeJissekiMaxDataAccess = new QueTodokedeJissekiMaxDataAccess(con, tran);
                             QueTodokedeJissekiModel queTodokedeJissekiModel = queTodokedeJissekiMaxDataAccess.SelectByQueTodokedeJissekiModel(model.TodokedeJissekiModel);
 
                             // A filing that already has a row keeps its stored registration and
                             // application numbers. Status values not handled below (not 1, 2, 3, 4
-                            // or 8) leave the locals as the previous loop pass set them.
+                            // or 8) leave the locals at the values reset at the start of each pass.
                             if (queTodokedeJissekiModel != null)
                             {
                                 //既存申請データ申請中  
