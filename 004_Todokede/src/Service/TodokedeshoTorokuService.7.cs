@@ -622,17 +622,19 @@ namespace Todokede.Service
                     }
 
                     // 都道府県・国・地域番号と用途番号199の組合せチエック
-                    if (!StringUtil.IsEmpty(element.TodokedeJissekiYotoModelList[i].TodofukenKuniChiikiCd))
+                    int chiikiNo;
+                    if (!StringUtil.IsEmpty(element.TodokedeJissekiYotoModelList[i].TodofukenKuniChiikiCd)
+                        && int.TryParse(element.TodokedeJissekiYotoModelList[i].TodofukenKuniChiikiCd, out chiikiNo))
                     {
-                        // int.Parse runs on any non-empty code. A code that is not a valid integer
-                        // throws here, even though the ASCII check above already reported it.
-                        if ((int.Parse(element.TodokedeJissekiYotoModelList[i].TodofukenKuniChiikiCd) <= 99) && element.TodokedeJissekiYotoModelList[i].YotoCd == "199")
+                        // The combination is checked only for a code that is a valid integer;
+                        // any other code skips this check.
+                        if ((chiikiNo <= 99) && element.TodokedeJissekiYotoModelList[i].YotoCd == "199")
                         {
                             msgArray[0] = "E0300031";
                             errorShidou = CheckErrAri(element, msgArray, msg);
                             allOk = allOk && !errorShidou;
                         }
-                        if ((int.Parse(element.TodokedeJissekiYotoModelList[i].TodofukenKuniChiikiCd) > 99) && element.TodokedeJissekiYotoModelList[i].YotoCd != "199")
+                        if ((chiikiNo > 99) && element.TodokedeJissekiYotoModelList[i].YotoCd != "199")
                         {
                             msgArray[0] = "E0300032";
                             errorShidou = CheckErrAri(element, msgArray, msg);
