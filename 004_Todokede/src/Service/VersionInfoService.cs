@@ -486,6 +486,13 @@ namespace Todokede.Service
             VersionInfo svrVersionInfo = null;
             long localKanriId = 0;
 
+            // 手動の場合もローカルのバージョンと管理IDを取得する
+            if (!isAuto)
+            {
+                newestNotJishoVer = GetNewestNotJishoVersion();
+                localKanriId = GetNewestNotJishoKanriId();
+            }
+
             try
             {
 
