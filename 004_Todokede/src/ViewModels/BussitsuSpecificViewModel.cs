@@ -107,8 +107,8 @@ namespace Todokede.ViewModels
             }
             catch (Exception ex)
             {
-                // On failure JishoList stays null, so SelectJisho would then throw on its Where
-                // call.
+                // On failure JishoList is left empty, so SelectJisho finds no selected row.
+                JishoList = new List<QueMasterJishoModel>();
                 ViewModelManager.ShowMessage(this, new MessageBoxViewModel(MessageProperties.MessageId.E0000000, ex));
             }
         }
