@@ -554,27 +554,27 @@ namespace Todokede.ViewModels
             bool result = false;
 
             // Original values are null-coalesced so a never-set field compares equal to empty
-            // text. The edited side is not coalesced, except for the fax number, so a field still
-            // null on both sides counts as a change. Postal codes on both sides go through
+            // text. The edited side is coalesced the same way, so a field still null on both
+            // sides is not a change. Postal codes on both sides go through
             // GetYubinNo, so formatting differences alone are not changes.
-            if ((this.OriginalJigyosha.JigyoshaCd ?? "") != this._jigyoshaModel.JigyoshaCd ||
-                (this.OriginalJigyosha.KaishaNameKanji ?? "") != this._jigyoshaModel.KaishaNameKanji ||
-                (this.OriginalJigyosha.KaishaNameKana ?? "") != this._jigyoshaModel.KaishaNameKana ||
-                (this.OriginalJigyosha.TodokedeshaYakushoku ?? "") != this._jigyoshaModel.TodokedeshaYakushoku ||
-                (this.OriginalJigyosha.DaihyoNameKanji ?? "") != this._jigyoshaModel.DaihyoNameKanji ||
-                (this.OriginalJigyosha.DaihyoNameKana ?? "") != this._jigyoshaModel.DaihyoNameKana ||
-                (this.OriginalJigyosha.YubinNo == null ? "" : StringUtil.GetYubinNo(this.OriginalJigyosha.YubinNo)) != StringUtil.GetYubinNo(this._jigyoshaModel.YubinNo) ||
-                (this.OriginalJigyosha.TelNo ?? "") != this._jigyoshaModel.TelNo ||
-                (this.OriginalJigyosha.Jusho ?? "") != this._jigyoshaModel.Jusho ||
-                (this.OriginalJigyosha.RenrakutantoNameKanji ?? "") != this._jigyoshaModel.RenrakutantoNameKanji ||
-                (this.OriginalJigyosha.RenrakutantoNameKana ?? "") != this._jigyoshaModel.RenrakutantoNameKana ||
-                (this.OriginalJigyosha.RenrakutantoBusho ?? "") != this._jigyoshaModel.RenrakutantoBusho ||
-                (this.OriginalJigyosha.RenrakutantoYakushoku ?? "") != this._jigyoshaModel.RenrakutantoYakushoku ||
-                (this.OriginalJigyosha.RenrakutantoYubinNo == null ? "" : StringUtil.GetYubinNo(this.OriginalJigyosha.RenrakutantoYubinNo)) != StringUtil.GetYubinNo(this._jigyoshaModel.RenrakutantoYubinNo) ||
-                (this.OriginalJigyosha.RenrakutantoTelNo ?? "") != this._jigyoshaModel.RenrakutantoTelNo ||
-                (this.OriginalJigyosha.RenrakutantoJusho ?? "") != this._jigyoshaModel.RenrakutantoJusho ||
+            if ((this.OriginalJigyosha.JigyoshaCd ?? "") != (this._jigyoshaModel.JigyoshaCd ?? "") ||
+                (this.OriginalJigyosha.KaishaNameKanji ?? "") != (this._jigyoshaModel.KaishaNameKanji ?? "") ||
+                (this.OriginalJigyosha.KaishaNameKana ?? "") != (this._jigyoshaModel.KaishaNameKana ?? "") ||
+                (this.OriginalJigyosha.TodokedeshaYakushoku ?? "") != (this._jigyoshaModel.TodokedeshaYakushoku ?? "") ||
+                (this.OriginalJigyosha.DaihyoNameKanji ?? "") != (this._jigyoshaModel.DaihyoNameKanji ?? "") ||
+                (this.OriginalJigyosha.DaihyoNameKana ?? "") != (this._jigyoshaModel.DaihyoNameKana ?? "") ||
+                (this.OriginalJigyosha.YubinNo == null ? "" : StringUtil.GetYubinNo(this.OriginalJigyosha.YubinNo)) != (this._jigyoshaModel.YubinNo == null ? "" : StringUtil.GetYubinNo(this._jigyoshaModel.YubinNo)) ||
+                (this.OriginalJigyosha.TelNo ?? "") != (this._jigyoshaModel.TelNo ?? "") ||
+                (this.OriginalJigyosha.Jusho ?? "") != (this._jigyoshaModel.Jusho ?? "") ||
+                (this.OriginalJigyosha.RenrakutantoNameKanji ?? "") != (this._jigyoshaModel.RenrakutantoNameKanji ?? "") ||
+                (this.OriginalJigyosha.RenrakutantoNameKana ?? "") != (this._jigyoshaModel.RenrakutantoNameKana ?? "") ||
+                (this.OriginalJigyosha.RenrakutantoBusho ?? "") != (this._jigyoshaModel.RenrakutantoBusho ?? "") ||
+                (this.OriginalJigyosha.RenrakutantoYakushoku ?? "") != (this._jigyoshaModel.RenrakutantoYakushoku ?? "") ||
+                (this.OriginalJigyosha.RenrakutantoYubinNo == null ? "" : StringUtil.GetYubinNo(this.OriginalJigyosha.RenrakutantoYubinNo)) != (this._jigyoshaModel.RenrakutantoYubinNo == null ? "" : StringUtil.GetYubinNo(this._jigyoshaModel.RenrakutantoYubinNo)) ||
+                (this.OriginalJigyosha.RenrakutantoTelNo ?? "") != (this._jigyoshaModel.RenrakutantoTelNo ?? "") ||
+                (this.OriginalJigyosha.RenrakutantoJusho ?? "") != (this._jigyoshaModel.RenrakutantoJusho ?? "") ||
                 (this.OriginalJigyosha.RenrakutantoFaxNo ?? "") != (this._jigyoshaModel.RenrakutantoFaxNo??"") ||
-                (this.OriginalJigyosha.RenrakutantoMailAddress ?? "") != this._jigyoshaModel.RenrakutantoMailAddress)
+                (this.OriginalJigyosha.RenrakutantoMailAddress ?? "") != (this._jigyoshaModel.RenrakutantoMailAddress ?? ""))
             {
                 result = true;
             }
