@@ -14,7 +14,7 @@ namespace Todokede.ViewModels
 
         public CTextBoxType TextType { get; set; }
 
-        public static readonly DependencyProperty TextFilterProperty = DependencyProperty.Register( nameof(TextFilter), typeof(string), typeof(MenuGridHeader), new FrameworkPropertyMetadata(nameof(TextFilter)));
+        public static readonly DependencyProperty TextFilterProperty = DependencyProperty.Register( nameof(TextFilter), typeof(string), typeof(MenuGridHeader), new FrameworkPropertyMetadata(string.Empty));
         public string TextFilter
         {
             get
@@ -48,7 +48,7 @@ namespace Todokede.ViewModels
         /// <summary>
         /// CombFilter holds the value chosen from CombFilterDic's options.
         /// </summary>
-        public static readonly DependencyProperty CombFilterProperty = DependencyProperty.Register(nameof(CombFilter), typeof(string), typeof(MenuGridHeader), new FrameworkPropertyMetadata(nameof(CombFilter)));
+        public static readonly DependencyProperty CombFilterProperty = DependencyProperty.Register(nameof(CombFilter), typeof(string), typeof(MenuGridHeader), new FrameworkPropertyMetadata(string.Empty));
         public string CombFilter
         {
             get
