@@ -104,9 +104,16 @@ namespace Todokede.ViewModels
             }
             else // プロキシ設定欄の設定を使う
             {
-                // An empty or malformed server string can make the WebProxy constructor throw, and
-                // no exception is caught here.
-                setProxy = new WebProxy(this.ProxyServer);
+                // An empty or malformed server string can make the WebProxy constructor throw;
+                // in that case the dialog stays open.
+                try
+                {
+                    setProxy = new WebProxy(this.ProxyServer);
+                }
+                catch (System.UriFormatException)
+                {
+                    return;
+                }
             }
             // 認証環境をセットする
             setProxy.Credentials = new NetworkCredential(this.UserName, passwordBox.Password);
