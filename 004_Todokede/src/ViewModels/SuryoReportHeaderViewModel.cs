@@ -161,6 +161,8 @@ namespace Todokede.ViewModels {
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsReadOnlyMitiNo"));
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsEnabledKoubunshi"));
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsEnabledSeihinShurui"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsEnabledBussitsuShurui"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsReadOnlyBussitsuKanriNo"));
 
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsRound"));
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("SelectedBussitsuShurui"));
