@@ -774,6 +774,13 @@ namespace Todokede.ViewModels
                 // The exception captured during the action is passed on to the caller.
                 throw progressVm.Exception;
             }
+            // The page shows the reloaded filing; this runs here, on the screen's thread, not inside the action.
+            FooterViewModel.AllPage = TodokedeList.Count;
+            if (FooterViewModel.CurrentPage > TodokedeList.Count)
+            {
+                FooterViewModel.CurrentPage = TodokedeList.Count;
+            }
+            this.SetCurrentTodokedeModel();
             return result;
         }
 
