@@ -193,8 +193,8 @@ namespace Todokede.ViewModels
             SetGroupItemCheckedCommand = new RelayCommand<QueTodokedeJissekiModel>(SetGroupItemChecked);//グループ内チェック状態変更コマンド初期化
             SearchTodokedeListCommand = new RelayCommand(SearchTodokedeList, Tooltips.SearchTodokede);//届出検索コマンド初期化
             SelectTodokedeListCommand = new RelayCommand(SelectTodokedeList, IsSelectTodokedeList, Tooltips.SelectTodokede);//選択したボタンコマンド初期化
-            // A null value here sends SelectNewDataList into a NullReferenceException when it
-            // reads Count, and that handler then shows a system error.
+            // A null value here makes SelectNewDataList skip the overlap check against
+            // existing filings.
             _argTodokedeList = todokedeList;
             TodokedeList = new List<QueTodokedeJissekiModel>();
             NendoItems = CalendarUtil.NendList;
@@ -214,9 +214,9 @@ namespace Todokede.ViewModels
             {
                 foreach (QueTodokedeJissekiModel data in TodokedeList)
                 {
-                    // If data.BussitsuCd or data.JishoKbn is null, Equals throws here. Only the
+                    // A null BussitsuCd or JishoKbn on a row simply does not match here. Only the
                     // clicked model's BussitsuCd is checked for null above.
-                    if (data.BussitsuCd.Equals(model.BussitsuCd) && data.JishoKbn.Equals(model.JishoKbn) && IsAutoSelect(data))
+                    if (Equals(data.BussitsuCd, model.BussitsuCd) && Equals(data.JishoKbn, model.JishoKbn) && IsAutoSelect(data))
                     {
                         data.IsSelected = model.IsSelected;
                     }
@@ -483,7 +483,7 @@ namespace Todokede.ViewModels
                     bool isShoriTyu = false;
                     // Only the first match is used. The loop breaks at that point, whatever its
                     // status.
-                    for (int index = 0; index < _argTodokedeList.Count; index++)//すでに事業所に存在している届出に、物質区分、物質コードがかぶれば、エラー
+                    for (int index = 0; _argTodokedeList != null && index < _argTodokedeList.Count; index++)//すでに事業所に存在している届出に、物質区分、物質コードがかぶれば、エラー
                     {
                         if (_argTodokedeList[index].JishoKbn.Equals(model.TodokedeJissekiModel.JishoKbn) && _argTodokedeList[index].BussitsuCd.Equals(model.TodokedeJissekiModel.BussitsuCd))
                         {
