@@ -144,10 +144,8 @@ namespace Todokede.ViewModels
             {
                 using (VersionInfoService service = new VersionInfoService(ConnectStringHelp.GetConnectString()))
                 {
-                    // Length >= 4 still allows Args[4] to be read when there are exactly four
-                    // arguments, which throws IndexOutOfRangeException. That exception is caught
-                    // below and shown as a system error.
-                    if (Args != null && Args.Length >= 4)
+                    // Args[4] is read only when there are at least five arguments.
+                    if (Args != null && Args.Length >= 5)
                     {
                         // This post-restart step runs before the versions are read, so the
                         // versions shown reflect the completed update.
