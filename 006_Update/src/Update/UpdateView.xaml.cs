@@ -208,9 +208,8 @@ namespace Update
         private void CopyFile(string srcFile, string dstFile)
         {
             // The old file is deleted first because CopyFile without the overwrite flag throws on
-            // an existing target. If the source is missing, the target is still removed and
-            // nothing takes its place.
-            if (File.Exists(dstFile))
+            // an existing target. If the source is missing, the target is left in place.
+            if (File.Exists(srcFile) && File.Exists(dstFile))
             {
                 Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(dstFile);
             }
