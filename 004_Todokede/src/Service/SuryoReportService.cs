@@ -80,8 +80,7 @@ namespace Todokede.Service
                 {
                     try
                     {
-                    // These hold the numbers between iterations: a model whose stored status is
-                    // not in the reuse list keeps the values left by the previous model.
+                    // These hold the numbers of one model; they are reset at the start of each pass.
                     long? torokuNo = 0;
                     long? torokuEdaNo = 0;
                     long? torokuNoVerNo = 0;
@@ -94,6 +93,13 @@ namespace Todokede.Service
 
                     foreach (TodokedeModel todokedeModel in modelList)
                     {
+                        torokuNo = 0;
+                        torokuEdaNo = 0;
+                        torokuNoVerNo = 0;
+                        shinseiNo = null;
+                        shinseiNoEdaNo = null;
+                        shinseiNoVerNo = null;
+
                         // Models already marked 3 or 6 are passed through unchanged and are never
                         // written to the database.
                         if ("3".Equals(todokedeModel.TodokedeJissekiModel.Status) || "6".Equals(todokedeModel.TodokedeJissekiModel.Status))
