@@ -159,8 +159,8 @@ namespace Todokede.DAL
         /// <returns>update文字列</returns>
         public string MakeUpdateSeqSql()
         {
-            // TorokuSeq appears twice, once in the set list and once in the where clause, so the
-            // parameter array needs a seventh entry for the where value.
+            // TorokuSeq and Uchiwake appear twice, once in the set list and once in the where
+            // clause, so the parameter array ends with the two where values.
             return "update TblTodokedeJissekiJigyosho set " +
                    "TorokuSeq = @TorokuSeq," +
                    "Uchiwake = @Uchiwake," +
@@ -168,7 +168,7 @@ namespace Todokede.DAL
                    "TodofukenCd = @TodofukenCd," +
                    "SeizojigyoshoShozaichi = @SeizojigyoshoShozaichi," +
                    "UpdDate = @UpdDate " +
-                   "where TorokuSeq = @TorokuSeq;";
+                   "where TorokuSeq = @TorokuSeq and Uchiwake = @Uchiwake;";
         }
 
         /// <summary>
@@ -178,9 +178,9 @@ namespace Todokede.DAL
         /// <returns>OleDbPerameterの配列</returns>
         public OleDbParameter[] SetUpdateSeqParam(QueTodokedeJissekiJigyoshoModel queTodokedeJissekiJigyoshoModel)
         {
-            // Seven slots: six for the set list in its order, then one more for the where clause,
+            // Eight slots: six for the set list in its order, then two more for the where clause,
             // because positional binding cannot reuse one parameter for two placeholders.
-            OleDbParameter[] p = new OleDbParameter[7];
+            OleDbParameter[] p = new OleDbParameter[8];
             int i = 0;
 
             // TorokuSeq
@@ -228,6 +228,12 @@ namespace Todokede.DAL
             // first, so the key in the set list is written back unchanged.
             p[i].OleDbType = OleDbType.BigInt;
             p[i].Value = queTodokedeJissekiJigyoshoModel.TorokuSeq;
+            i++;
+
+            // Uchiwake
+            p[i] = new OleDbParameter();
+            p[i].OleDbType = OleDbType.BigInt;
+            p[i].Value = queTodokedeJissekiJigyoshoModel.Uchiwake;
 
             return p;
 
@@ -240,8 +246,8 @@ namespace Todokede.DAL
         /// <returns>作用行数</returns>    
         public new int Update( QueTodokedeJissekiJigyoshoModel queTodokedeJissekiJigyoshoModel)
         {
-            // The where clause matches on TorokuSeq alone, so every row with this registration
-            // number receives these values, and the count returned can be more than one.
+            // The where clause matches on TorokuSeq and Uchiwake, so only this row receives these
+            // values.
             return base.Update(MakeUpdateSeqSql(), SetUpdateSeqParam(queTodokedeJissekiJigyoshoModel));
         }
 

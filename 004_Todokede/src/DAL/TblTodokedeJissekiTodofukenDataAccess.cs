@@ -154,14 +154,13 @@ namespace Todokede.DAL
         /// <returns>update文字列</returns>
         public string MakeUpdateSeqSql()
         {
-            // Uchiwake is not updated, and the where clause uses only TorokuSeq, so all rows under
-            // the number get identical values.
+            // Uchiwake is not updated; the where clause picks the row by TorokuSeq and Uchiwake.
             return "update TblTodokedeJissekiTodofuken set " +
                    "TodofukenCd = @TodofukenCd," +
                    "TodofukenSeizoSuryoIn = @TodofukenSeizoSuryoIn," +
                    "TodofukenSeizoSuryoOut = @TodofukenSeizoSuryoOut," +
                    "UpdDate = @UpdDate " +
-                   "where TorokuSeq = @TorokuSeq;";
+                   "where TorokuSeq = @TorokuSeq and Uchiwake = @Uchiwake;";
         }
 
         /// <summary>
@@ -171,8 +170,8 @@ namespace Todokede.DAL
         /// <returns>OleDbPerameterの配列</returns>
         public OleDbParameter[] SetUpdateSeqParam(QueTodokedeJissekiTodofukenModel queTodokedeJissekiTodofukenModel)
         {
-            // Five slots: the four set values in order, then the where key.
-            OleDbParameter[] p = new OleDbParameter[5];
+            // Six slots: the four set values in order, then the where keys.
+            OleDbParameter[] p = new OleDbParameter[6];
             int i = 0;
 
             // TodofukenCd
@@ -206,6 +205,12 @@ namespace Todokede.DAL
             // TorokuSeq is last because its placeholder follows the whole set list.
             p[i].OleDbType = OleDbType.BigInt;
             p[i].Value = queTodokedeJissekiTodofukenModel.TorokuSeq;
+            i++;
+
+            // Uchiwake
+            p[i] = new OleDbParameter();
+            p[i].OleDbType = OleDbType.VarChar;
+            p[i].Value = queTodokedeJissekiTodofukenModel.Uchiwake;
 
             return p;
 
@@ -218,7 +223,7 @@ namespace Todokede.DAL
         /// <returns>作用行数</returns>    
         public new int Update( QueTodokedeJissekiTodofukenModel queTodokedeJissekiTodofukenModel)
         {
-            // The number returned can exceed one when several rows share the registration number.
+            // The number returned is the one row with this registration number and Uchiwake.
             return base.Update(MakeUpdateSeqSql(), SetUpdateSeqParam(queTodokedeJissekiTodofukenModel));
         }
 
