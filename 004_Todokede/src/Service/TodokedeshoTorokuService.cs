@@ -482,15 +482,23 @@ namespace Todokede.Service
 
                 if (!StringUtil.IsEmpty(element.TodokedeJissekiYotoModelList[i].TodofukenKuniChiikiCd))
                 {
+                    // A code that is not a number is an error too.
+                    int chiikiNo;
+                    if (!int.TryParse(element.TodokedeJissekiYotoModelList[i].TodofukenKuniChiikiCd, out chiikiNo))
+                    {
+                        rtn = "1";
+                        return rtn;
+                    }
+
                     //地域コードが99以下で用途コードが199の場合は、エラー
-                    if (int.Parse(element.TodokedeJissekiYotoModelList[i].TodofukenKuniChiikiCd) <= 99 && element.TodokedeJissekiYotoModelList[i].YotoCd == "199")
+                    if (chiikiNo <= 99 && element.TodokedeJissekiYotoModelList[i].YotoCd == "199")
                     {
                         rtn = "1";
                         return rtn;
                     }
 
                     //地域コードが99を超え用途コードが199以外の場合は、エラー
-                    if (int.Parse(element.TodokedeJissekiYotoModelList[i].TodofukenKuniChiikiCd) > 99 && element.TodokedeJissekiYotoModelList[i].YotoCd != "199")
+                    if (chiikiNo > 99 && element.TodokedeJissekiYotoModelList[i].YotoCd != "199")
                     {
                         rtn = "1";
                         return rtn;
