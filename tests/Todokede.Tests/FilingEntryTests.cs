@@ -146,6 +146,23 @@ namespace Todokede.Tests
         }
 
         [Fact]
+        public void NewFiling_WithAUseRegionCodeThatIsNotANumber_IsReported_AndEnteredAsFaulty()
+        {
+            string cs = Setup();
+            TodokedeModel filing = NewFiling(cs, "2024");
+            filing.TodokedeJissekiYotoModelList[0].TodofukenKuniChiikiCd = "O13";
+            using (var repository = new TodokedeshoTorokuService(cs))
+            {
+                var errMsg = new StringBuilder();
+                Assert.False(repository.ValidateTodokedeshoKobetsuToroku(filing, errMsg));
+                Assert.Equal("・(エラー)都道府県・国・地域番号は存在しないコードです。\n", errMsg.ToString());
+                // KobetuToroku enters the filings after the check whatever its result.
+                using (var service = new SuryoReportService(cs))
+                    Assert.Equal("1", Assert.Single(service.GetEditTodokedeModelByQueTodokedeJissekiMaxModelKobetsu(repository, new[] { filing }, "2024")).TodokedeJissekiModel.Status);
+            }
+        }
+
+        [Fact]
         public void EditFiling_EntryReplacesTheStoredFiling_KeepingItsNumbersVersionAndAttachment()
         {
             string cs = Setup();
