@@ -183,6 +183,15 @@ namespace Todokede.Tests
             Assert.Equal(kanshi.Replace("|5|1|2024|", "|||2024|"), Show(old));
         }
 
+        [Fact]
+        public void ImportCsv_WithABlankLine_ReadsTheRowsAroundIt()
+        {
+            Setup();
+            IList<TodokedeModel> imported = Import(Write(".csv", NewHeader + Ippan + "\r\n" + Yusen), out string errors);
+            Assert.Equal("", errors);
+            Assert.Equal(new[] { "11", "12" }, imported.Select(m => m.TodokedeJissekiModel.YoshikiKbn));
+        }
+
         private const string Xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><Report><CHOHYO_JOHO><KOBETSU_CHOHYO>"
             + "<SHINSEI_KBN>1</SHINSEI_KBN><KOBETSU_TODOKEDE>1</KOBETSU_TODOKEDE><BUSSITSU_KBN>2</BUSSITSU_KBN>"
             + "<BUSSITSU_NAME1>ベンゼン</BUSSITSU_NAME1><BUSSITSU_KANRI_NO>00001</BUSSITSU_KANRI_NO><MITI_NO1>3-1</MITI_NO1>"
