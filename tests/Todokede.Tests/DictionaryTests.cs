@@ -195,6 +195,20 @@ namespace Todokede.Tests
         }
 
         [Fact]
+        public void ImportFile_NewSubstancesWithDifferentIndividualNotices_AreNoError()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+            File.WriteAllLines(file, new[]
+            {
+                "H|物質コード|物質連番|物質区分|CAS番号|官報整理番号|物質管理番号|官報公示名称|公開|個別届出",
+                "D|||1|50-00-0|||（薬局方）ホルマリン|○|1",
+                "D|||1|64-17-5|||（薬局方）エタノール|○|0",
+            }, Encoding.GetEncoding("sjis"));
+            using (var service = new JishohoshuService(TestDb.Create()))
+                Assert.All(service.GetInput(new Owner(), file), r => Assert.Null(r.ErrorStr1));
+        }
+
+        [Fact]
         public void Delete_RemovesOnlyTheSelected_AndALoneGroupMemberStandsAlone()
         {
             string connectString = TestDb.Create();
