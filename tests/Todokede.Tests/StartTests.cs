@@ -54,7 +54,7 @@ namespace Todokede.Tests
                 ConfigUtil.SysConfig.config.URL_SETTEI.METI_URL = $"http://127.0.0.1:{port}/meti/";
                 using (var service = new VersionInfoService(connectString))
                 {
-                    string url = service.GetGarvolixProgramHistoryUrl();
+                    string url = service.GetProgramHistoryUrl();
                     Assert.Equal($"http://127.0.0.1:{port}/meti/VersionInfo.xml", url);
 
                     // A fresh database holds the installed release (the site's first, management id 1), the server

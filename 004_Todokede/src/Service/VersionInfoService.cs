@@ -497,7 +497,7 @@ namespace Todokede.Service
             {
 
                 // プログラム変更情報のチェック
-                if (isAuto && CheckProgramVersioninfo4Update(vm, GetGarvolixProgramHistoryUrl(),
+                if (isAuto && CheckProgramVersioninfo4Update(vm, GetProgramHistoryUrl(),
                     "プログラム履歴", out newestNotJishoVer, out svrVersionInfo, out localKanriId))
                 {
                     return;
@@ -969,13 +969,13 @@ namespace Todokede.Service
         {
 
             // プログラム変更情報のチェック
-            if (!CheckProgramVersioninfo(vm, GetGarvolixProgramHistoryUrl(), "プログラム履歴"))
+            if (!CheckProgramVersioninfo(vm, GetProgramHistoryUrl(), "プログラム履歴"))
             {
                 return;
             }
 
             // 辞書変更情報のチェック
-            CheckJishoVersioninfo(vm, GetGalmerelJishoHistoryUrl(), "辞書履歴");
+            CheckJishoVersioninfo(vm, GetJishoHistoryUrl(), "辞書履歴");
 
         }
 
@@ -1026,7 +1026,7 @@ namespace Todokede.Service
         /// 出荷基準URL（プログラム履歴）を取得する。
         /// </summary>
         /// <returns>出荷基準URL（プログラム履歴）。</returns>
-        public string GetGarvolixProgramHistoryUrl()
+        public string GetProgramHistoryUrl()
         {
             string baseUrl = StringUtil.TrimFileName(ConfigUtil.GetConfigItem("01"));
             string fileNameUrl = ConfigUtil.GetConfigItem("04");
@@ -1179,7 +1179,7 @@ namespace Todokede.Service
         /// 制度HPの辞書更新情報URLを取得する。
         /// </summary>
         /// <returns>辞書更新情報URL</returns>
-        public string GetGalmerelJishoHistoryUrl()
+        public string GetJishoHistoryUrl()
         {
             string baseUrl = StringUtil.TrimFileName(ConfigUtil.GetConfigItem("02"));
             string fileNameUrl = ConfigUtil.GetConfigItem("06");
@@ -1194,7 +1194,7 @@ namespace Todokede.Service
         {
             newVersion = "";
 
-            string Url = GetGalmerelJishoHistoryUrl();
+            string Url = GetJishoHistoryUrl();
             string fileItemName = "辞書履歴";
 
             // ファイルダウンロード
