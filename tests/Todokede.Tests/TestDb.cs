@@ -21,12 +21,12 @@ namespace Todokede.Tests
             string root = Path.Combine(Path.GetTempPath(), "todokede-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "config"));
             string config = Path.Combine(root, "config", "config.xml");
-            File.Copy(Path.Combine(Repo, "004_Todokede", "config", "config.xml"), config);
+            File.Copy(Path.Combine(Repo, "Todokede", "config", "config.xml"), config);
             ConfigUtil.SysConfig.config = FileUtil.GetXml<Config>(config);
             ConfigUtil.SetRootPath(root);
 
             string dbDir = ConfigUtil.GetConfigItem(ConfigUtil.DATABASE_PATH);
-            string scripts = Path.Combine(Repo, "004_Todokede", "database");
+            string scripts = Path.Combine(Repo, "Todokede", "database");
             Program.Main(new[] {
                 Path.Combine(scripts, "TodokedeDB.sql"), Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_TODOKEDE),
                 Path.Combine(scripts, "seihinShuruiDB.sql"), Path.Combine(dbDir, TodokedeFileNameConst.DATABASE_SEIHIN_SHURUI) });
