@@ -803,13 +803,13 @@ namespace Todokede.DAL
         /// <returns></returns>
         public List<Model.QueKobetsuJishoModel> GetQueKobetsuJishoModelByCasNoAndMitiNoAndBussitsuKanriNoAndBussitsuNameAndGroupFlg(Model.QueKobetsuJishoModel SearchCond)
         {
-            List<Model.QueKobetsuJishoModel> Job = new List<Model.QueKobetsuJishoModel>();
+            List<Model.QueKobetsuJishoModel> jishoList = new List<Model.QueKobetsuJishoModel>();
             // The untyped result list is copied into a typed list. No rows give an empty list.
             foreach (Model.QueKobetsuJishoModel jishoModel in Select(MakeSqlByCasNoAndMitiNoAndBussitsuKanriNoAndBussitsuNameAndGroupFlg(SearchCond), null, typeof(Model.QueKobetsuJishoModel)))
             {
-                Job.Add(jishoModel);
+                jishoList.Add(jishoModel);
             }
-            return Job;
+            return jishoList;
         }
 
         #region 別事業所 物質特定
@@ -900,13 +900,13 @@ namespace Todokede.DAL
         /// <returns></returns>
         public List<Model.QueKobetsuJishoModel> GetQueKobetsuJishoModelByBussitsuTokutei(Model.QueTodokedeJissekiModel SearchCond)
         {
-            List<Model.QueKobetsuJishoModel> Job = new List<Model.QueKobetsuJishoModel>();
+            List<Model.QueKobetsuJishoModel> jishoList = new List<Model.QueKobetsuJishoModel>();
             // The untyped result list is copied into a typed list. No rows give an empty list.
             foreach (Model.QueKobetsuJishoModel jishoModel in Select(MakeSqlByBussitsuTokutei(SearchCond), null, typeof(Model.QueKobetsuJishoModel)))
             {
-                Job.Add(jishoModel);
+                jishoList.Add(jishoModel);
             }
-            return Job;
+            return jishoList;
         }
 
         #endregion
