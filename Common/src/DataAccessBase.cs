@@ -198,9 +198,7 @@ namespace Common
                         else{
                             // The value is unboxed as int, so a first column of any other type
                             // throws InvalidCastException.
-                            var val2 = (int)(val);
-                            var val3 = (long)val2;
-                            list.Add(val3);
+                            list.Add((long)(int)val);
                         }
                         
 
