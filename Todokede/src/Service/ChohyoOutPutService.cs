@@ -245,7 +245,7 @@ namespace Todokede.Service
         /// </summary>
         private static bool IsTodokedeZumi(IList<TodokedeModel> todokedeList)
         {
-            return "3".Equals(todokedeList[0].TodokedeJissekiModel.Status);
+            return Status.SHINSEI_ZUMI.Equals(todokedeList[0].TodokedeJissekiModel.Status);
         }
 
         /// <summary>

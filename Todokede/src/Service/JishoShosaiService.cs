@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using Common;
+using Todokede.Const;
 using Todokede.DAL;
 using Todokede.Models;
 using Todokede.ViewModels;
@@ -46,7 +47,7 @@ namespace Todokede.Service
         public string InsertKobetsuJisho(QueKobetsuJishoModel kobetsuJisho, QueKobetsuJishoModel checkKobetsuJisho)
         {
             // 登録パターンチェック（定型ファイル取込 Cr03 と同じ組合せ）
-            bool pattern = "1".Equals(kobetsuJisho.BussitsuKbn)
+            bool pattern = BusitsuKbn.IP.Equals(kobetsuJisho.BussitsuKbn)
                 ? CheckInput(kobetsuJisho, null, true, null, true) || CheckInput(kobetsuJisho, true, false, null, true) || CheckInput(kobetsuJisho, false, false, null, true)
                 : CheckInput(kobetsuJisho, null, true, true, true);
             if (!pattern)
