@@ -10,6 +10,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using PrintPg.Model;
 using PrintPg.Reports.Ar01;
 using PrintPg.Reports.Ar03;
+using PrintPg.Reports.Ar04;
 using PrintPg.Reports.Ar10;
 using Todokede.Const;
 using Todokede.Models;
@@ -101,6 +102,7 @@ namespace Todokede.Tests
             {
                 ActiveReport report = data is Ar01Model m01 ? new Ar01Main(printCommon.TestPrintFlg, m01, false)
                     : data is Ar03Model m03 ? new Ar03Main(printCommon.TestPrintFlg, m03, false)
+                    : data is Ar04Model m04 ? new Ar04Main(printCommon.TestPrintFlg, m04, false)
                     : (ActiveReport)new Ar10Main(printCommon.TestPrintFlg, (Ar10Model)data);
                 report.Run(false);
                 items.AddRange(report.Document.Pages.SelectMany(p => p.Items).Select(i => (i.Name, i.Text)));
@@ -111,15 +113,16 @@ namespace Todokede.Tests
         [Fact]
         public void PrintFilings_StoredFilingsGiveFormPagesWithTheirValues_AndAreMarkedOutput()
         {
-            IList<TodokedeModel> todokedeList = Selected(Store(Filing("1", "トルエン", Status.SHINSEI_KA, 12), Filing("3", "ベンゼン", Status.SHINSEI_KA, 30)));
+            IList<TodokedeModel> todokedeList = Selected(Store(Filing("1", "トルエン", Status.SHINSEI_KA, 12), Filing("3", "ベンゼン", Status.SHINSEI_KA, 30),
+                Filing("5", "塩化ビニル", Status.SHINSEI_KA, 9)));
             ChohyoOutPutService.SetOutput(todokedeList, Teishutsu, Sinseihoho.KAMI);
 
             using (var svc = new ChohyoOutPutService(ConnectStringHelp.GetConnectString()))
             using (var svcPrint = new PrintService(ConnectStringHelp.GetConnectString()))
             {
                 PrintCommon printCommon = svc.CreatePrintCommon(todokedeList, svcPrint, false);
-                // 物質区分の様式（一般：AR01、監視：AR03）だけ。光ディスク提出票は書面印刷には付かない
-                Assert.Equal(new[] { "AR01", "AR03" }, printCommon.PrintBase.Select(m => m.PrintId));
+                // 物質区分の様式（一般：AR01、監視：AR03、二特予定：AR04）だけ。光ディスク提出票は書面印刷には付かない
+                Assert.Equal(new[] { "AR01", "AR03", "AR04" }, printCommon.PrintBase.Select(m => m.PrintId));
                 List<(string Name, string Text)> pages = Pages(printCommon);
                 Assert.Contains(("BussitsuNameNew", "トルエン"), pages);
                 Assert.Contains(("BussitsuName", "ベンゼン"), pages);
@@ -129,8 +132,9 @@ namespace Todokede.Tests
                 Assert.Contains(("GutaitekiYoto", "洗浄剤"), pages);
                 // 製造事業所は名称、都道府県名（コード表の先頭4桁を除く）、所在地；国・地域の事業所は国・地域名だけ
                 Assert.Contains(pages, i => i.Text == "鹿島工場　茨城県神栖市　英国　");
-                Assert.Equal(2, pages.Count(i => i == ("KaishaName", "化審産業株式会社")));
-                Assert.Equal(2, pages.Count(i => i == ("TeishutsuYmd", "2026年06月30日")));
+                Assert.Contains(("BussitsuName", "塩化ビニル"), pages);
+                Assert.Equal(3, pages.Count(i => i == ("KaishaName", "化審産業株式会社")));
+                Assert.Equal(3, pages.Count(i => i == ("TeishutsuYmd", "2026年06月30日")));
 
                 svc.UpdateOutput(todokedeList);
             }

@@ -742,7 +742,7 @@ namespace Todokede.Service {
 
             Ar04Model model = new Ar04Model();
             this.pm = pm;
-            model.PrintId = "AR03";
+            model.PrintId = "AR04";
             model.TorokuNo = tm.TodokedeJissekiModel.TorokuNo.ToString();
 
             // 新規予定（物質種類1）
