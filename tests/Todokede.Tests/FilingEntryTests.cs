@@ -282,10 +282,13 @@ namespace Todokede.Tests
             Entry(cs, "2024", again);
             Assert.Equal(seq, Assert.Single(List(cs, "2024")).TorokuSeq);
             Assert.Equal("川崎工場", Read(cs, seq).TodokedeJissekiJigyoshoModelList[0].SeizojigyoshoName);
+            // A new filing that finds the submitted one is passed by; the filings before it in the same entry are still entered.
+            Assert.Equal(2, Entry(cs, "2025", NewFiling(cs, "2025"), NewFiling(cs, "2024")).Count);
+            long? next = Assert.Single(List(cs, "2025")).TorokuSeq;
 
             // MenuViewModel.DeleteTodokede (after the 3/6 check): the filing and every child row go.
             using (var service = new TodokedeshoTorokuService(cs))
-                service.DeleteTodokedeJisseikiList(new List<long?> { seq });
+                service.DeleteTodokedeJisseikiList(new List<long?> { seq, next });
             Assert.Empty(List(cs, "2024"));
             using (var conn = new OleDbConnection(cs))
             {

@@ -136,13 +136,13 @@ namespace Todokede.Service
                                 shinseiNoEdaNo = queTodokedeJissekiModel.ShinseiNoEdaNo;
                                 shinseiNoVerNo = queTodokedeJissekiModel.ShinseiNoVerNo;
                             }
-                            // A stored status of 3 ends the whole call at once: the transaction is
-                            // neither committed nor rolled back here, and later models in the list
-                            // are not processed or returned.
+                            // A stored status of 3 passes this model through unchanged, as above; the
+                            // other models are still saved and returned.
                             if ("3".Equals(queTodokedeJissekiModel.Status))
                             {
                                 //削除予定なら登録しない
-                                return todokedeModelList;
+                                todokedeModelList.Add(todokedeModel);
+                                continue;
                             }
                         }
                         else
@@ -197,8 +197,6 @@ namespace Todokede.Service
                     con = null;
                 }
             }
-            // Reached only when the loop completes; the early return for status 3 leaves before
-            // this point.
             return todokedeModelList;
         }
         /// <summary>
