@@ -240,10 +240,13 @@ namespace Todokede.Tests
         public void ImportCsv_WithErrors_GivesTheErrorList_AndOnlyTheRightFilingIsRegistered()
         {
             Setup();
-            IList<TodokedeModel> imported = Import(Write(".csv", NewHeader + Ippan.Replace("50-00-0", "50-00-1") + Yusen), out string errors);
-            Assert.Equal(new[] { "7", "0" }, imported.Select(m => m.TodokedeJissekiModel.Status));
+            IList<TodokedeModel> imported = Import(Write(".csv", NewHeader + Ippan.Replace("50-00-0", "50-00-1") + Yusen
+                + Ippan.Replace("1,,,,1,ホルム", "1,1,10000001,A,1,ホルム")), out string errors);
+            Assert.Equal(new[] { "7", "7", "0" }, imported.Select(m => m.TodokedeJissekiModel.Status));
             Assert.StartsWith("\n【1】\n【官報整理番号：2-482】 【CAS番号：50-00-1】 【ホルムアルデヒド】\n（外部取込物質情報のエラー）\n・(エラー)CAS番号が正しくありません\n", errors);
             Assert.DoesNotContain("【2】", errors);
+            // A serial number that is not a number is reported, and the dictionary lookup finds no row for it.
+            Assert.Contains("・(エラー)物質連番が数字でありません\n", errors.Substring(errors.IndexOf("【3】")));
 
             // A filing in import error can't be selected for registration (EntryTodokede, E0200035).
             Register(imported.Where(m => m.TodokedeJissekiModel.Status != "7").ToList(), new StringBuilder());

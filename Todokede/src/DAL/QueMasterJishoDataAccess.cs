@@ -512,7 +512,7 @@ namespace Todokede.DAL
         {
             IList<QueMasterJishoModel> queMasterJishoModelList;
             // The parameter is built whenever the serial string is non-null, matching the null
-            // test at 456. The string must parse as Int64 or Convert.ToInt64 throws.
+            // test in the SQL builder. A string that is not an Int64 matches no row.
             if (SearchCond.StrBussitsuRenban != null)
             {
                 queMasterJishoModelList = base.Select<QueMasterJishoModel>(MakeSqlByJishoKbnAndBussitsuCdAndBussitsuRenban(SearchCond), SetBussitsuRenbanParam(SearchCond.StrBussitsuRenban));
@@ -533,8 +533,9 @@ namespace Todokede.DAL
                 new OleDbParameter("@BussitsuRenban", OleDbType.BigInt)
             };
 
-            // Convert.ToInt64 throws FormatException for non-numeric text; null converts to 0.
-            parameterList[0].Value = Convert.ToInt64(strBussitsuRenban);
+            // Text that is not a number, the empty string included, is bound as NULL and matches no row.
+            long bussitsuRenban;
+            parameterList[0].Value = long.TryParse(strBussitsuRenban, out bussitsuRenban) ? (object)bussitsuRenban : DBNull.Value;
 
             return parameterList;
         }
